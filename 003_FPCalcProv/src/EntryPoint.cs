@@ -1,0 +1,20 @@
+using System;
+using ELDETEC.Radar;
+using ELDETEC.Radar.Windows;
+
+namespace FPCalcProv
+{
+	public sealed class EntryPoint
+	{
+		[STAThread]
+		public static void Main()
+		{
+			RadarWinApp app = new RadarWinApp();
+			app.Titulo = "Cálculo de Provisões";
+			app.Nome = "Cálculo de Provisões";
+			// Module is set before Run so MainForm starts with it.
+			RadarInstance.Modulo = Modulo.CalculoProvisoes;
+			app.Run(typeof(MainForm));
+		}
+	}
+}
