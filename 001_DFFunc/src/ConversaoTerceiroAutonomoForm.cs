@@ -2,12 +2,12 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Forms;
+using WK;
+using WK.Radar;
+using WK.Radar.Biz;
+using WK.Radar.Objetos;
+using WK.Radar.Windows;
+using WK.Windows.Forms;
 
 namespace DFFunc
 {
@@ -126,8 +126,8 @@ namespace DFFunc
 
             // Copies are taken so edits to the new worker never alter the contributor record.
             func.DocumentosColaborador = (DocumentosColaborador)ci.DocumentosColaborador.Clone();
-            func.Endereco = (ELDETEC.Objetos.Endereco)ci.Endereco.Clone();
-            func.Telefone = (ELDETEC.Objetos.Telefone)ci.Telefone.Clone();
+            func.Endereco = (WK.Objetos.Endereco)ci.Endereco.Clone();
+            func.Telefone = (WK.Objetos.Telefone)ci.Telefone.Clone();
             func.DataNascimento = ci.Nascimento;
             func.Email = ci.Email;
 
@@ -147,8 +147,8 @@ namespace DFFunc
             func.DadosBancarios = (DadosBancarios)ci.DadosBancarios.Clone();
             // Replaces the PIS and CTPS inside the document clone with separate copies taken from
             // the contributor.
-            func.DocumentosColaborador.PIS = (ELDETEC.Objetos.PIS)ci.DocumentosColaborador.Pis.Clone();
-            func.DocumentosColaborador.CTPS = (ELDETEC.Objetos.CarteiraTrabalho)ci.DocumentosColaborador.CTPS.Clone();
+            func.DocumentosColaborador.PIS = (WK.Objetos.PIS)ci.DocumentosColaborador.Pis.Clone();
+            func.DocumentosColaborador.CTPS = (WK.Objetos.CarteiraTrabalho)ci.DocumentosColaborador.CTPS.Clone();
 
             dynamic folhaTerceiro = func.GetInformacaoAdicional(Modulo.FolhaRecebimentos);
             // Dependants are copied only when the worker exposes payroll-receipts data for this

@@ -1,6 +1,6 @@
-using ELDETEC.Importacao;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar;
+using WK.Importacao;
+using WK.Radar.Objetos;
+using WK.Radar;
 
 namespace DFFunc
 {

@@ -8,9 +8,9 @@ using System.IO;
 using System.Reflection;
 using System.Text;
 using System.Xml;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Xml.Serialization;
+using WK.Radar;
+using WK.Radar.Objetos;
+using WK.Radar.Xml.Serialization;
 
 #endregion
 

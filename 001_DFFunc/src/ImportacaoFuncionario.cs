@@ -1,10 +1,10 @@
 using System;
-using ELDETEC;
-using ELDETEC.Radar.Importacao;
-using ELDETEC.Importacao;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Objetos;
+using WK;
+using WK.Radar.Importacao;
+using WK.Importacao;
+using WK.Radar;
+using WK.Radar.Objetos;
+using WK.Objetos;
 
 namespace DFFunc
 {
@@ -12,12 +12,12 @@ namespace DFFunc
     {
         #region Construtores & Campos Privados
 
-        private ELDETEC.Radar.Biz.CalculoBiz calculoBiz;
+        private WK.Radar.Biz.CalculoBiz calculoBiz;
 
         public ImportacaoFuncionario(CampoDisponivelReflection[] camposDisponiveis, string tipoObjeto, string tipoBiz) :
             base(camposDisponiveis, tipoObjeto, tipoBiz)
         {
-            this.calculoBiz = new ELDETEC.Radar.Biz.CalculoBiz(RadarInstance.EmpresaAtual);
+            this.calculoBiz = new WK.Radar.Biz.CalculoBiz(RadarInstance.EmpresaAtual);
         }
         #endregion // Construtores & Campos Privados
 
@@ -30,7 +30,7 @@ namespace DFFunc
             switch (((CampoDisponivel)campo).Codigo)
             {
                 case 69: // Tipo de Turma.
-                    return typeof(ELDETEC.Radar.Objetos.TipoTurma);
+                    return typeof(WK.Radar.Objetos.TipoTurma);
                 case 75: // Senha
                     return typeof(string);
                 case 77: // Data Inclusao apenas.
@@ -48,7 +48,7 @@ namespace DFFunc
 
         protected override void SetValorReflection(object objeto, CampoDisponivelReflection campo, object valor)
         {
-            if (objeto.GetType() == typeof(ELDETEC.Radar.Objetos.Funcionario))
+            if (objeto.GetType() == typeof(WK.Radar.Objetos.Funcionario))
             {
                 Funcionario funcionario = (Funcionario)objeto;
                 if (campo.BindingProperty == "Nome")

@@ -5,27 +5,27 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Security.Cryptography;
-using ELDETEC;
-using ELDETEC.Collections;
-using ELDETEC.ConscoNet;
-using ELDETEC.Financeiro.Objetos;
-using ELDETEC.Objetos;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.eSocial;
-using ELDETEC.Radar.Integracao;
-using ELDETEC.Radar.Integracao.Serializacao.Objetos.Ocorrencias;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Data;
-using ELDETEC.Windows.Filtro;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK;
+using WK.Collections;
+using WK.ConscoNet;
+using WK.Financeiro.Objetos;
+using WK.Objetos;
+using WK.Radar;
+using WK.Radar.Biz;
+using WK.Radar.eSocial;
+using WK.Radar.Integracao;
+using WK.Radar.Integracao.Serializacao.Objetos.Ocorrencias;
+using WK.Radar.Objetos;
+using WK.Radar.Windows;
+using WK.Windows;
+using WK.Windows.Data;
+using WK.Windows.Filtro;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 using WKLConxNet;
 using Syncfusion.Windows.Forms.Grid;
-using ELDETEC.Resources;
-using ELDETEC.Windows.Filtro.Objetos;
+using WK.Resources;
+using WK.Windows.Filtro.Objetos;
 using DialogResult = System.Windows.Forms.DialogResult;
 
 namespace DFFunc
@@ -421,11 +421,11 @@ namespace DFFunc
 				// throws WKBizException and retries the load.
 				if (assemblyFolhaObjetos == null)
 				{
-                    assemblyFolhaObjetos = ReflectionHelper.LoadAssemblyFromGACPartialName("ELDETEC.Radar.Folha.Objetos", "FP");
+                    assemblyFolhaObjetos = ReflectionHelper.LoadAssemblyFromGACPartialName("WK.Radar.Folha.Objetos", "FP");
 
 					if (assemblyFolhaObjetos == null)
 					{
-						throw new WKBizException("Não foi possível localizar o assembly 'ELDETEC.Radar.Folha.Objetos.dll'. É necessário reinstalar o produto");
+						throw new WKBizException("Não foi possível localizar o assembly 'WK.Radar.Folha.Objetos.dll'. É necessário reinstalar o produto");
 					}
 				}
 				
@@ -441,7 +441,7 @@ namespace DFFunc
                 {
                     // GetType is called with throwOnError true, so a type that cannot be resolved
                     // throws instead of returning null.
-                    string classe = " ELDETEC.Radar.Folha.Biz.TransferenciaSemOnusBiz";
+                    string classe = " WK.Radar.Folha.Biz.TransferenciaSemOnusBiz";
                     var type = AssemblyFolhaBiz.GetType(classe, true);
                     // The instance is created with the company current at first access and then
                     // cached for the lifetime of the form.
@@ -462,10 +462,10 @@ namespace DFFunc
 			{
 				if (assemblyFolhaBiz == null)
 				{
-					assemblyFolhaBiz = ReflectionHelper.LoadAssemblyFromGACPartialName("ELDETEC.Radar.Folha.Biz", "FP");
+					assemblyFolhaBiz = ReflectionHelper.LoadAssemblyFromGACPartialName("WK.Radar.Folha.Biz", "FP");
 					if (assemblyFolhaBiz == null)
 					{
-						throw new WKBizException("Não foi possível localizar o assembly 'ELDETEC.Radar.Folha.Biz.dll'. É necessário reinstalar o produto");
+						throw new WKBizException("Não foi possível localizar o assembly 'WK.Radar.Folha.Biz.dll'. É necessário reinstalar o produto");
 					}
 				}
 
@@ -479,7 +479,7 @@ namespace DFFunc
 			{
 				if (funcionarioeSocialBiz == null)
 				{
-					var type = AssemblyFolhaeSocial.GetType("ELDETEC.Radar.Folha.eSocial.Biz.FuncionarioeSocialBiz", true);
+					var type = AssemblyFolhaeSocial.GetType("WK.Radar.Folha.eSocial.Biz.FuncionarioeSocialBiz", true);
 					// Like TransferenciaSemOnusBiz, this is created once with the company current
 					// at first access and is then reused.
 					funcionarioeSocialBiz = Activator.CreateInstance(type, RadarInstance.EmpresaAtual, TipoIdentificacaoAmbiente.Desenvolvimento);
@@ -495,10 +495,10 @@ namespace DFFunc
 			{
 				if (assemblyFolhaeSocial == null)
 				{
-					assemblyFolhaeSocial = ReflectionHelper.LoadAssemblyFromGACPartialName("ELDETEC.Radar.Folha.eSocial", "FP");
+					assemblyFolhaeSocial = ReflectionHelper.LoadAssemblyFromGACPartialName("WK.Radar.Folha.eSocial", "FP");
 					if (assemblyFolhaeSocial == null)
 					{
-						throw new WKBizException("Não foi possível localizar o assembly 'ELDETEC.Radar.Folha.eSocial.dll'. É necessário reinstalar o produto");
+						throw new WKBizException("Não foi possível localizar o assembly 'WK.Radar.Folha.eSocial.dll'. É necessário reinstalar o produto");
 					}
 				}
 
@@ -512,11 +512,11 @@ namespace DFFunc
 			{
 				if (assemblyFolhaWindows == null)
 				{
-                    assemblyFolhaWindows = ReflectionHelper.LoadAssemblyFromGACPartialName("ELDETEC.Radar.Folha.Windows", "FP");
+                    assemblyFolhaWindows = ReflectionHelper.LoadAssemblyFromGACPartialName("WK.Radar.Folha.Windows", "FP");
 
 					if (assemblyFolhaWindows == null)
 					{
-						throw new WKBizException("Não foi possível localizar o assembly 'ELDETEC.Radar.Folha.Windows.dll'. É necessário reinstalar o produto");
+						throw new WKBizException("Não foi possível localizar o assembly 'WK.Radar.Folha.Windows.dll'. É necessário reinstalar o produto");
 					}
 				}
 
@@ -530,10 +530,10 @@ namespace DFFunc
 			{
 				if (assemblyPontoObjetos == null)
 				{
-					assemblyPontoObjetos = ReflectionHelper.LoadAssemblyFromGACPartialName("ELDETEC.Radar.Ponto.Objetos", "PN");
+					assemblyPontoObjetos = ReflectionHelper.LoadAssemblyFromGACPartialName("WK.Radar.Ponto.Objetos", "PN");
 					if (assemblyPontoObjetos == null)
 					{
-						throw new WKBizException("Não foi possível localizar o assembly 'ELDETEC.Radar.Ponto.Objetos.dll'. É necessário reinstalar o produto");
+						throw new WKBizException("Não foi possível localizar o assembly 'WK.Radar.Ponto.Objetos.dll'. É necessário reinstalar o produto");
 					}
 				}
 
@@ -547,10 +547,10 @@ namespace DFFunc
 			{
 				if (assemblyPontoWindows == null)
 				{
-					assemblyPontoWindows = ReflectionHelper.LoadAssemblyFromGACPartialName("ELDETEC.Radar.Ponto.Windows", "PN");
+					assemblyPontoWindows = ReflectionHelper.LoadAssemblyFromGACPartialName("WK.Radar.Ponto.Windows", "PN");
 					if (assemblyPontoWindows == null)
 					{
-						throw new WKBizException("Não foi possível localizar o assembly 'ELDETEC.Radar.Ponto.Windows.dll'. É necessário reinstalar o produto");
+						throw new WKBizException("Não foi possível localizar o assembly 'WK.Radar.Ponto.Windows.dll'. É necessário reinstalar o produto");
 					}
                 }
 
@@ -594,25 +594,25 @@ namespace DFFunc
 			// checks elsewhere then treat the tab content as missing.
 			if (PossuiFolha)
 			{
-				var type = AssemblyFolhaWindows.GetType("ELDETEC.Radar.Folha.Windows.FuncionarioUserControl.DependentesUserControl", true);
+				var type = AssemblyFolhaWindows.GetType("WK.Radar.Folha.Windows.FuncionarioUserControl.DependentesUserControl", true);
 				// The as cast gives null if the loaded type does not derive from
 				// FuncionarioDataUserControl. A missing type throws earlier, because GetType is
 				// called with true.
 				dependentesUserControl = Activator.CreateInstance(type) as FuncionarioDataUserControl;
 
-				type = AssemblyFolhaWindows.GetType("ELDETEC.Radar.Folha.Windows.FuncionarioUserControl.ContratosUserControl", true);
+				type = AssemblyFolhaWindows.GetType("WK.Radar.Folha.Windows.FuncionarioUserControl.ContratosUserControl", true);
 				contratoUserControl = Activator.CreateInstance(type) as FuncionarioDataUserControl;
 
-				type = AssemblyFolhaWindows.GetType("ELDETEC.Radar.Folha.Windows.FuncionarioUserControl.TemporarioUserControl", true);
+				type = AssemblyFolhaWindows.GetType("WK.Radar.Folha.Windows.FuncionarioUserControl.TemporarioUserControl", true);
 				temporarioUserControl = Activator.CreateInstance(type) as FuncionarioDataUserControl;
 
-				type = AssemblyFolhaWindows.GetType("ELDETEC.Radar.Folha.Windows.FuncionarioUserControl.EstagiarioUserControl", true);
+				type = AssemblyFolhaWindows.GetType("WK.Radar.Folha.Windows.FuncionarioUserControl.EstagiarioUserControl", true);
 				estagiarioUserControl = Activator.CreateInstance(type) as FuncionarioDataUserControl;
 				
-				type = AssemblyFolhaWindows.GetType("ELDETEC.Radar.Folha.Windows.FuncionarioUserControl.AprendizUserControl", true);
+				type = AssemblyFolhaWindows.GetType("WK.Radar.Folha.Windows.FuncionarioUserControl.AprendizUserControl", true);
 				aprendizUserControl = Activator.CreateInstance(type) as FuncionarioDataUserControl;
 
-				type = AssemblyFolhaWindows.GetType("ELDETEC.Radar.Folha.Windows.FuncionarioUserControl.CaracteristicasFisicasUserControl", true);
+				type = AssemblyFolhaWindows.GetType("WK.Radar.Folha.Windows.FuncionarioUserControl.CaracteristicasFisicasUserControl", true);
 				caracteristicasUserControl = Activator.CreateInstance(type) as FuncionarioDataUserControl;
 			}
 			else
@@ -643,7 +643,7 @@ namespace DFFunc
 			{
 				// The same pattern applies for the time-tracking module. The control is created
 				// fresh on every call while the module is present.
-				var type = AssemblyPontoWindows.GetType("ELDETEC.Radar.Ponto.Windows.FuncionarioUserControl.PontoUserControl", true);
+				var type = AssemblyPontoWindows.GetType("WK.Radar.Ponto.Windows.FuncionarioUserControl.PontoUserControl", true);
 				pontoUserControl = Activator.CreateInstance(type) as FuncionarioDataUserControl;
 			}
 			else

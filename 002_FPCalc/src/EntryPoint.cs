@@ -1,5 +1,5 @@
 using System;
-using ELDETEC.Radar.Windows;
+using WK.Radar.Windows;
 
 namespace FPCalc
 {
@@ -24,7 +24,7 @@ namespace FPCalc
 			wApp.Nome = "Efetuar Cálculos";
 
 			//Setando módulo como RadarFolha
-			ELDETEC.Radar.RadarInstance.Modulo = ELDETEC.Radar.Modulo.RadarFolha;
+			WK.Radar.RadarInstance.Modulo = WK.Radar.Modulo.RadarFolha;
 
 			//Iniciando a aplicação
 			wApp.Run(typeof(MainForm));

@@ -2,11 +2,11 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Windows;
+using WK.Windows;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
+using WK.Radar;
+using WK.Radar.Windows;
 
 namespace FPCalc
 {
@@ -42,15 +42,15 @@ namespace FPCalc
     private System.Windows.Forms.MenuItem exibirAtualizarMenuItem;
     private System.Windows.Forms.MenuItem menuItem2;
     private FormDataBinder formDataBinder;
-    private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
+    private WK.Windows.Forms.Validators.FormValidator formValidator;
     private System.Windows.Forms.MenuItem editarLimparMenuItem;
     private System.ComponentModel.IContainer components;
     private MenuItem editarColarMenuItem;
     private ImageList imageList;
     private ToolBarButton ToolBarButtonDefinir;
     private ToolBarButton ToolBarButtonEfetuar;
-    private ELDETEC.Windows.Forms.Command exibirDefinirCommand;
-    private ELDETEC.Windows.Forms.Command exibirEfetuarCommand;
+    private WK.Windows.Forms.Command exibirDefinirCommand;
+    private WK.Windows.Forms.Command exibirEfetuarCommand;
         private MenuItem cadastroMenuItem;
         private MenuItem definirCalculoMenuItem;
         private MenuItem efetuarCalculoMenuItem;
@@ -105,13 +105,13 @@ namespace FPCalc
       System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(MainForm));
       this.exibirConfigurarListaMenuItem = new System.Windows.Forms.MenuItem();
       this.exibirConfigurarListaPlaceHolderMenuItem = new System.Windows.Forms.MenuItem();
-      this.radarToolBar = new ELDETEC.Radar.Windows.RadarToolBar();
+      this.radarToolBar = new WK.Radar.Windows.RadarToolBar();
       this.ToolBarButtonEfetuar = new System.Windows.Forms.ToolBarButton();
       this.ToolBarButtonDefinir = new System.Windows.Forms.ToolBarButton();
-      this.radarCommandList = new ELDETEC.Radar.Windows.RadarCommandList(this.components);
-      this.exibirEfetuarCommand = new ELDETEC.Windows.Forms.Command(this.components);
-      this.exibirDefinirCommand = new ELDETEC.Windows.Forms.Command(this.components);
-      this.radarStatusBar = new ELDETEC.Radar.Windows.RadarStatusBar();
+      this.radarCommandList = new WK.Radar.Windows.RadarCommandList(this.components);
+      this.exibirEfetuarCommand = new WK.Windows.Forms.Command(this.components);
+      this.exibirDefinirCommand = new WK.Windows.Forms.Command(this.components);
+      this.radarStatusBar = new WK.Radar.Windows.RadarStatusBar();
       this.arquivoMenuItem = new System.Windows.Forms.MenuItem();
       this.arquivoAbrirEmpresaMenuItem = new System.Windows.Forms.MenuItem();
       this.arquivoFecharEmpresaMenuItem = new System.Windows.Forms.MenuItem();
@@ -141,8 +141,8 @@ namespace FPCalc
       this.definirCalculoMenuItem = new System.Windows.Forms.MenuItem();
       this.efetuarCalculoMenuItem = new System.Windows.Forms.MenuItem();
       this.mainMenu = new System.Windows.Forms.MainMenu();
-      this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-      this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
+      this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
+      this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
       this.imageList = new System.Windows.Forms.ImageList(this.components);
       ((System.ComponentModel.ISupportInitialize)(this.radarCommandList)).BeginInit();
       this.SuspendLayout();
@@ -165,8 +165,8 @@ namespace FPCalc
       // radarToolBar
       // 
       this.radarToolBar.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
-      this.formDataBinder.SetBindActions(this.radarToolBar, ELDETEC.Windows.Forms.DataBindActions.None);
-      this.formDataBinder.SetBindFormat(this.radarToolBar, ELDETEC.Windows.Forms.DataBindFormat.String);
+      this.formDataBinder.SetBindActions(this.radarToolBar, WK.Windows.Forms.DataBindActions.None);
+      this.formDataBinder.SetBindFormat(this.radarToolBar, WK.Windows.Forms.DataBindFormat.String);
       this.formDataBinder.SetBindProperty(this.radarToolBar, null);
       this.radarToolBar.Buttons.AddRange(new System.Windows.Forms.ToolBarButton[] {
             this.ToolBarButtonEfetuar,
@@ -189,7 +189,7 @@ namespace FPCalc
       // 
       // radarCommandList
       // 
-      this.radarCommandList.Commands.AddRange(new ELDETEC.Windows.Forms.Command[] {
+      this.radarCommandList.Commands.AddRange(new WK.Windows.Forms.Command[] {
             this.exibirDefinirCommand,
             this.exibirEfetuarCommand});
       this.radarCommandList.StatusBar = this.radarStatusBar;
@@ -200,7 +200,7 @@ namespace FPCalc
       this.exibirEfetuarCommand.Description = "Efetuar cálculos";
       this.exibirEfetuarCommand.ToolTipText = "Efetuar Cálculos";
       this.exibirEfetuarCommand.UpdateOnly = false;
-      this.exibirEfetuarCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.exibirEfetuarCommand_CommandUpdate);
+      this.exibirEfetuarCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.exibirEfetuarCommand_CommandUpdate);
       this.exibirEfetuarCommand.CommandExecute += new System.EventHandler(this.exibirEfetuarCommand_CommandExecute);
       // 
       // exibirDefinirCommand
@@ -208,13 +208,13 @@ namespace FPCalc
       this.exibirDefinirCommand.Description = "Definir cálculos";
       this.exibirDefinirCommand.ToolTipText = "Definir Cálculos";
       this.exibirDefinirCommand.UpdateOnly = false;
-      this.exibirDefinirCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.exibirDefinirCommand_CommandUpdate);
+      this.exibirDefinirCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.exibirDefinirCommand_CommandUpdate);
       this.exibirDefinirCommand.CommandExecute += new System.EventHandler(this.exibirDefinirCommand_CommandExecute);
       // 
       // radarStatusBar
       // 
-      this.formDataBinder.SetBindActions(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindActions.None);
-      this.formDataBinder.SetBindFormat(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindFormat.String);
+      this.formDataBinder.SetBindActions(this.radarStatusBar, WK.Windows.Forms.DataBindActions.None);
+      this.formDataBinder.SetBindFormat(this.radarStatusBar, WK.Windows.Forms.DataBindFormat.String);
       this.formDataBinder.SetBindProperty(this.radarStatusBar, null);
       this.radarCommandList.SetCommand(this.radarStatusBar, null);
       this.radarStatusBar.Location = new System.Drawing.Point(0, 423);
@@ -445,8 +445,8 @@ namespace FPCalc
       // MainForm
       // 
       this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-      this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.None);
-      this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.String);
+      this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.None);
+      this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.String);
       this.formDataBinder.SetBindProperty(this, null);
       this.ClientSize = new System.Drawing.Size(692, 445);
       this.radarCommandList.SetCommand(this, null);
@@ -642,7 +642,7 @@ namespace FPCalc
 			ExibeEfetuarCalculo();
 		}
 
-    private void exibirDefinirCommand_CommandUpdate(object sender, ELDETEC.Windows.Forms.CommandUpdateEventArgs e)
+    private void exibirDefinirCommand_CommandUpdate(object sender, WK.Windows.Forms.CommandUpdateEventArgs e)
     {
       DefinirCalculoUserControl control = this.controleAtual as DefinirCalculoUserControl;
       // Checked marks the command of the screen currently shown; enabling comes from the
@@ -650,7 +650,7 @@ namespace FPCalc
       e.Checked = (control != null);
     }
 
-    private void exibirEfetuarCommand_CommandUpdate(object sender, ELDETEC.Windows.Forms.CommandUpdateEventArgs e)
+    private void exibirEfetuarCommand_CommandUpdate(object sender, WK.Windows.Forms.CommandUpdateEventArgs e)
     {
       EfetuarCalculoUserControl control = this.controleAtual as EfetuarCalculoUserControl;
       e.Checked = (control != null);

@@ -1,13 +1,13 @@
 using System;
 using System.Windows.Forms;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha;
-using ELDETEC.Radar.Folha.Windows;
+using WK.Windows.Forms;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Folha;
+using WK.Radar.Folha.Windows;
 
 namespace FPCalcProv
 {
-	public class CalculoGrid : ELDETEC.Windows.Forms.WKGrid
+	public class CalculoGrid : WK.Windows.Forms.WKGrid
 	{
 		private WKGridControl gridControl;
 		private System.ComponentModel.IContainer components = null;
@@ -54,7 +54,7 @@ namespace FPCalcProv
 		private void exibirCalculoMenuItem_Click(object sender, System.EventArgs e)
 		{
 			VisualizaProvisaoForm.Visualiza(
-				ELDETEC.Radar.RadarInstance.EmpresaAtual,
+				WK.Radar.RadarInstance.EmpresaAtual,
 				FindForm(),
 				CalculoProvisaoSelecionado,
 				false);
@@ -85,7 +85,7 @@ namespace FPCalcProv
             Syncfusion.Windows.Forms.Grid.GridBaseStyle gridControlHeaderStyleInfo = new Syncfusion.Windows.Forms.Grid.GridBaseStyle();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CalculoGrid));
             Syncfusion.Windows.Forms.Grid.GridStyleInfo gridControlTableStyleInfo = new Syncfusion.Windows.Forms.Grid.GridStyleInfo();
-            this.gridControl = new ELDETEC.Windows.Forms.WKGridControl();
+            this.gridControl = new WK.Windows.Forms.WKGridControl();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             this.SuspendLayout();
@@ -137,7 +137,7 @@ namespace FPCalcProv
             this.gridControl.NumberedRowHeaders = false;
             this.gridControl.PermiteSelecao = true;
             this.gridControl.PrintFont = null;
-            this.gridControl.PrintSettings = ((ELDETEC.Windows.Forms.WKGridPrintSettings)(resources.GetObject("gridControl.PrintSettings")));
+            this.gridControl.PrintSettings = ((WK.Windows.Forms.WKGridPrintSettings)(resources.GetObject("gridControl.PrintSettings")));
             this.gridControl.RowCount = 0;
             this.gridControl.ShowCurrentCellBorderBehavior = Syncfusion.Windows.Forms.Grid.GridShowCurrentCellBorder.GrayWhenLostFocus;
             this.gridControl.Size = new System.Drawing.Size(618, 250);

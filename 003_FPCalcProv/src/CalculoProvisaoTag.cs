@@ -1,6 +1,6 @@
 using System;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Remoting;
+using WK.Radar.Folha.Objetos;
+using WK.Remoting;
 
 namespace FPCalcProv
 {

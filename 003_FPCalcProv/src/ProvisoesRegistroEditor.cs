@@ -2,16 +2,16 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-using ELDETEC;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Remoting;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Folha;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Objetos;
+using WK;
+using WK.Windows;
+using WK.Windows.Forms;
+using WK.Remoting;
+using WK.Radar;
+using WK.Radar.Windows;
+using WK.Radar.Biz;
+using WK.Radar.Folha;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Objetos;
 
 namespace FPCalcProv
 {

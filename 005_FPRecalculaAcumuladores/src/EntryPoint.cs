@@ -7,10 +7,10 @@ namespace FPRecalculaAcumuladores
         [STAThread()]
         public static void Main()
         {
-            ELDETEC.Radar.Windows.RadarWinApp app = new ELDETEC.Radar.Windows.RadarWinApp();
+            WK.Radar.Windows.RadarWinApp app = new WK.Radar.Windows.RadarWinApp();
             app.Titulo = "Recalcula Acumuladores";
             app.Nome = "Recalcula Acumuladores";
-            ELDETEC.Radar.RadarInstance.Modulo = ELDETEC.Radar.Modulo.ControleFolhaPagamento;
+            WK.Radar.RadarInstance.Modulo = WK.Radar.Modulo.ControleFolhaPagamento;
             // Hands control to the form loop; the module is set above first, so it is in place
             // before the form type is created.
             app.Run(typeof(FPRecalculaAcumuladores.MainForm));

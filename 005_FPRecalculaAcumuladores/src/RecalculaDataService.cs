@@ -1,32 +1,32 @@
 using System;
 using System.Collections;
-using ELDETEC;
-using ELDETEC.EventHelper;
-using ELDETEC.Objetos;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Data;
-using ELDETEC.Radar.Folha;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Biz.Ocorrencias;
-using ELDETEC.Radar.Folha.Data;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Serialization;
-using ELDETEC.WKData;
-using ELDETEC.Xml;
-using ELDETEC.Enumeracoes;
+using WK;
+using WK.EventHelper;
+using WK.Objetos;
+using WK.Radar;
+using WK.Radar.Data;
+using WK.Radar.Folha;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Biz.Ocorrencias;
+using WK.Radar.Folha.Data;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Objetos;
+using WK.Radar.Windows;
+using WK.Serialization;
+using WK.WKData;
+using WK.Xml;
+using WK.Enumeracoes;
 
 namespace FPRecalculaAcumuladores
 {
     [SupportRemoting]
-    public class RecalculaDataService : ELDETEC.Radar.Folha.Data.FolhaFuncionarioDataService
+    public class RecalculaDataService : WK.Radar.Folha.Data.FolhaFuncionarioDataService
     {
         private Hashtable hashEventos = null;
         private Hashtable hashRegras = null;
         private Hashtable hashFuncionarios = null;
-        private ELDETEC.Radar.Folha.Data.EventoDataService dataServiceEvento = null;
-        private ELDETEC.Radar.Data.FuncionarioDataService dataServiceFuncionario = null;
+        private WK.Radar.Folha.Data.EventoDataService dataServiceEvento = null;
+        private WK.Radar.Data.FuncionarioDataService dataServiceFuncionario = null;
 
         public RecalculaDataService()
         {
@@ -93,12 +93,12 @@ namespace FPRecalculaAcumuladores
         /// <summary>
         /// DataService de Evento
         /// </summary>
-        private ELDETEC.Radar.Folha.Data.EventoDataService DataServiceEvento
+        private WK.Radar.Folha.Data.EventoDataService DataServiceEvento
         {
             get
             {
                 if (this.dataServiceEvento == null)
-                    this.dataServiceEvento = new ELDETEC.Radar.Folha.Data.EventoDataService();
+                    this.dataServiceEvento = new WK.Radar.Folha.Data.EventoDataService();
 
                 return this.dataServiceEvento;
             }
@@ -107,12 +107,12 @@ namespace FPRecalculaAcumuladores
         /// <summary>
         /// DataService de Funcionário
         /// </summary>
-        private ELDETEC.Radar.Data.FuncionarioDataService DataServiceFuncionario
+        private WK.Radar.Data.FuncionarioDataService DataServiceFuncionario
         {
             get
             {
                 if (this.dataServiceFuncionario == null)
-                    this.dataServiceFuncionario = new ELDETEC.Radar.Data.FuncionarioDataService();
+                    this.dataServiceFuncionario = new WK.Radar.Data.FuncionarioDataService();
 
                 return this.dataServiceFuncionario;
             }
@@ -158,7 +158,7 @@ namespace FPRecalculaAcumuladores
                             continue;
 
                         parametrosComposicaoValores.Calculo =
-                                ELDETEC.Radar.Folha.Data.FolhaFuncionarioDataServiceBase.DataServiceCalculo.Le(empresa,
+                                WK.Radar.Folha.Data.FolhaFuncionarioDataServiceBase.DataServiceCalculo.Le(empresa,
                                                                 folhaCompetencia.IdCalculo);
                         parametrosComposicaoValores.FolhaFuncionarioCollection = folhaCompetencia;
 
@@ -246,7 +246,7 @@ namespace FPRecalculaAcumuladores
                         }
 
                         // Grava informações folha
-                        ELDETEC.Radar.Folha.Data.FolhaFuncionarioDataServiceBase.DataServiceInfoFolha.Grava(empresa,
+                        WK.Radar.Folha.Data.FolhaFuncionarioDataServiceBase.DataServiceInfoFolha.Grava(empresa,
                                                 folhaInfoCollection, null, false);
                     }
                 }
@@ -259,7 +259,7 @@ namespace FPRecalculaAcumuladores
             return true;
         }
 
-        private ResultadoProcessamentoRegra ProcessaEvento(ELDETEC.Radar.Folha.Objetos.EventoCalculado eventoCalculado, ContextoCalculoFuncionarioSimplificado contexto, EventoCalculadoCollection eventoCalculadoCollection)
+        private ResultadoProcessamentoRegra ProcessaEvento(WK.Radar.Folha.Objetos.EventoCalculado eventoCalculado, ContextoCalculoFuncionarioSimplificado contexto, EventoCalculadoCollection eventoCalculadoCollection)
         {
             Regra regra = null;
             Evento evento = null;
@@ -304,7 +304,7 @@ namespace FPRecalculaAcumuladores
             {
                 // Any other failure aborts the whole run, naming the event code (blank if the
                 // event was never loaded) and the employee.
-                throw new ELDETEC.WKBizException(
+                throw new WK.WKBizException(
                     "Não foi possível calcular a regra do evento '" + (evento == null ? "" : evento.Codigo.ToString()) +
                     "'" + Environment.NewLine +
                     "Funcionário = " + contexto.Funcionario.Codigo + " " + contexto.Funcionario.Nome, ex);
@@ -354,11 +354,11 @@ namespace FPRecalculaAcumuladores
                     if (Array.IndexOf(tiposInformacao, TipoInformacao.Provisao) != -1)
                     {
                         ProvisaoCollection provisoesCentroCusto = null;
-                        ELDETEC.Radar.Folha.Objetos.ProvisaoFuncionario[] provisoes = DataServiceProvisao.Busca(empresa, calc);
+                        WK.Radar.Folha.Objetos.ProvisaoFuncionario[] provisoes = DataServiceProvisao.Busca(empresa, calc);
 
                         for (int j = 0; j < provisoes.Length; j++)
                         {
-                            ELDETEC.Radar.Folha.Objetos.ProvisaoFuncionario provisao = provisoes[j];
+                            WK.Radar.Folha.Objetos.ProvisaoFuncionario provisao = provisoes[j];
 
                             // Employees are preloaded once, including inactive branches and
                             // dismissed staff, so provisions and sheets of former employees are
@@ -378,7 +378,7 @@ namespace FPRecalculaAcumuladores
                         if (listFolhaTodos.Count > 0)
                         {
                             provisoesCentroCusto = new ProvisaoCollection((ProvisaoFuncionario[])listFolhaTodos.ToArray(typeof(ProvisaoFuncionario)));
-                            ELDETEC.Radar.Folha.Data.FolhaFuncionarioDataServiceBase.DataServiceProvisao.GravaCentroCusto(empresa,
+                            WK.Radar.Folha.Data.FolhaFuncionarioDataServiceBase.DataServiceProvisao.GravaCentroCusto(empresa,
                                                     ref provisoesCentroCusto, null);
                         }
                     }
@@ -421,7 +421,7 @@ namespace FPRecalculaAcumuladores
 
                                 // Writes the centre-cost cache file of the competence under the
                                 // sheet's type and calculation id.
-                                this.CacheFOPACentroCusto[LocalArquivoCentroCusto(empresa, folhaCentroCusto.Competencia)].Update(new ELDETEC.Xml.XmlKeyAttributeValues(folhas.TipoFolha, folhas.IdCalculo), folhas, userData);
+                                this.CacheFOPACentroCusto[LocalArquivoCentroCusto(empresa, folhaCentroCusto.Competencia)].Update(new WK.Xml.XmlKeyAttributeValues(folhas.TipoFolha, folhas.IdCalculo), folhas, userData);
                             }
                         }
                     }
@@ -437,7 +437,7 @@ namespace FPRecalculaAcumuladores
             return true;
         }
 
-        public bool ConsisteValoresRais(ELDETEC.Radar.Folha.Objetos.Rais obj, AbreEmpresaResult[] empresas, string caminho, WaitForm waitForm)
+        public bool ConsisteValoresRais(WK.Radar.Folha.Objetos.Rais obj, AbreEmpresaResult[] empresas, string caminho, WaitForm waitForm)
         {
             RaisBiz raisBiz = new RaisBiz(RadarInstance.EmpresaAtual);
             try
@@ -454,7 +454,7 @@ namespace FPRecalculaAcumuladores
             return true;
         }
 
-        internal string LocalArquivo(ELDETEC.Radar.AbreEmpresaResult empresa, ELDETEC.Radar.Folha.Objetos.Competencia competencia)
+        internal string LocalArquivo(WK.Radar.AbreEmpresaResult empresa, WK.Radar.Folha.Objetos.Competencia competencia)
         {
             // Example: March 2014 gives mes "03" and ano "14", so the file is fopa0314.xml in the
             // company data folder.
@@ -463,10 +463,10 @@ namespace FPRecalculaAcumuladores
             if (ano.Length > 2)
                 ano = ano.Remove(0, 2);
 
-            return String.Format("{0}fopa{1}{2}.xml", ELDETEC.Radar.RadarInstalacao.GetDiretorioDados(ELDETEC.Radar.Modulo.ControleFolhaPagamento, empresa.Empresa), mes, ano);
+            return String.Format("{0}fopa{1}{2}.xml", WK.Radar.RadarInstalacao.GetDiretorioDados(WK.Radar.Modulo.ControleFolhaPagamento, empresa.Empresa), mes, ano);
         }
 
-        internal string LocalArquivoCentroCusto(ELDETEC.Radar.AbreEmpresaResult empresa, ELDETEC.Radar.Folha.Objetos.Competencia competencia)
+        internal string LocalArquivoCentroCusto(WK.Radar.AbreEmpresaResult empresa, WK.Radar.Folha.Objetos.Competencia competencia)
         {
             string mes = competencia.Mes.ToString("D2");
             string ano = competencia.Ano.ToString();
@@ -475,7 +475,7 @@ namespace FPRecalculaAcumuladores
             if (ano.Length > 2)
                 ano = ano.Remove(0, 2);
 
-            return String.Format("{0}focc{1}{2}.xml", ELDETEC.Radar.RadarInstalacao.GetDiretorioDados(ELDETEC.Radar.Modulo.ControleFolhaPagamento, empresa.Empresa), mes, ano);
+            return String.Format("{0}focc{1}{2}.xml", WK.Radar.RadarInstalacao.GetDiretorioDados(WK.Radar.Modulo.ControleFolhaPagamento, empresa.Empresa), mes, ano);
         }
         
         
@@ -518,7 +518,7 @@ namespace FPRecalculaAcumuladores
 						}
 					}
 
-					Calculo calculo = ELDETEC.Radar.Folha.Data.FolhaFuncionarioDataServiceBase.DataServiceCalculo.Le(empresa,
+					Calculo calculo = WK.Radar.Folha.Data.FolhaFuncionarioDataServiceBase.DataServiceCalculo.Le(empresa,
                                                                 folhaCompetencia.IdCalculo);
 					if (calculo != null)
 					{
@@ -527,13 +527,13 @@ namespace FPRecalculaAcumuladores
 						// leaves the recomputed figures unsaved.
 						if (calculo.TipoFolhaGerada == TipoFolhaGerada.ArquivoXml)
 						{
-							ELDETEC.Radar.Folha.Data.FolhaFuncionarioDataServiceBase.FolhaFuncionarioUserData userData =
-								new ELDETEC.Radar.Folha.Data.FolhaFuncionarioDataServiceBase.FolhaFuncionarioUserData(empresa,calculo);
-							this.CacheFOPA[LocalArquivo(empresa, folhaCompetencia.Competencia)].Update(new ELDETEC.Xml.XmlKeyAttributeValues(folhaCompetencia.TipoFolha, folhaCompetencia.IdCalculo), folhaCompetencia, userData);
+							WK.Radar.Folha.Data.FolhaFuncionarioDataServiceBase.FolhaFuncionarioUserData userData =
+								new WK.Radar.Folha.Data.FolhaFuncionarioDataServiceBase.FolhaFuncionarioUserData(empresa,calculo);
+							this.CacheFOPA[LocalArquivo(empresa, folhaCompetencia.Competencia)].Update(new WK.Xml.XmlKeyAttributeValues(folhaCompetencia.TipoFolha, folhaCompetencia.IdCalculo), folhaCompetencia, userData);
 						}
 						else if (calculo.TipoFolhaGerada == TipoFolhaGerada.BancoDados)
 						{
-							ELDETEC.Radar.Folha.Data.FolhaFuncionarioDataServiceBase.DataServiceComposicaoValoresFolha.Grava(
+							WK.Radar.Folha.Data.FolhaFuncionarioDataServiceBase.DataServiceComposicaoValoresFolha.Grava(
                                     empresa,
                                     calculo, ref folhaCompetencia, null);
 						}
@@ -604,14 +604,14 @@ namespace FPRecalculaAcumuladores
 
                 //Regra para verificar se existe o calculo de diferença de cálculo 13 salário
                 if (tipoAcumulador == TipoAcumulador.IRRF13Salario &&
-                    eventoObj.Regra.Contains("ELDETEC.Radar.Folha.Regras.RegraIRRF13SalarioDiferencas, ELDETEC.Radar.Folha.Regras"))
+                    eventoObj.Regra.Contains("WK.Radar.Folha.Regras.RegraIRRF13SalarioDiferencas, WK.Radar.Folha.Regras"))
                 {
                     // Difference rules for 13th-salary IRRF and INSS add to the calculated value,
                     // not the accumulated one, independently of the operation below.
                     calc1.ValorCalculado = calc1.ValorCalculado + evento.ValorCalculado;
                 }
                 else if (tipoAcumulador == TipoAcumulador.INSS13Salario &&
-                    eventoObj.Regra.Contains("ELDETEC.Radar.Folha.Regras.RegraINSS13SalarioDiferencas, ELDETEC.Radar.Folha.Regras"))
+                    eventoObj.Regra.Contains("WK.Radar.Folha.Regras.RegraINSS13SalarioDiferencas, WK.Radar.Folha.Regras"))
                 {
                     calc1.ValorCalculado = calc1.ValorCalculado + evento.ValorCalculado;
                 }
@@ -644,7 +644,7 @@ namespace FPRecalculaAcumuladores
 						throw new InvalidOperationException(
 							String.Format(
 								"Acumulador '{0}' não definido para o evento. IdEvento={1}, IdTabelaEventos={2}.",
-								ELDETEC.EnumHelper.GetDescricao(tipoAcumulador), eventoObj.Id,
+								WK.EnumHelper.GetDescricao(tipoAcumulador), eventoObj.Id,
 								eventoObj.IdTabelaEventos));
 				}
 			}

@@ -3,23 +3,23 @@ using System.Collections;
 using System.Diagnostics;
 using System.Windows.Forms;
 
-using ELDETEC.Radar;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha;
-using ELDETEC.Radar.Integracao.Radar;
-using ELDETEC.Radar.Controls;
-using ELDETEC.Radar.Objetos;
+using WK.Radar;
+using WK.Radar.Biz;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Folha;
+using WK.Radar.Integracao.Radar;
+using WK.Radar.Controls;
+using WK.Radar.Objetos;
 
-using ELDETEC.Windows.Forms;
-using ELDETEC;
+using WK.Windows.Forms;
+using WK;
 
 namespace FPFerias.Controls
 {
 	[RegistroType( typeof (Ferias ) )]
 	public class FeriasIndividualRegistroEditor : FeriasRegistroEditor
 	{
-		public ELDETEC.Radar.Folha.Objetos.Ferias FeriasSelecionado
+		public WK.Radar.Folha.Objetos.Ferias FeriasSelecionado
 		{
 			get
 			{
@@ -42,7 +42,7 @@ namespace FPFerias.Controls
 			}
 		}
 
-		private ELDETEC.Radar.Folha.Objetos.Ferias feriasSelecionado = null;
+		private WK.Radar.Folha.Objetos.Ferias feriasSelecionado = null;
 		private FuncionarioSimplificado funcionarioSelecionado = null;
 
 		#region Construtor
@@ -66,7 +66,7 @@ namespace FPFerias.Controls
 		/// Opening a company clears both selections so an employee or vacation from the previous
 		/// company is not used.
 		/// </summary>
-		protected override void OnAbriuEmpresa(object sender, ELDETEC.Radar.EmpresaEventArgs e)
+		protected override void OnAbriuEmpresa(object sender, WK.Radar.EmpresaEventArgs e)
 		{
 			feriasSelecionado = null;
 			funcionarioSelecionado = null;
@@ -112,7 +112,7 @@ namespace FPFerias.Controls
 		#endregion Localiza dia trabalhado
 
 		#region GravaRegistros
-		protected override void OnGravaRegistros(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+		protected override void OnGravaRegistros(object sender, WK.Windows.Forms.RegistroEventArgs e)
 		{
 			RegistroCollection re = new RegistroCollection();
 

@@ -3,21 +3,21 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ELDETEC.Objetos;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Integracao.Radar;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Objetos.Comparers;
-using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.Folha.Windows.Processos;
-using ELDETEC.Radar.Integracao.Radar;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Remoting;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Objetos;
+using WK.Radar;
+using WK.Radar.Biz;
+using WK.Radar.Objetos;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Integracao.Radar;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Folha.Objetos.Comparers;
+using WK.Radar.Folha.Windows;
+using WK.Radar.Folha.Windows.Processos;
+using WK.Radar.Integracao.Radar;
+using WK.Radar.Windows;
+using WK.Remoting;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 using Syncfusion.Windows.Forms.Grid;
 using System.ComponentModel.Design;
 
@@ -29,17 +29,17 @@ namespace FPFerias.Controls
     private MainForm DataForm { get { return (MainForm)this.Parent; } }
 		private int index;
     private System.Windows.Forms.Panel dataPanel;
-    private ELDETEC.Windows.Forms.DataTextBox dataAdmissaoTextBox;
-    private ELDETEC.Windows.Forms.WKTabControl wkTabControl;
-    private ELDETEC.Windows.Forms.WKTextBox wkTextBox1;
+    private WK.Windows.Forms.DataTextBox dataAdmissaoTextBox;
+    private WK.Windows.Forms.WKTabControl wkTabControl;
+    private WK.Windows.Forms.WKTextBox wkTextBox1;
     private System.Windows.Forms.TabPage periodoTabPage;
     private System.Windows.Forms.GroupBox groupBox2;
-    private ELDETEC.Windows.Forms.WKValorTextBox saldoTextBox;
-    private ELDETEC.Windows.Forms.WKValorTextBox diasAfastamentoTextBox;
-    private ELDETEC.Windows.Forms.WKValorTextBox diasGozoFeriasTextBox;
-    private ELDETEC.Windows.Forms.WKValorTextBox diasFaltaTextBox;
-    private ELDETEC.Windows.Forms.WKValorTextBox diasDireitoTextBox;
-    private ELDETEC.Windows.Forms.WKValorTextBox avosFeriasTextBox;
+    private WK.Windows.Forms.WKValorTextBox saldoTextBox;
+    private WK.Windows.Forms.WKValorTextBox diasAfastamentoTextBox;
+    private WK.Windows.Forms.WKValorTextBox diasGozoFeriasTextBox;
+    private WK.Windows.Forms.WKValorTextBox diasFaltaTextBox;
+    private WK.Windows.Forms.WKValorTextBox diasDireitoTextBox;
+    private WK.Windows.Forms.WKValorTextBox avosFeriasTextBox;
     private System.Windows.Forms.Label label20;
     private System.Windows.Forms.Label label12;
     private System.Windows.Forms.Label label11;
@@ -50,43 +50,43 @@ namespace FPFerias.Controls
     private PeriodoFeriasUserControl periodosUserControl;
     private PeriodoFeriasUserControl periodosUserControl2;
     private PeriodoCalculoUserControl periodoCalculoUserControl;
-    private ELDETEC.Windows.Forms.WKGrid periodoGrid;
+    private WK.Windows.Forms.WKGrid periodoGrid;
     private System.Windows.Forms.TabPage calculoTabPage;
-    private ELDETEC.Windows.Forms.WKButton alterarButton;
+    private WK.Windows.Forms.WKButton alterarButton;
     private System.Windows.Forms.Button removerButton;
     private System.Windows.Forms.Button adicionarButton;
     private System.Windows.Forms.Label acaoLabel;
     private System.Windows.Forms.Button cancelarButton;
     private System.Windows.Forms.Button okButton;
     private System.Windows.Forms.Label label2;
-    private ELDETEC.Radar.Windows.FuncionarioTextBox funcionarioTextBox;
+    private WK.Radar.Windows.FuncionarioTextBox funcionarioTextBox;
     private System.Windows.Forms.Label empregadoLabel;
     private System.Windows.Forms.Label nomeEmpregadoLabel;
-    private ELDETEC.Radar.Windows.FuncionarioSimplificadoGrid wkGrid;
-    private ELDETEC.Windows.Forms.WKSplitter vertSplitter;
-    private ELDETEC.Radar.Windows.DepartamentoTreeView treeView;
+    private WK.Radar.Windows.FuncionarioSimplificadoGrid wkGrid;
+    private WK.Windows.Forms.WKSplitter vertSplitter;
+    private WK.Radar.Windows.DepartamentoTreeView treeView;
     private CalculoGrid calculoGrid;
-    private ELDETEC.Windows.Forms.WKGridColumn diasGozoGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn periodoGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn diasAbonoGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn periodoAbonoGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn retornoGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn pagamentoGridColumn;
-    private ELDETEC.Windows.Forms.FormDataBinder formDataBinder;
-    private ELDETEC.Windows.Forms.ItensEditor calculoItensEditor;
-    private ELDETEC.Windows.Forms.WKSplitter horzSplitter;
-    private ELDETEC.Windows.Forms.WKGridColumn periodoAquisitivoGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn periodoConcessivoGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn avosGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn faltasGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn afastamentosGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn direitoGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn gozoGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn saldoGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn abonoGridColumn;
-    private ELDETEC.Windows.Forms.WKGridColumn situacaoGridColumn;
-    private ELDETEC.Windows.Forms.Validators.CustomValidator calculosFeriasCustomValidator;
-    private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
+    private WK.Windows.Forms.WKGridColumn diasGozoGridColumn;
+    private WK.Windows.Forms.WKGridColumn periodoGridColumn;
+    private WK.Windows.Forms.WKGridColumn diasAbonoGridColumn;
+    private WK.Windows.Forms.WKGridColumn periodoAbonoGridColumn;
+    private WK.Windows.Forms.WKGridColumn retornoGridColumn;
+    private WK.Windows.Forms.WKGridColumn pagamentoGridColumn;
+    private WK.Windows.Forms.FormDataBinder formDataBinder;
+    private WK.Windows.Forms.ItensEditor calculoItensEditor;
+    private WK.Windows.Forms.WKSplitter horzSplitter;
+    private WK.Windows.Forms.WKGridColumn periodoAquisitivoGridColumn;
+    private WK.Windows.Forms.WKGridColumn periodoConcessivoGridColumn;
+    private WK.Windows.Forms.WKGridColumn avosGridColumn;
+    private WK.Windows.Forms.WKGridColumn faltasGridColumn;
+    private WK.Windows.Forms.WKGridColumn afastamentosGridColumn;
+    private WK.Windows.Forms.WKGridColumn direitoGridColumn;
+    private WK.Windows.Forms.WKGridColumn gozoGridColumn;
+    private WK.Windows.Forms.WKGridColumn saldoGridColumn;
+    private WK.Windows.Forms.WKGridColumn abonoGridColumn;
+    private WK.Windows.Forms.WKGridColumn situacaoGridColumn;
+    private WK.Windows.Forms.Validators.CustomValidator calculosFeriasCustomValidator;
+    private WK.Windows.Forms.Validators.FormValidator formValidator;
     private System.Windows.Forms.Button historicoAfastamentosButton;
     public FeriasIndividualUserControl(MainForm form)
       :base(form)
@@ -96,7 +96,7 @@ namespace FPFerias.Controls
 			WKInitializeForm();
       this.periodoCalculoUserControl.Editor = this.Editor;
 			this.periodoCalculoUserControl.WKInitializeForm();
-      this.empregadoLabel.Text = ELDETEC.StringHelper.FirstCharToUpper(ELDETEC.Radar.Objetos.Funcionario.DescricaoTela);
+      this.empregadoLabel.Text = WK.StringHelper.FirstCharToUpper(WK.Radar.Objetos.Funcionario.DescricaoTela);
       this.empregadoLabel.Text += ":";
     }
 		#region Dispose
@@ -120,18 +120,18 @@ namespace FPFerias.Controls
     {
       this.Load += new System.EventHandler(this.FeriasIndividualUserControl_Load);
       this.components = new System.ComponentModel.Container();
-      this.calculosFeriasCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+      this.calculosFeriasCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
       this.dataPanel = new System.Windows.Forms.Panel();
-      this.dataAdmissaoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-      this.wkTabControl = new ELDETEC.Windows.Forms.WKTabControl();
+      this.dataAdmissaoTextBox = new WK.Windows.Forms.DataTextBox();
+      this.wkTabControl = new WK.Windows.Forms.WKTabControl();
       this.periodoTabPage = new System.Windows.Forms.TabPage();
       this.groupBox2 = new System.Windows.Forms.GroupBox();
-      this.saldoTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-      this.diasAfastamentoTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-      this.diasGozoFeriasTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-      this.diasFaltaTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-      this.diasDireitoTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-      this.avosFeriasTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+      this.saldoTextBox = new WK.Windows.Forms.WKValorTextBox();
+      this.diasAfastamentoTextBox = new WK.Windows.Forms.WKValorTextBox();
+      this.diasGozoFeriasTextBox = new WK.Windows.Forms.WKValorTextBox();
+      this.diasFaltaTextBox = new WK.Windows.Forms.WKValorTextBox();
+      this.diasDireitoTextBox = new WK.Windows.Forms.WKValorTextBox();
+      this.avosFeriasTextBox = new WK.Windows.Forms.WKValorTextBox();
       this.label20 = new System.Windows.Forms.Label();
       this.label12 = new System.Windows.Forms.Label();
       this.label11 = new System.Windows.Forms.Label();
@@ -139,48 +139,48 @@ namespace FPFerias.Controls
       this.label9 = new System.Windows.Forms.Label();
       this.label8 = new System.Windows.Forms.Label();
       this.label7 = new System.Windows.Forms.Label();
-      this.periodoGrid = new ELDETEC.Windows.Forms.WKGrid();
+      this.periodoGrid = new WK.Windows.Forms.WKGrid();
       this.calculoTabPage = new System.Windows.Forms.TabPage();
       this.periodosUserControl = new FPFerias.Controls.PeriodoFeriasUserControl();
       this.periodosUserControl2 = new FPFerias.Controls.PeriodoFeriasUserControl();
       this.periodoCalculoUserControl = new FPFerias.Controls.PeriodoCalculoUserControl();
-      this.alterarButton = new ELDETEC.Windows.Forms.WKButton();
+      this.alterarButton = new WK.Windows.Forms.WKButton();
       this.removerButton = new System.Windows.Forms.Button();
       this.adicionarButton = new System.Windows.Forms.Button();
       this.calculoGrid = new FPFerias.Controls.CalculoGrid();
-      this.diasGozoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.periodoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.diasAbonoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.periodoAbonoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.retornoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.pagamentoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-      this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-      this.calculoItensEditor = new ELDETEC.Windows.Forms.ItensEditor();
-      this.periodoAquisitivoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.periodoConcessivoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.avosGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.faltasGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.afastamentosGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.direitoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.gozoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.saldoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.abonoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-      this.situacaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+      this.diasGozoGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.periodoGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.diasAbonoGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.periodoAbonoGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.retornoGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.pagamentoGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
+      this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+      this.calculoItensEditor = new WK.Windows.Forms.ItensEditor();
+      this.periodoAquisitivoGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.periodoConcessivoGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.avosGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.faltasGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.afastamentosGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.direitoGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.gozoGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.saldoGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.abonoGridColumn = new WK.Windows.Forms.WKGridColumn();
+      this.situacaoGridColumn = new WK.Windows.Forms.WKGridColumn();
       this.acaoLabel = new System.Windows.Forms.Label();
       this.cancelarButton = new System.Windows.Forms.Button();
       this.okButton = new System.Windows.Forms.Button();
       this.label2 = new System.Windows.Forms.Label();
-      this.funcionarioTextBox = new ELDETEC.Radar.Windows.FuncionarioTextBox();
+      this.funcionarioTextBox = new WK.Radar.Windows.FuncionarioTextBox();
       this.empregadoLabel = new System.Windows.Forms.Label();
       this.nomeEmpregadoLabel = new System.Windows.Forms.Label();
-      this.wkGrid = new ELDETEC.Radar.Windows.FuncionarioSimplificadoGrid();
-      this.vertSplitter = new ELDETEC.Windows.Forms.WKSplitter();
-      this.horzSplitter = new ELDETEC.Windows.Forms.WKSplitter();
-      this.treeView = new ELDETEC.Radar.Windows.DepartamentoTreeView();
+      this.wkGrid = new WK.Radar.Windows.FuncionarioSimplificadoGrid();
+      this.vertSplitter = new WK.Windows.Forms.WKSplitter();
+      this.horzSplitter = new WK.Windows.Forms.WKSplitter();
+      this.treeView = new WK.Radar.Windows.DepartamentoTreeView();
       this.dataPanel.SuspendLayout();
       ((System.Windows.Forms.Control)(this.wkTabControl)).SuspendLayout();
-      this.wkTextBox1 = new ELDETEC.Windows.Forms.WKTextBox();
+      this.wkTextBox1 = new WK.Windows.Forms.WKTextBox();
       this.historicoAfastamentosButton = new System.Windows.Forms.Button();
       this.periodoTabPage.SuspendLayout();
       this.groupBox2.SuspendLayout();
@@ -193,8 +193,8 @@ namespace FPFerias.Controls
       // 
       // formDataBinder
       // 
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.wkGrid), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.wkGrid), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.wkGrid), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.wkGrid), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.wkGrid), null);
       this.wkGrid.Dock = System.Windows.Forms.DockStyle.Top;
       this.wkGrid.ExibirDataAdmissaoFuncionario = true;
@@ -207,13 +207,13 @@ namespace FPFerias.Controls
       ((System.Windows.Forms.Control)(this.wkGrid)).Name = "wkGrid";
       ((System.Windows.Forms.Control)(this.wkGrid)).Size = new System.Drawing.Size(668, 128);
       ((System.Windows.Forms.Control)(this.wkGrid)).TabIndex = 2;
-      ((ELDETEC.Windows.Forms.WKGrid)(this.wkGrid)).RowSelectionChanged += new ELDETEC.Windows.Forms.RowSelectionChangedEventHandler(this.wkGrid_RowSelectionChanged);
+      ((WK.Windows.Forms.WKGrid)(this.wkGrid)).RowSelectionChanged += new WK.Windows.Forms.RowSelectionChangedEventHandler(this.wkGrid_RowSelectionChanged);
 
       // 
       // horzSplitter
       // 
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.horzSplitter), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.horzSplitter), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.horzSplitter), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.horzSplitter), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.horzSplitter), null);
       this.horzSplitter.Dock = System.Windows.Forms.DockStyle.Top;
       ((System.Windows.Forms.Control)(this.horzSplitter)).Location = new System.Drawing.Point(124, 152);
@@ -224,8 +224,8 @@ namespace FPFerias.Controls
       // 
       // vertSplitter
       // 
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.vertSplitter), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.vertSplitter), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.vertSplitter), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.vertSplitter), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.vertSplitter), null);
       ((System.Windows.Forms.Control)(this.vertSplitter)).Location = new System.Drawing.Point(121, 24);
       ((System.Windows.Forms.Control)(this.vertSplitter)).Name = "vertSplitter";
@@ -236,8 +236,8 @@ namespace FPFerias.Controls
       // okButton
       // 
       this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.okButton), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.okButton), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.okButton), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.okButton), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.okButton), null);
       this.okButton.Enabled = false;
       this.okButton.Location = new System.Drawing.Point(509, 364);
@@ -249,8 +249,8 @@ namespace FPFerias.Controls
       // cancelarButton
       // 
       this.cancelarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.cancelarButton), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.cancelarButton), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.cancelarButton), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.cancelarButton), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.cancelarButton), null);
       this.cancelarButton.CausesValidation = false;
       this.cancelarButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
@@ -262,8 +262,8 @@ namespace FPFerias.Controls
       // 
       // acaoLabel
       // 
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.acaoLabel), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.acaoLabel), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.acaoLabel), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.acaoLabel), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.acaoLabel), null);
       this.acaoLabel.Location = new System.Drawing.Point(8, 8);
       this.acaoLabel.Name = "acaoLabel";
@@ -273,8 +273,8 @@ namespace FPFerias.Controls
       // 
       // treeView
       // 
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.treeView), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.treeView), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.treeView), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.treeView), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.treeView), null);
       this.treeView.Dock = System.Windows.Forms.DockStyle.Left;
       this.treeView.HideSelection = false;
@@ -286,16 +286,16 @@ namespace FPFerias.Controls
       ((System.Windows.Forms.Control)(this.treeView)).Size = new System.Drawing.Size(121, 527);
       ((System.Windows.Forms.Control)(this.treeView)).TabIndex = 3;
       ((System.Windows.Forms.Control)(this.treeView)).TabStop = true;
-      ((ELDETEC.Windows.Forms.WKTreeView)(this.treeView)).SelecionouElementoRaiz += new System.Windows.Forms.TreeViewEventHandler(this.treeView_SelecionouElementoRaiz);
-      this.treeView.SelecionouDepartamento += new ELDETEC.Radar.Windows.DepartamentoTreeViewEventHandler(this.treeView_SelecionouDepartamento);
+      ((WK.Windows.Forms.WKTreeView)(this.treeView)).SelecionouElementoRaiz += new System.Windows.Forms.TreeViewEventHandler(this.treeView_SelecionouElementoRaiz);
+      this.treeView.SelecionouDepartamento += new WK.Radar.Windows.DepartamentoTreeViewEventHandler(this.treeView_SelecionouDepartamento);
       // 
       // wkTabControl
       // 
       this.wkTabControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.wkTabControl), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.wkTabControl), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.wkTabControl), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.wkTabControl), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.wkTabControl), null);
       ((System.Windows.Forms.Control)(this.wkTabControl)).Controls.AddRange(new System.Windows.Forms.Control[] {
                                                                       this.periodoTabPage,
@@ -325,8 +325,8 @@ namespace FPFerias.Controls
       // wkTextBox1
       // 
       this.wkTextBox1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.wkTextBox1), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.wkTextBox1), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.wkTextBox1), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.wkTextBox1), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.wkTextBox1), null);
       this.wkTextBox1.BorderStyle = System.Windows.Forms.BorderStyle.None;
       this.wkTextBox1.Cursor = System.Windows.Forms.Cursors.Default;
@@ -342,8 +342,8 @@ namespace FPFerias.Controls
       // 
       this.groupBox2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
                                                                      | System.Windows.Forms.AnchorStyles.Right)));
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.groupBox2), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.groupBox2), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.groupBox2), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.groupBox2), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.groupBox2), null);
       ((System.Windows.Forms.Control.ControlCollection)(this.groupBox2.Controls)).AddRange(new System.Windows.Forms.Control[] {
                                                  this.saldoTextBox,
@@ -370,8 +370,8 @@ namespace FPFerias.Controls
       // saldoTextBox
       // 
       this.saldoTextBox.AutoSize = false;
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.saldoTextBox), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.saldoTextBox), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.saldoTextBox), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.saldoTextBox), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.saldoTextBox), null);
       this.saldoTextBox.Location = new System.Drawing.Point(330, 65);
       this.saldoTextBox.Name = "saldoTextBox";
@@ -384,14 +384,14 @@ namespace FPFerias.Controls
       this.saldoTextBox.MaximoInteiros = 2;
       this.saldoTextBox.CasasDecimais = ((byte)(1));
       this.saldoTextBox.PermiteValoresNegativos = true;
-      this.saldoTextBox.TipoValor = ELDETEC.TipoValor.Decimal;
+      this.saldoTextBox.TipoValor = WK.TipoValor.Decimal;
       this.saldoTextBox.TextChanged += new System.EventHandler(this.HabilitaBotaoOK);
       // 
       // diasAfastamentoTextBox
       // 
       this.diasAfastamentoTextBox.AutoSize = false;
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.diasAfastamentoTextBox), ELDETEC.Windows.Forms.DataBindActions.Data);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.diasAfastamentoTextBox), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.diasAfastamentoTextBox), WK.Windows.Forms.DataBindActions.Data);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.diasAfastamentoTextBox), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.diasAfastamentoTextBox), "");
       this.diasAfastamentoTextBox.Location = new System.Drawing.Point(107, 65);
       this.diasAfastamentoTextBox.MaxLength = 999;
@@ -405,14 +405,14 @@ namespace FPFerias.Controls
       this.diasAfastamentoTextBox.MaximoInteiros = 3;
       this.diasAfastamentoTextBox.CasasDecimais = ((byte)(1));
       this.diasAfastamentoTextBox.PermiteValoresNegativos = true;
-      this.diasAfastamentoTextBox.TipoValor = ELDETEC.TipoValor.Decimal;
+      this.diasAfastamentoTextBox.TipoValor = WK.TipoValor.Decimal;
       this.diasAfastamentoTextBox.TextChanged += new System.EventHandler(this.HabilitaBotaoOK);
       // 
       // diasGozoFeriasTextBox
       // 
       this.diasGozoFeriasTextBox.AutoSize = false;
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.diasGozoFeriasTextBox), ELDETEC.Windows.Forms.DataBindActions.Data);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.diasGozoFeriasTextBox), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.diasGozoFeriasTextBox), WK.Windows.Forms.DataBindActions.Data);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.diasGozoFeriasTextBox), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.diasGozoFeriasTextBox), "");
       this.diasGozoFeriasTextBox.Location = new System.Drawing.Point(330, 41);
       this.diasGozoFeriasTextBox.Name = "diasGozoFeriasTextBox";
@@ -425,14 +425,14 @@ namespace FPFerias.Controls
       this.diasGozoFeriasTextBox.MaximoInteiros = 2;
       this.diasGozoFeriasTextBox.CasasDecimais = ((byte)(1));
       this.diasGozoFeriasTextBox.PermiteValoresNegativos = true;
-      this.diasGozoFeriasTextBox.TipoValor = ELDETEC.TipoValor.Decimal;
+      this.diasGozoFeriasTextBox.TipoValor = WK.TipoValor.Decimal;
       this.diasGozoFeriasTextBox.TextChanged += new System.EventHandler(this.HabilitaBotaoOK);
       // 
       // diasFaltaTextBox
       // 
       this.diasFaltaTextBox.AutoSize = false;
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.diasFaltaTextBox), ELDETEC.Windows.Forms.DataBindActions.Data);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.diasFaltaTextBox), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.diasFaltaTextBox), WK.Windows.Forms.DataBindActions.Data);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.diasFaltaTextBox), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.diasFaltaTextBox), "");
       this.diasFaltaTextBox.Location = new System.Drawing.Point(107, 41);
       this.diasFaltaTextBox.MaxLength = 999;
@@ -446,14 +446,14 @@ namespace FPFerias.Controls
       this.diasFaltaTextBox.MaximoInteiros = 3;
       this.diasFaltaTextBox.CasasDecimais = ((byte)(1));
       this.diasFaltaTextBox.PermiteValoresNegativos = true;
-      this.diasFaltaTextBox.TipoValor = ELDETEC.TipoValor.Decimal;
+      this.diasFaltaTextBox.TipoValor = WK.TipoValor.Decimal;
       this.diasFaltaTextBox.TextChanged += new System.EventHandler(this.HabilitaBotaoOK);
       // 
       // diasDireitoTextBox
       // 
       this.diasDireitoTextBox.AutoSize = false;
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.diasDireitoTextBox), ELDETEC.Windows.Forms.DataBindActions.Data);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.diasDireitoTextBox), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.diasDireitoTextBox), WK.Windows.Forms.DataBindActions.Data);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.diasDireitoTextBox), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.diasDireitoTextBox), "");
       this.diasDireitoTextBox.Location = new System.Drawing.Point(330, 16);
       this.diasDireitoTextBox.MaxLength = 99;
@@ -467,13 +467,13 @@ namespace FPFerias.Controls
       this.diasDireitoTextBox.MaximoInteiros = 2;
       this.diasDireitoTextBox.CasasDecimais = ((byte)(1));
       this.diasDireitoTextBox.PermiteValoresNegativos = true;
-      this.diasDireitoTextBox.TipoValor = ELDETEC.TipoValor.Decimal;
+      this.diasDireitoTextBox.TipoValor = WK.TipoValor.Decimal;
       // 
       // avosFeriasTextBox
       // 
       this.avosFeriasTextBox.AutoSize = false;
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.avosFeriasTextBox), ELDETEC.Windows.Forms.DataBindActions.Data);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.avosFeriasTextBox), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.avosFeriasTextBox), WK.Windows.Forms.DataBindActions.Data);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.avosFeriasTextBox), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.avosFeriasTextBox), "");
       this.avosFeriasTextBox.Location = new System.Drawing.Point(107, 16);
       this.avosFeriasTextBox.MaxLength = 99;
@@ -487,13 +487,13 @@ namespace FPFerias.Controls
       this.avosFeriasTextBox.MaximoInteiros = 2;
       this.avosFeriasTextBox.CasasDecimais = ((byte)(0));
       this.avosFeriasTextBox.PermiteValoresNegativos = true;
-      this.avosFeriasTextBox.TipoValor = ELDETEC.TipoValor.Decimal;
+      this.avosFeriasTextBox.TipoValor = WK.TipoValor.Decimal;
       // 
       // label20
       // 
       this.label20.AutoSize = true;
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.label20), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.label20), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.label20), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.label20), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.label20), null);
       this.label20.Location = new System.Drawing.Point(189, 21);
       this.label20.Name = "label20";
@@ -505,8 +505,8 @@ namespace FPFerias.Controls
       // label12
       // 
       this.label12.AutoSize = true;
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.label12), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.label12), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.label12), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.label12), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.label12), null);
       this.label12.Location = new System.Drawing.Point(263, 72);
       this.label12.Name = "label12";
@@ -517,8 +517,8 @@ namespace FPFerias.Controls
       // label11
       // 
       this.label11.AutoSize = true;
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.label11), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.label11), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.label11), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.label11), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.label11), null);
       this.label11.Location = new System.Drawing.Point(11, 72);
       this.label11.Name = "label11";
@@ -529,8 +529,8 @@ namespace FPFerias.Controls
       // label10
       // 
       this.label10.AutoSize = true;
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.label10), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.label10), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.label10), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.label10), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.label10), null);
       this.label10.Location = new System.Drawing.Point(263, 48);
       this.label10.Name = "label10";
@@ -541,8 +541,8 @@ namespace FPFerias.Controls
       // label9
       // 
       this.label9.AutoSize = true;
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.label9), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.label9), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.label9), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.label9), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.label9), null);
       this.label9.Location = new System.Drawing.Point(11, 48);
       this.label9.Name = "label9";
@@ -553,8 +553,8 @@ namespace FPFerias.Controls
       // label8
       // 
       this.label8.AutoSize = true;
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.label8), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.label8), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.label8), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.label8), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.label8), null);
       this.label8.Location = new System.Drawing.Point(263, 23);
       this.label8.Name = "label8";
@@ -565,8 +565,8 @@ namespace FPFerias.Controls
       // label7
       // 
       this.label7.AutoSize = true;
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.label7), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.label7), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.label7), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.label7), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.label7), null);
       this.label7.Location = new System.Drawing.Point(11, 23);
       this.label7.Name = "label7";
@@ -578,8 +578,8 @@ namespace FPFerias.Controls
       // 
       this.periodosUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
                                                 | System.Windows.Forms.AnchorStyles.Right)));
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.periodosUserControl), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.periodosUserControl), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.periodosUserControl), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.periodosUserControl), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.periodosUserControl), null);
       ((System.Windows.Forms.Control)(this.periodosUserControl)).Location = new System.Drawing.Point(4, 120);
       ((System.Windows.Forms.Control)(this.periodosUserControl)).Name = "periodosUserControl";
@@ -594,11 +594,11 @@ namespace FPFerias.Controls
       this.periodoGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.periodoGrid), ELDETEC.Windows.Forms.DataBindActions.Data);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.periodoGrid), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.periodoGrid), WK.Windows.Forms.DataBindActions.Data);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.periodoGrid), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.periodoGrid), "");
 
-      this.periodoGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+      this.periodoGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
                                                       this.periodoAquisitivoGridColumn,
                                                       this.periodoConcessivoGridColumn,
                                                       this.avosGridColumn,
@@ -613,8 +613,8 @@ namespace FPFerias.Controls
       ((System.Windows.Forms.Control)(this.periodoGrid)).Name = "periodoGrid";
       ((System.Windows.Forms.Control)(this.periodoGrid)).Size = new System.Drawing.Size(642, 108);
       ((System.Windows.Forms.Control)(this.periodoGrid)).TabIndex = 0;
-      this.periodoGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.periodoGrid_LoadCellStyle);
-      this.periodoGrid.RowSelectionChanged += new ELDETEC.Windows.Forms.RowSelectionChangedEventHandler(this.periodoGrid_RowSelectionChanged);
+      this.periodoGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.periodoGrid_LoadCellStyle);
+      this.periodoGrid.RowSelectionChanged += new WK.Windows.Forms.RowSelectionChangedEventHandler(this.periodoGrid_RowSelectionChanged);
       ((GridControlBase)(this.periodoGrid.GridControl)).CellDoubleClick += new Syncfusion.Windows.Forms.Grid.GridCellClickEventHandler(this.OnCellDoubleClick);
       // 
       // periodoAquisitivoGridColumn
@@ -708,8 +708,8 @@ namespace FPFerias.Controls
       // 
       this.periodosUserControl2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                                                  | System.Windows.Forms.AnchorStyles.Right)));
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.periodosUserControl2), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.periodosUserControl2), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.periodosUserControl2), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.periodosUserControl2), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.periodosUserControl2), null);
       ((System.Windows.Forms.Control)(this.periodosUserControl2)).Location = new System.Drawing.Point(4, 4);
       ((System.Windows.Forms.Control)(this.periodosUserControl2)).Name = "periodosUserControl2";
@@ -722,8 +722,8 @@ namespace FPFerias.Controls
       // adicionarButton
       // 
       this.adicionarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.adicionarButton), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.adicionarButton), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.adicionarButton), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.adicionarButton), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.adicionarButton), null);
       this.adicionarButton.Location = new System.Drawing.Point(412, 242);
       this.adicionarButton.Name = "adicionarButton";
@@ -733,8 +733,8 @@ namespace FPFerias.Controls
       // alterarButton
       // 
       this.alterarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.alterarButton), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.alterarButton), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.alterarButton), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.alterarButton), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.alterarButton), null);
       ((System.Windows.Forms.Control)(this.alterarButton)).Location = new System.Drawing.Point(492, 242);
       ((System.Windows.Forms.Control)(this.alterarButton)).Name = "alterarButton";
@@ -744,8 +744,8 @@ namespace FPFerias.Controls
       // removerButton
       // 
       this.removerButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.removerButton), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.removerButton), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.removerButton), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.removerButton), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.removerButton), null);
       this.removerButton.Location = new System.Drawing.Point(572, 242);
       this.removerButton.Name = "removerButton";
@@ -757,11 +757,11 @@ namespace FPFerias.Controls
       this.calculoGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.calculoGrid), ELDETEC.Windows.Forms.DataBindActions.Data);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.calculoGrid), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.calculoGrid), WK.Windows.Forms.DataBindActions.Data);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.calculoGrid), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.calculoGrid), "");
 
-      this.calculoGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+      this.calculoGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
                                                       this.diasGozoGridColumn,
                                                       this.periodoGridColumn,
                                                       this.diasAbonoGridColumn,
@@ -773,7 +773,7 @@ namespace FPFerias.Controls
       ((System.Windows.Forms.Control)(this.calculoGrid)).Size = new System.Drawing.Size(642, 103);
       ((System.Windows.Forms.Control)(this.calculoGrid)).TabIndex = 1;
       ((System.Windows.Forms.Control)(this.calculoGrid)).TabStop = false;
-      this.calculoGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.calculoGrid_LoadCellStyle);
+      this.calculoGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.calculoGrid_LoadCellStyle);
       // 
       // diasGozoGridColumn
       // 
@@ -829,8 +829,8 @@ namespace FPFerias.Controls
       // 
       this.dataAdmissaoTextBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
       this.dataAdmissaoTextBox.AutoSize = false;
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.dataAdmissaoTextBox), ELDETEC.Windows.Forms.DataBindActions.Data);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.dataAdmissaoTextBox), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.dataAdmissaoTextBox), WK.Windows.Forms.DataBindActions.Data);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.dataAdmissaoTextBox), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.dataAdmissaoTextBox), "");
       this.dataAdmissaoTextBox.Location = new System.Drawing.Point(568, 28);
       this.dataAdmissaoTextBox.Name = "dataAdmissaoTextBox";
@@ -845,8 +845,8 @@ namespace FPFerias.Controls
       // 
       this.label2.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
       this.label2.AutoSize = true;
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.label2), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.label2), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.label2), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.label2), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.label2), null);
       this.label2.Location = new System.Drawing.Point(511, 34);
       this.label2.Name = "label2";
@@ -856,8 +856,8 @@ namespace FPFerias.Controls
       // 
       // nomeEmpregadoLabel
       // 
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.nomeEmpregadoLabel), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.nomeEmpregadoLabel), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.nomeEmpregadoLabel), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.nomeEmpregadoLabel), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.nomeEmpregadoLabel), null);
       this.nomeEmpregadoLabel.Location = new System.Drawing.Point(152, 34);
       this.nomeEmpregadoLabel.Name = "nomeEmpregadoLabel";
@@ -867,8 +867,8 @@ namespace FPFerias.Controls
       // empregadoLabel
       // 
       this.empregadoLabel.AutoSize = true;
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.empregadoLabel), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.empregadoLabel), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.empregadoLabel), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.empregadoLabel), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.empregadoLabel), null);
       this.empregadoLabel.Location = new System.Drawing.Point(8, 34);
       this.empregadoLabel.Name = "empregadoLabel";
@@ -879,8 +879,8 @@ namespace FPFerias.Controls
       // funcionarioTextBox
       // 
       this.funcionarioTextBox.AutoSize = false;
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.funcionarioTextBox), ELDETEC.Windows.Forms.DataBindActions.Data);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.funcionarioTextBox), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.funcionarioTextBox), WK.Windows.Forms.DataBindActions.Data);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.funcionarioTextBox), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.funcionarioTextBox), "Id");
       this.funcionarioTextBox.DescricaoLabel = this.nomeEmpregadoLabel;
       this.funcionarioTextBox.FilialTextBox = null;
@@ -915,7 +915,7 @@ namespace FPFerias.Controls
       // 
       // formValidator
       // 
-      this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {});
+      this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {});
       // 
       // calculoItensEditor
       // 
@@ -923,13 +923,13 @@ namespace FPFerias.Controls
       this.calculoItensEditor.AlterarButton = this.alterarButton;
       this.calculoItensEditor.Grid = this.calculoGrid;
       this.calculoItensEditor.RemoverButton = this.removerButton;
-      this.calculoItensEditor.TipoDadoEdicao = typeof(ELDETEC.Radar.Folha.Objetos.CalculoFerias);
-      this.calculoItensEditor.Acao += new ELDETEC.Windows.Forms.ItensEditorEventHandler(this.calculoItensEditor_Acao);
+      this.calculoItensEditor.TipoDadoEdicao = typeof(WK.Radar.Folha.Objetos.CalculoFerias);
+      this.calculoItensEditor.Acao += new WK.Windows.Forms.ItensEditorEventHandler(this.calculoItensEditor_Acao);
       // 
       // historicoEscalasButton
       // 
-      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.historicoAfastamentosButton), ELDETEC.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.historicoAfastamentosButton), ELDETEC.Windows.Forms.DataBindFormat.Padrao);
+      this.formDataBinder.SetBindActions((System.Windows.Forms.Control)(this.historicoAfastamentosButton), WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat((System.Windows.Forms.Control)(this.historicoAfastamentosButton), WK.Windows.Forms.DataBindFormat.Padrao);
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.historicoAfastamentosButton), null);
       this.historicoAfastamentosButton.Location = new System.Drawing.Point(183, 65);
       this.historicoAfastamentosButton.Name = "historicoEscalasButton";
@@ -964,7 +964,7 @@ namespace FPFerias.Controls
 		
 		private void WKInitializeForm()
 		{
-			((ELDETEC.Windows.Forms.WKGrid)(this.wkGrid)).Editor = Editor;
+			((WK.Windows.Forms.WKGrid)(this.wkGrid)).Editor = Editor;
 			this.calculoGrid.FeriasUserControl = this;
 		}
     private void FeriasIndividualUserControl_Load(object sender, System.EventArgs e)
@@ -1106,7 +1106,7 @@ namespace FPFerias.Controls
       // If the event table check fails but the standard table is reported as up to date, the
       // company is closed and the main form is shut down.
       if (AtualizacaoTabelaPadrao.VerificaAtualizacaoTabelaEventos(
-        ELDETEC.Radar.RadarInstance.EmpresaAtual,
+        WK.Radar.RadarInstance.EmpresaAtual,
         false,
         this.FindForm()))
       {
@@ -1142,7 +1142,7 @@ namespace FPFerias.Controls
                   WKGridColumnCollection cols =
                     new WKGridColumnCollection(
                     new WKGridColumn[]{new WKGridColumn("Descrição", 240, "Message"),
-                                        new WKGridColumn(ELDETEC.StringHelper.FirstCharToUpper(ELDETEC.Radar.Objetos.Funcionario.DescricaoTela), 120, "Funcionario.Nome")});
+                                        new WKGridColumn(WK.StringHelper.FirstCharToUpper(WK.Radar.Objetos.Funcionario.DescricaoTela), 120, "Funcionario.Nome")});
                   OcorrenciaForm.MostraOcorrencias(resultado.Ocorrencias, cols, form);
                 }
                 // When a result has neither payroll sheets nor occurrences, the user is told
@@ -1160,7 +1160,7 @@ namespace FPFerias.Controls
             okButton.Enabled = false;
             Editor.OnInclusao();
           }
-          catch (ELDETEC.WKConsistenciaException ex)
+          catch (WK.WKConsistenciaException ex)
           {
             form.MessageBox(ex.Message);
           }
@@ -1182,8 +1182,8 @@ namespace FPFerias.Controls
       {
         if (Editor.TabelaEventoBiz.TabelaPadraoEstaAtualizada())
         {
-          ELDETEC.Radar.Windows.RadarWinApp.Current.FechaEmpresa();
-          (ELDETEC.Radar.Windows.RadarWinApp.Current.MainForm as System.Windows.Forms.Form).Close();
+          WK.Radar.Windows.RadarWinApp.Current.FechaEmpresa();
+          (WK.Radar.Windows.RadarWinApp.Current.MainForm as System.Windows.Forms.Form).Close();
         }
       }
 		}
@@ -1194,14 +1194,14 @@ namespace FPFerias.Controls
 		public void AtualizaGridPeriodos()
 		{
 			Ferias[] feriasDestinatario = Editor.BizFerias.Busca(funcionarioAtual.Id);
-			Array.Sort(feriasDestinatario, new FeriasIndividualComparer(ELDETEC.TipoOrdenacao.Crescente));
+			Array.Sort(feriasDestinatario, new FeriasIndividualComparer(WK.TipoOrdenacao.Crescente));
 			periodoGrid.Selections.Clear();
 			periodoGrid.DataSource = feriasDestinatario;
 			periodoGrid.Reload();
 
       AtualizaCamposSituacao(null, null);
 		}
-    private void wkGrid_RowSelectionChanged(object sender, ELDETEC.Windows.Forms.RowSelectionChangedEventArgs e)
+    private void wkGrid_RowSelectionChanged(object sender, WK.Windows.Forms.RowSelectionChangedEventArgs e)
     {
       this.wkTabControl.SelectTab(this.periodoTabPage);
       calculoGrid.DataSource = null;
@@ -1291,40 +1291,40 @@ namespace FPFerias.Controls
 			if (e.RowIndex != 0)
 				this.wkTabControl.SelectTab(this.calculoTabPage);
     }
-    private void periodoGrid_LoadCellStyle(object sender, ELDETEC.Windows.Forms.LoadCellStyleEventArgs e)
+    private void periodoGrid_LoadCellStyle(object sender, WK.Windows.Forms.LoadCellStyleEventArgs e)
     {
       Ferias periodo = e.DataSource as Ferias;
       if (periodo != null)
       {
         if (e.Column.Equals(periodoAquisitivoGridColumn))
-          e.Style.Text = string.Format("{0} - {1}", ELDETEC.StringHelper.FormatDateTimeToString(periodo.InicioAquisicao), ELDETEC.StringHelper.FormatDateTimeToString(periodo.TerminoAquisicao));
+          e.Style.Text = string.Format("{0} - {1}", WK.StringHelper.FormatDateTimeToString(periodo.InicioAquisicao), WK.StringHelper.FormatDateTimeToString(periodo.TerminoAquisicao));
         else if (e.Column.Equals(periodoConcessivoGridColumn))
-          e.Style.Text = string.Format("{0} - {1}", ELDETEC.StringHelper.FormatDateTimeToString(periodo.InicioConcessao), ELDETEC.StringHelper.FormatDateTimeToString(periodo.TerminoConcessao));
+          e.Style.Text = string.Format("{0} - {1}", WK.StringHelper.FormatDateTimeToString(periodo.InicioConcessao), WK.StringHelper.FormatDateTimeToString(periodo.TerminoConcessao));
         else if (e.Column.Equals(avosGridColumn))
-          e.Style.Text = ELDETEC.Conversao.ParaString((decimal)periodo.SituacaoFerias.AvosFerias);
+          e.Style.Text = WK.Conversao.ParaString((decimal)periodo.SituacaoFerias.AvosFerias);
         else if (e.Column.Equals(faltasGridColumn))
-          e.Style.Text = ELDETEC.Conversao.ParaString(periodo.SituacaoFerias.NumeroDiasFalta);
+          e.Style.Text = WK.Conversao.ParaString(periodo.SituacaoFerias.NumeroDiasFalta);
         else if (e.Column.Equals(afastamentosGridColumn))
-          e.Style.Text = ELDETEC.Conversao.ParaString(periodo.SituacaoFerias.TotalDiasAfastamentos);
+          e.Style.Text = WK.Conversao.ParaString(periodo.SituacaoFerias.TotalDiasAfastamentos);
         else if (e.Column.Equals(direitoGridColumn))
-          e.Style.Text = ELDETEC.Conversao.ParaString(periodo.SituacaoFerias.NumeroDiasDireito);
+          e.Style.Text = WK.Conversao.ParaString(periodo.SituacaoFerias.NumeroDiasDireito);
         else if (e.Column.Equals(gozoGridColumn))
-          e.Style.Text = ELDETEC.Conversao.ParaString(periodo.SituacaoFerias.NumeroDiasGozados);
+          e.Style.Text = WK.Conversao.ParaString(periodo.SituacaoFerias.NumeroDiasGozados);
         else if (e.Column.Equals(abonoGridColumn))
-          e.Style.Text = ELDETEC.Conversao.ParaString(periodo.SituacaoFerias.NumeroDiasAbono);
+          e.Style.Text = WK.Conversao.ParaString(periodo.SituacaoFerias.NumeroDiasAbono);
         else if (e.Column.Equals(saldoGridColumn))
         {
           // The saldo column is computed as direito minus gozo minus abono. For example, 30 - 20 -
           // 10 = 0.
           decimal saldo = periodo.SituacaoFerias.NumeroDiasDireito - periodo.SituacaoFerias.NumeroDiasGozados;
           saldo -= periodo.SituacaoFerias.NumeroDiasAbono;
-          e.Style.Text = ELDETEC.Conversao.ParaString(saldo);
+          e.Style.Text = WK.Conversao.ParaString(saldo);
         }
         else if (e.Column.Equals(situacaoGridColumn))
-          e.Style.Text = ELDETEC.EnumHelper.GetDescricao(periodo.SituacaoFerias.TipoSituacaoFerias);
+          e.Style.Text = WK.EnumHelper.GetDescricao(periodo.SituacaoFerias.TipoSituacaoFerias);
       }
     }  
-    private void periodoGrid_RowSelectionChanged(object sender, ELDETEC.Windows.Forms.RowSelectionChangedEventArgs e)
+    private void periodoGrid_RowSelectionChanged(object sender, WK.Windows.Forms.RowSelectionChangedEventArgs e)
     {
 			// This flag makes HabilitaBotaoOK ignore the TextChanged events raised while the
 			// situation boxes are filled in.
@@ -1393,7 +1393,7 @@ namespace FPFerias.Controls
 			diasFaltaTextBox.ReadOnly = calculado;
 			diasGozoFeriasTextBox.ReadOnly = calculado;
     }
-    private void calculoGrid_LoadCellStyle(object sender, ELDETEC.Windows.Forms.LoadCellStyleEventArgs e)
+    private void calculoGrid_LoadCellStyle(object sender, WK.Windows.Forms.LoadCellStyleEventArgs e)
     {
       CalculoFerias calculoFerias = e.DataSource as CalculoFerias;
       if (calculoFerias == null)
@@ -1404,15 +1404,15 @@ namespace FPFerias.Controls
 
       if (e.Column.Equals(periodoGridColumn))
       {
-        e.Style.Text = string.Format("{0} - {1}", ELDETEC.StringHelper.FormatDateTimeToString(calculoFerias.DataInicio), ELDETEC.StringHelper.FormatDateTimeToString(calculoFerias.DataTermino));
+        e.Style.Text = string.Format("{0} - {1}", WK.StringHelper.FormatDateTimeToString(calculoFerias.DataInicio), WK.StringHelper.FormatDateTimeToString(calculoFerias.DataTermino));
       }
       else if (e.Column.Equals(retornoGridColumn))
       {
-        e.Style.Text = ELDETEC.StringHelper.FormatDateTimeToString(calculoFerias.DataRetorno);
+        e.Style.Text = WK.StringHelper.FormatDateTimeToString(calculoFerias.DataRetorno);
       }
       else if (e.Column.Equals(pagamentoGridColumn))
       {
-        e.Style.Text = ELDETEC.StringHelper.FormatDateTimeToString(calculoFerias.DataPagamento);
+        e.Style.Text = WK.StringHelper.FormatDateTimeToString(calculoFerias.DataPagamento);
       }
       else if (e.Column.Equals(diasAbonoGridColumn))
       {
@@ -1424,7 +1424,7 @@ namespace FPFerias.Controls
       }
       else if (e.Column.Equals(periodoAbonoGridColumn))
       {
-        e.Style.Text = string.Format("{0} - {1}", ELDETEC.StringHelper.FormatDateTimeToString(calculoFerias.DataInicioAbonoPecuniario), ELDETEC.StringHelper.FormatDateTimeToString(calculoFerias.DataTerminoAbonoPecuniario));
+        e.Style.Text = string.Format("{0} - {1}", WK.StringHelper.FormatDateTimeToString(calculoFerias.DataInicioAbonoPecuniario), WK.StringHelper.FormatDateTimeToString(calculoFerias.DataTerminoAbonoPecuniario));
       }
     }
 
@@ -1468,7 +1468,7 @@ namespace FPFerias.Controls
               if(DeveVerificarAdt13NoSindicato(calculo) && 
                  FuncionarioComDireitoAdt13(calculo, funcionarioTextBox.FuncionarioSelecionado))
                 {            
-                  string mensagem = string.Format("O {0} tem direito ao recebimento do adiantamento do 13º salário por ocasião das férias. Deseja efetuar o pagamento?", ELDETEC.Radar.Objetos.Funcionario.DescricaoTela);
+                  string mensagem = string.Format("O {0} tem direito ao recebimento do adiantamento do 13º salário por ocasião das férias. Deseja efetuar o pagamento?", WK.Radar.Objetos.Funcionario.DescricaoTela);
                   if (this.DataForm.MessageBox(mensagem, MessageBoxIcon.Question, MessageBoxButtons.YesNo) == DialogResult.Yes)
                     calculo.Adiantar13Salario = true;
                 }
@@ -1515,7 +1515,7 @@ namespace FPFerias.Controls
               periodoCalculoUserControl.PosicionaCursorNoPrimeiroCampo();
               okButton.Enabled = true;
             }
-            catch (ELDETEC.WKConsistenciaException ex)
+            catch (WK.WKConsistenciaException ex)
             {
               this.DataForm.MessageBox(ex.Message);
             }
@@ -1554,7 +1554,7 @@ namespace FPFerias.Controls
             {
               this.DataForm.MessageBox(
                 "Não é possível remover o cálculo de férias selecionado." + Environment.NewLine +
-                "Já existem períodos de férias posteriores calculados para o " + ELDETEC.Radar.Objetos.Funcionario.DescricaoTela + ".");
+                "Já existem períodos de férias posteriores calculados para o " + WK.Radar.Objetos.Funcionario.DescricaoTela + ".");
               return;
             }
             try
@@ -1576,7 +1576,7 @@ namespace FPFerias.Controls
               calculoItensEditor.OnInclusao();
               okButton.Enabled = true;
             }
-            catch (ELDETEC.WKConsistenciaException ex)
+            catch (WK.WKConsistenciaException ex)
             {
               this.DataForm.MessageBox(ex.Message);
             }
@@ -1694,7 +1694,7 @@ namespace FPFerias.Controls
 				{
 					this.DataForm.MessageBox(
 						"Não é possível alterar o cálculo de férias selecionado." + Environment.NewLine +
-						"Já existem períodos de férias posteriores calculados para o " + ELDETEC.Radar.Objetos.Funcionario.DescricaoTela + ".");
+						"Já existem períodos de férias posteriores calculados para o " + WK.Radar.Objetos.Funcionario.DescricaoTela + ".");
 					return false;
 				}
 			}
@@ -1716,7 +1716,7 @@ namespace FPFerias.Controls
 				Funcionario funcionario = funcionarioTextBox.FuncionarioSelecionado;
 				if (funcionario != null)
 				{
-					int idade = ELDETEC.DateTimeHelper.GetIdade(funcionario.DataNascimento, calculo.DataInicio);
+					int idade = WK.DateTimeHelper.GetIdade(funcionario.DataNascimento, calculo.DataInicio);
 					if (idade < 18 || idade > 50)
 					{
 						DialogResult result = this.DataForm.MessageBox(
@@ -1739,11 +1739,11 @@ namespace FPFerias.Controls
 				// gozo range. Entries with zero gozo days are ignored.
 				if (calcFerias.Indice != calculo.Indice && calcFerias.DiasGozo > 0)
 				{
-					if (ELDETEC.DateTimeHelper.DataNoPeriodo(calculo.DataInicio, calcFerias.DataInicio, calcFerias.DataTermino) ||
-						ELDETEC.DateTimeHelper.DataNoPeriodo(calculo.DataTermino, calcFerias.DataInicio, calcFerias.DataTermino))
+					if (WK.DateTimeHelper.DataNoPeriodo(calculo.DataInicio, calcFerias.DataInicio, calcFerias.DataTermino) ||
+						WK.DateTimeHelper.DataNoPeriodo(calculo.DataTermino, calcFerias.DataInicio, calcFerias.DataTermino))
 					{
-						this.DataForm.MessageBox("Já existe um período de férias definido para " + ELDETEC.StringHelper.FormatDateTimeToString(calculo.DataInicio) + 
-							" e " + ELDETEC.StringHelper.FormatDateTimeToString(calculo.DataTermino) + ".");
+						this.DataForm.MessageBox("Já existe um período de férias definido para " + WK.StringHelper.FormatDateTimeToString(calculo.DataInicio) + 
+							" e " + WK.StringHelper.FormatDateTimeToString(calculo.DataTermino) + ".");
 						return false;
 					}
 				}
@@ -1797,11 +1797,11 @@ namespace FPFerias.Controls
 		{
 			if (FeriasSelecionada != null && !mostrandoPeriodoFerias)
 			{
-				this.FeriasSelecionada.SituacaoFerias.NumeroDiasGozados = ELDETEC.Conversao.ParaDecimal(this.diasGozoFeriasTextBox.Text);
-				this.FeriasSelecionada.SituacaoFerias.NumeroDiasFalta = ELDETEC.Conversao.ParaDecimal(this.diasFaltaTextBox.Text);
+				this.FeriasSelecionada.SituacaoFerias.NumeroDiasGozados = WK.Conversao.ParaDecimal(this.diasGozoFeriasTextBox.Text);
+				this.FeriasSelecionada.SituacaoFerias.NumeroDiasFalta = WK.Conversao.ParaDecimal(this.diasFaltaTextBox.Text);
 
 				if(!this.diasGozoFeriasTextBox.ReadOnly)
-          this.FeriasSelecionada.NumeroDiasBaixaComposicao = ELDETEC.Conversao.ParaDecimal(this.diasGozoFeriasTextBox.Text);
+          this.FeriasSelecionada.NumeroDiasBaixaComposicao = WK.Conversao.ParaDecimal(this.diasGozoFeriasTextBox.Text);
 
 				int i = Array.IndexOf(registrosAlterados.ToArray(typeof(Ferias)), FeriasSelecionada);
 				if (i != -1)
