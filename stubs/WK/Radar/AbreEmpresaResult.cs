@@ -1,0 +1,41 @@
+// Stand-in do framework WK: resultado da abertura de uma empresa (a empresa aberta e o usuário).
+using System;
+
+namespace WK.Radar
+{
+	[Serializable]
+	public class AbreEmpresaResult
+	{
+		public AbreEmpresaResult()
+		{
+		}
+
+		public AbreEmpresaResult(string empresa, uint idUsuario, uint numeroSessao, bool usuarioRH)
+		{
+			Empresa = empresa;
+			IdUsuario = idUsuario;
+			NumeroSessao = numeroSessao;
+		}
+
+		/// <summary>Código da empresa no armazém (nome da sua pasta).</summary>
+		public string Empresa { get; set; }
+
+		public string Nome { get; set; }
+
+		public uint IdUsuario { get; set; }
+
+		public uint NumeroSessao { get; set; }
+
+		public ushort[] FiliaisAtivas { get; set; } = new ushort[0];
+
+		public bool PossuiModulo(Modulo modulo)
+		{
+			return true;
+		}
+
+		public override string ToString()
+		{
+			return Empresa + " - " + Nome;
+		}
+	}
+}

@@ -1,0 +1,15 @@
+// Stand-in do framework WK: cadastro de uma empresa no armazém (empresas.xml).
+using System;
+
+namespace WK.Radar.Data
+{
+	[Serializable]
+	public class DadosEmpresa
+	{
+		public string Codigo { get; set; }
+
+		public string Nome { get; set; }
+
+		public ushort[] Filiais { get; set; }
+	}
+}
