@@ -1,0 +1,52 @@
+// Stand-in do framework WK: editor de registros do Radar (o editor de registros com barra de status,
+// log de inclusões/exclusões e o processo do cadastro).
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using WK.Radar.Data;
+using WK.Radar.Integracao.Radar.RadarLog;
+using WK.Windows.Forms;
+
+namespace WK.Radar.Windows
+{
+	public class RadarRegistroEditor : RegistroEditor
+	{
+		private readonly RadarDataFormRegistroEditor processo = new RadarDataFormRegistroEditor();
+
+		/// <summary>Barra de status da tela; mostra o andamento da gravação.</summary>
+		[Browsable(false)]
+		public RadarStatusBar StatusBar { get; set; }
+
+		[Browsable(false)]
+		public RadarDataFormRegistroEditor RadarDataFormRegistroEditor
+		{
+			get { return processo; }
+		}
+
+		public void LogInclusao(int registro, TipoProcessoLog tipo, string texto)
+		{
+			Log("Inclusão", registro, tipo, texto);
+		}
+
+		public void LogExclusao(int registro, TipoProcessoLog tipo, string texto)
+		{
+			Log("Exclusão", registro, tipo, texto);
+		}
+
+		private void Log(string operacao, int registro, TipoProcessoLog tipo, string texto)
+		{
+			if (!RadarInstance.TemEmpresaAberta)
+				return;
+			string empresa = RadarInstance.EmpresaAtual.Empresa;
+			List<RegistroLog> log = RadarDados.Le<RegistroLog>(empresa, "log");
+			log.Add(new RegistroLog { Data = DateTime.Now, Operacao = operacao, Registro = registro, Tipo = tipo, Texto = texto, IdUsuario = RadarInstance.EmpresaAtual.IdUsuario });
+			RadarDados.Grava(empresa, "log", log);
+		}
+
+		protected override void OnIniciouGravacao()
+		{
+			if (StatusBar != null)
+				StatusBar.Mensagem = "Gravando...";
+		}
+	}
+}
