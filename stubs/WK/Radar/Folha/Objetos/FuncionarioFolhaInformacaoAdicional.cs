@@ -1,0 +1,20 @@
+// Stand-in do framework WK: informações do funcionário próprias da folha (categoria, rateio por centro de custo...).
+using System;
+using System.Collections.Generic;
+
+namespace WK.Radar.Folha.Objetos
+{
+	[Serializable]
+	public class FuncionarioFolhaInformacaoAdicional
+	{
+		/// <summary>Categoria do trabalhador (1: empregado; 11: diretor sem vínculo...).</summary>
+		public int CodigoCategoria { get; set; }
+
+		public DateTime InicioPeriodoAquisitivoFerias { get; set; }
+
+		public uint IdSindicato { get; set; }
+
+		/// <summary>Rateio da folha pelos centros de custo; vazio: tudo no centro de custo do funcionário.</summary>
+		public List<RateioCentroCusto> RateioCentroCusto { get; set; } = new List<RateioCentroCusto>();
+	}
+}
