@@ -3,10 +3,12 @@
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using WK.Remoting;
 
 namespace WK.Windows.Forms
 {
@@ -137,26 +139,54 @@ namespace WK.Windows.Forms
 		{
 			GravacaoAbortada = false;
 			RegistroEventArgs e = new RegistroEventArgs(selecionados, tag);
-			NaTela(OnIniciouGravacao);
 			try
 			{
-				GravaRegistros?.Invoke(this, e);
-			}
-			catch (Exception ex)
-			{
-				RegistroExceptionEventArgs erro = new RegistroExceptionEventArgs(e.Registros, tag, new WKBizException(ex.Message, ex));
-				NaTela(() => ErroNaGravacao?.Invoke(this, erro));
-				if (!erro.Handled)
-					ExceptionDispatchInfo.Capture(ex).Throw();
-				return;
-			}
-			if (GravacaoAbortada)
-				return;
+				NaTela(OnIniciouGravacao);
+				try
+				{
+					GravaRegistros?.Invoke(this, e);
+				}
+				catch (Exception ex)
+				{
+					RegistroExceptionEventArgs erro = new RegistroExceptionEventArgs(e.Registros, tag, new WKBizException(ex.Message, ex));
+					NaTela(() => ErroNaGravacao?.Invoke(this, erro));
+					if (!erro.Handled)
+						ExceptionDispatchInfo.Capture(ex).Throw();
+					return;
+				}
+				if (GravacaoAbortada)
+					return;
 
-			EmInclusao = false;
-			if (!ReferenceEquals(e.Registros, selecionados))
-				selecionados = e.Registros;
-			NaTela(() => RegistrosGravados?.Invoke(this, e));
+				EmInclusao = false;
+				if (!ReferenceEquals(e.Registros, selecionados))
+					selecionados = e.Registros;
+				NaTela(() => RegistrosGravados?.Invoke(this, e));
+			}
+			finally
+			{
+				Terminou(tag);
+			}
+		}
+
+		/// <summary>
+		/// A gravação acabou: manda o último evento (Terminou) ao tratador de andamento que a marca leva
+		/// (a própria marca ou uma propriedade dela), para a janela de andamento se fechar.
+		/// </summary>
+		private static void Terminou(object tag)
+		{
+			if (tag == null)
+				return;
+			RemoteEventHandler handler = tag as RemoteEventHandler;
+			if (handler == null)
+				foreach (PropertyInfo propriedade in tag.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+					if (propriedade.PropertyType == typeof(RemoteEventHandler) && propriedade.GetIndexParameters().Length == 0)
+					{
+						handler = propriedade.GetValue(tag, null) as RemoteEventHandler;
+						if (handler != null)
+							break;
+					}
+			if (handler != null)
+				handler(null, new RemoteEventArgs("Concluído.", 1, 1) { Terminou = true });
 		}
 
 		/// <summary>Pede que a gravação em andamento pare; RegistrosGravados não é disparado.</summary>
