@@ -39,6 +39,13 @@ namespace WK.Radar
 			return empresa;
 		}
 
+		/// <summary>Avisa de novo que a empresa aberta foi inicializada, para que as telas a releiam.</summary>
+		public static void Reinicializa()
+		{
+			if (EmpresaAtual != null)
+				InicializouEmpresa?.Invoke(null, new EmpresaEventArgs(EmpresaAtual));
+		}
+
 		public static void FechaEmpresa()
 		{
 			AbreEmpresaResult empresa = EmpresaAtual;

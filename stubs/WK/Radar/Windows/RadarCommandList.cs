@@ -1,0 +1,257 @@
+// Stand-in do framework WK: lista de comandos do Radar. Liga comandos a itens de menu, botões da barra
+// e controles; a cada ociosidade da aplicação pergunta o estado de cada comando (CommandUpdate) e
+// habilita o que está ligado a ele; um clique executa o comando (CommandExecute). Traz os comandos
+// padrão do Radar.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using WK.Windows;
+using WK.Windows.Forms;
+
+namespace WK.Radar.Windows
+{
+	public class RadarCommandList : Component, ISupportInitialize
+	{
+		private readonly Dictionary<object, Command> ligacoes = new Dictionary<object, Command>();
+		private readonly Dictionary<string, Command> padroes = new Dictionary<string, Command>();
+
+		public RadarCommandList()
+		{
+			Application.Idle += OnIdle;
+		}
+
+		public RadarCommandList(IContainer container) : this()
+		{
+			container?.Add(this);
+		}
+
+		public List<Command> Commands { get; } = new List<Command>();
+
+		public RadarStatusBar StatusBar { get; set; }
+
+		public RadarToolBar ToolBar { get; set; }
+
+		#region Comandos padrão
+
+		public Command AbreEmpresaCommand => Padrao("Abrir Empresa...", (s, e) => { if (RadarWinApp.Current != null) RadarWinApp.Current.AbreEmpresa(); }, null);
+		public Command FechaEmpresaCommand => Padrao("Fechar Empresa", (s, e) => RadarInstance.FechaEmpresa(), TemEmpresaAbertaCommandUpdate);
+		public Command AtualizarCommand => Padrao("Atualizar", OnAtualizar, TemEmpresaAbertaCommandUpdate);
+		public Command AlteracaoConsultaCommand => Padrao("Alteração / Consulta", null, TemEmpresaAbertaCommandUpdate);
+		public Command IncluirCommand => Padrao("Incluir", (s, e) => Editor?.OnInclusao(), TemEmpresaAbertaCommandUpdate);
+		public Command ExcluirCommand => Padrao("Excluir", (s, e) => Editor?.Exclui(), OnExcluirUpdate);
+		public Command LimparCommand => Padrao("Limpar", (s, e) => Editor?.OnInclusao(), TemEmpresaAbertaCommandUpdate);
+		public Command ImprimirCommand => Padrao("Imprimir", OnImprimir, TemEmpresaAbertaCommandUpdate);
+		public Command ExibirBarraStatusCommand => Padrao("Barra de Status", (s, e) => Alterna(StatusBar), (s, e) => e.Checked = StatusBar != null && StatusBar.Visible);
+		public Command ExibirBarraFerramentasCommand => Padrao("Barra de Ferramentas", (s, e) => Alterna(ToolBar), (s, e) => e.Checked = ToolBar != null && ToolBar.Visible);
+		public Command AjudaDoRadarCommand => Padrao("Ajuda do Radar", OnAjuda, null);
+		public Command ConteudoEIndiceCommand => Padrao("Conteúdo e Índice", OnAjuda, null);
+		public Command SobreCommand => Padrao("Sobre", OnSobre, null);
+		public Command SairCommand => Padrao("Sair", (s, e) => Application.Exit(), null);
+		public Command EmptyCommand => Padrao("", null, null);
+		public Command RecortarCommand => Padrao("Recortar", (s, e) => TextoEmFoco()?.Cut(), OnTextoUpdate);
+		public Command CopiarCommand => Padrao("Copiar", (s, e) => TextoEmFoco()?.Copy(), OnTextoUpdate);
+		public Command ColarCommand => Padrao("Colar", (s, e) => TextoEmFoco()?.Paste(), OnTextoUpdate);
+
+		/// <summary>Habilita o comando só com uma empresa aberta.</summary>
+		public static void TemEmpresaAbertaCommandUpdate(object sender, CommandUpdateEventArgs e)
+		{
+			e.Enabled = e.Enabled && RadarInstance.TemEmpresaAberta;
+		}
+
+		#endregion
+
+		/// <summary>Liga o componente (item de menu, botão da barra, botão, rótulo...) ao comando; null desliga.</summary>
+		public void SetCommand(Component componente, Command command)
+		{
+			if (componente == null)
+				return;
+			bool novo = !ligacoes.ContainsKey(componente);
+			if (command == null)
+			{
+				ligacoes.Remove(componente);
+				return;
+			}
+			ligacoes[componente] = command;
+			if (!novo)
+				return;
+			if (componente is MenuItem menuItem)
+			{
+				menuItem.Click += (s, e) => Executa(menuItem);
+				menuItem.Select += (s, e) => MostraDescricao(menuItem);
+			}
+			else if (componente is ButtonBase botao)
+				botao.Click += (s, e) => Executa(botao);
+			else if (componente is ToolBarButton barra && String.IsNullOrEmpty(barra.ToolTipText))
+				barra.ToolTipText = command.ToolTipText ?? command.Description;
+		}
+
+		public Command GetCommand(Component componente)
+		{
+			Command command;
+			return componente != null && ligacoes.TryGetValue(componente, out command) ? command : null;
+		}
+
+		/// <summary>Executa o comando ligado ao componente.</summary>
+		public void Executa(object componente)
+		{
+			Command command;
+			if (componente != null && ligacoes.TryGetValue(componente, out command))
+				command.Execute();
+		}
+
+		/// <summary>Atualiza o estado de cada comando ligado e o aplica aos seus componentes.</summary>
+		public void AtualizaComandos()
+		{
+			foreach (Command command in ligacoes.Values.Distinct().ToList())
+				command.Update();
+			foreach (KeyValuePair<object, Command> ligacao in ligacoes.ToList())
+			{
+				Command command = ligacao.Value;
+				switch (ligacao.Key)
+				{
+					case MenuItem item:
+						if (item.MenuItems.Count == 0)
+						{
+							item.Enabled = command.Enabled;
+							item.Checked = command.Checked;
+						}
+						break;
+					case ToolBarButton botao:
+						botao.Enabled = command.Enabled;
+						botao.Pushed = command.Checked;
+						break;
+					case Label rotulo when command == AlteracaoConsultaCommand:
+						rotulo.Text = Editor == null ? "" : Editor.EmInclusao ? "Inclusão" : "Alteração";
+						break;
+					case ButtonBase botao:
+						botao.Enabled = command.Enabled;
+						break;
+				}
+			}
+		}
+
+		/// <summary>Põe os comandos de configuração da lista (itens criados pela grade) no estado deles.</summary>
+		public void SetCommandsGrid(Menu.MenuItemCollection itens)
+		{
+			foreach (MenuItem item in itens)
+				item.Enabled = RadarInstance.TemEmpresaAberta;
+		}
+
+		private Command Padrao(string descricao, EventHandler execute, CommandUpdateEventHandler update)
+		{
+			Command command;
+			if (!padroes.TryGetValue(descricao, out command))
+			{
+				command = new Command { Description = descricao, ToolTipText = descricao };
+				if (execute != null)
+					command.CommandExecute += execute;
+				if (update != null)
+					command.CommandUpdate += update;
+				padroes.Add(descricao, command);
+			}
+			return command;
+		}
+
+		private Form Form
+		{
+			get { return ToolBar?.FindForm() ?? StatusBar?.FindForm() ?? WinApp.Current?.MainForm; }
+		}
+
+		private RegistroEditor Editor
+		{
+			get { return (Form as RadarDataForm)?.Editor; }
+		}
+
+		private void OnIdle(object sender, EventArgs e)
+		{
+			AtualizaComandos();
+		}
+
+		private void OnAtualizar(object sender, EventArgs e)
+		{
+			if (RadarWinApp.Current != null)
+				RadarWinApp.Current.Atualiza();
+			else
+				RadarInstance.Reinicializa();
+			Editor?.Atualiza();
+		}
+
+		private void OnExcluirUpdate(object sender, CommandUpdateEventArgs e)
+		{
+			e.Enabled = RadarInstance.TemEmpresaAberta && Editor != null && !Editor.EmInclusao;
+		}
+
+		private void OnTextoUpdate(object sender, CommandUpdateEventArgs e)
+		{
+			e.Enabled = TextoEmFoco() != null;
+		}
+
+		private TextBoxBase TextoEmFoco()
+		{
+			Control controle = Form;
+			while (controle is ContainerControl container && container.ActiveControl != null)
+				controle = container.ActiveControl;
+			return controle as TextBoxBase;
+		}
+
+		private static void Alterna(Control controle)
+		{
+			if (controle != null)
+				controle.Visible = !controle.Visible;
+		}
+
+		private void MostraDescricao(MenuItem item)
+		{
+			Command command = GetCommand(item);
+			if (StatusBar != null && command != null)
+				StatusBar.Mensagem = command.Description;
+		}
+
+		private void OnAjuda(object sender, EventArgs e)
+		{
+			StringBuilder texto = new StringBuilder();
+			foreach (Command command in Commands.Concat(ligacoes.Values).Distinct())
+				if (!String.IsNullOrEmpty(command.Description))
+					texto.AppendLine(command.Description);
+			MessageBox.Show(Form, texto.ToString(), "Ajuda - " + WinApp.Current?.Nome, MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+
+		private void OnSobre(object sender, EventArgs e)
+		{
+			string nome = WinApp.Current?.Nome;
+			string texto = nome + Environment.NewLine + "Versão " + System.Reflection.Assembly.GetEntryAssembly()?.GetName().Version +
+				Environment.NewLine + (RadarInstance.TemEmpresaAberta ? "Empresa: " + RadarInstance.EmpresaAtual : "Nenhuma empresa aberta");
+			MessageBox.Show(Form, texto, "Sobre " + nome, MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+
+		private void OnImprimir(object sender, EventArgs e)
+		{
+			Form form = Form;
+			Bitmap imagem = new Bitmap(form.Width, form.Height);
+			form.DrawToBitmap(imagem, new Rectangle(0, 0, form.Width, form.Height));
+			PrintDocument documento = new PrintDocument { DocumentName = form.Text };
+			documento.PrintPage += (s, p) => p.Graphics.DrawImage(imagem, p.MarginBounds.Location);
+			using (PrintPreviewDialog dialogo = new PrintPreviewDialog { Document = documento })
+				dialogo.ShowDialog(form);
+		}
+
+		void ISupportInitialize.BeginInit()
+		{
+		}
+
+		void ISupportInitialize.EndInit()
+		{
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			Application.Idle -= OnIdle;
+			base.Dispose(disposing);
+		}
+	}
+}

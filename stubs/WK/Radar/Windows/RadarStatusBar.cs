@@ -1,0 +1,37 @@
+// Stand-in do framework WK: barra de status do Radar (mensagem, empresa aberta).
+using System.Windows.Forms;
+
+namespace WK.Radar.Windows
+{
+	public class RadarStatusBar : StatusBar
+	{
+		private readonly StatusBarPanel mensagemPanel = new StatusBarPanel { AutoSize = StatusBarPanelAutoSize.Spring };
+		private readonly StatusBarPanel empresaPanel = new StatusBarPanel { AutoSize = StatusBarPanelAutoSize.Contents };
+
+		public RadarStatusBar()
+		{
+			Panels.AddRange(new[] { mensagemPanel, empresaPanel });
+			RadarInstance.InicializouEmpresa += OnEmpresa;
+			RadarInstance.FechouEmpresa += OnEmpresa;
+		}
+
+		/// <summary>Texto do painel de mensagens.</summary>
+		public string Mensagem
+		{
+			get { return mensagemPanel.Text; }
+			set { mensagemPanel.Text = value; if (!ShowPanels) Text = value; }
+		}
+
+		private void OnEmpresa(object sender, EmpresaEventArgs e)
+		{
+			empresaPanel.Text = RadarInstance.TemEmpresaAberta ? RadarInstance.EmpresaAtual.ToString() : "";
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			RadarInstance.InicializouEmpresa -= OnEmpresa;
+			RadarInstance.FechouEmpresa -= OnEmpresa;
+			base.Dispose(disposing);
+		}
+	}
+}

@@ -1,0 +1,92 @@
+// Stand-in do framework WK: aplicação do Radar; abre e fecha a empresa (a do RADAR_EMPRESA ao iniciar)
+// e inicia os outros programas da suíte.
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+using WK.Windows;
+
+namespace WK.Radar.Windows
+{
+	public class RadarWinApp : WinApp
+	{
+		public RadarWinApp()
+		{
+			RadarInstance.InicializouEmpresa += (s, e) => AtualizaTitulo(e.Empresa.ToString());
+			RadarInstance.FechouEmpresa += (s, e) => AtualizaTitulo(null);
+		}
+
+		public static new RadarWinApp Current
+		{
+			get { return WinApp.Current as RadarWinApp; }
+		}
+
+		public override void Run(Type tipoMainForm)
+		{
+			Application.EnableVisualStyles();
+			Form form = CriaMainForm(tipoMainForm);
+			// A empresa indicada pela suíte abre quando a janela já assinou os eventos da empresa.
+			form.Shown += (s, e) =>
+			{
+				string empresa = Environment.GetEnvironmentVariable("RADAR_EMPRESA");
+				if (!String.IsNullOrEmpty(empresa))
+					AbreEmpresa(empresa);
+			};
+			Application.Run(form);
+		}
+
+		/// <summary>Lista as empresas do armazém e abre a escolhida.</summary>
+		public void AbreEmpresa()
+		{
+			using (AbreEmpresaForm form = new AbreEmpresaForm())
+			{
+				if (form.ShowDialog(MainForm) == DialogResult.OK && form.EmpresaSelecionada != null)
+					AbreEmpresa(form.EmpresaSelecionada.Codigo);
+			}
+		}
+
+		public void AbreEmpresa(string codigo)
+		{
+			try
+			{
+				RadarInstance.AbreEmpresa(codigo);
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(MainForm, ex.Message, Nome, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+
+		public void FechaEmpresa()
+		{
+			RadarInstance.FechaEmpresa();
+		}
+
+		/// <summary>Lê de novo os dados da empresa aberta na tela.</summary>
+		public void Atualiza()
+		{
+			if (RadarInstance.TemEmpresaAberta)
+				RadarInstance.Reinicializa();
+		}
+
+		/// <summary>Inicia outro programa da suíte, da pasta deste, com a empresa aberta.</summary>
+		public static void ExecutaProgramaRadar(Modulo modulo, string programa, params string[] argumentos)
+		{
+			string caminho = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, programa);
+			if (!File.Exists(caminho))
+			{
+				MessageBox.Show("O programa " + programa + " não está instalado em " + AppDomain.CurrentDomain.BaseDirectory + ".",
+					Current != null ? Current.Nome : programa, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return;
+			}
+			string args = String.Join(" ", argumentos);
+			ProcessStartInfo info = Type.GetType("Mono.Runtime") != null
+				? new ProcessStartInfo("mono", "\"" + caminho + "\" " + args)
+				: new ProcessStartInfo(caminho, args);
+			info.UseShellExecute = false;
+			if (RadarInstance.TemEmpresaAberta)
+				info.EnvironmentVariables["RADAR_EMPRESA"] = RadarInstance.EmpresaAtual.Empresa;
+			Process.Start(info);
+		}
+	}
+}

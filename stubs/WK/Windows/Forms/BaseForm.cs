@@ -1,0 +1,38 @@
+// Stand-in do framework WK: janela base das telas do framework, com as mensagens ao usuário.
+using System;
+using System.Windows.Forms;
+
+namespace WK.Windows.Forms
+{
+	public class BaseForm : Form
+	{
+		public BaseForm()
+		{
+			KeyPreview = true;
+		}
+	}
+
+	/// <summary>Mensagens das telas; extensões, para que MessageBox.Show continue valendo dentro delas.</summary>
+	public static class BaseFormMensagens
+	{
+		public static DialogResult MessageBox(this BaseForm form, string texto)
+		{
+			return MessageBox(form, texto, Titulo(form), MessageBoxIcon.Information, MessageBoxButtons.OK);
+		}
+
+		public static DialogResult MessageBox(this BaseForm form, string texto, MessageBoxIcon icone, MessageBoxButtons botoes)
+		{
+			return MessageBox(form, texto, Titulo(form), icone, botoes);
+		}
+
+		public static DialogResult MessageBox(this BaseForm form, string texto, string titulo, MessageBoxIcon icone, MessageBoxButtons botoes)
+		{
+			return System.Windows.Forms.MessageBox.Show(form, texto, titulo, botoes, icone);
+		}
+
+		private static string Titulo(BaseForm form)
+		{
+			return WinApp.Current != null && WinApp.Current.Nome != null ? WinApp.Current.Nome : form.Text;
+		}
+	}
+}
