@@ -35,7 +35,7 @@ namespace FPRecalculaAcumuladores
 
         /// <summary>
         /// Hash utilizado para informações de Evento. A chave do Hash 
-        /// é o IdEvento (usando o XOR com IdTabelaEventos)
+        /// é o par IdTabelaEventos/IdEvento
         /// </summary>
         public Hashtable HashEventos
         {
@@ -265,10 +265,8 @@ namespace FPRecalculaAcumuladores
             Evento evento = null;
             try
             {
-                // Events are cached under IdTabelaEventos XOR IdEvento, so two different pairs
-                // that XOR to the same number share one cache entry and the second pair reuses the
-                // first pair's Evento.
-                evento = HashEventos[eventoCalculado.IdTabelaEventos ^ eventoCalculado.IdEvento] as Evento;
+                // Events are cached under the (IdTabelaEventos, IdEvento) pair.
+                evento = HashEventos[(ulong)eventoCalculado.IdTabelaEventos << 32 | eventoCalculado.IdEvento] as Evento;
                 if (evento == null)
                 {
                     evento = contexto.EventoBiz.Le(eventoCalculado.IdTabelaEventos, eventoCalculado.IdEvento) as Evento;
@@ -276,7 +274,7 @@ namespace FPRecalculaAcumuladores
                         return null;
                     // Only events that were found are cached, so an unknown pair is looked up
                     // again each time it appears.
-                    HashEventos.Add(eventoCalculado.IdTabelaEventos ^ eventoCalculado.IdEvento, evento);
+                    HashEventos.Add((ulong)eventoCalculado.IdTabelaEventos << 32 | eventoCalculado.IdEvento, evento);
                 }
                 regra = HashRegras[evento.Regra] as Regra;
                 if (regra == null)
@@ -344,9 +342,7 @@ namespace FPRecalculaAcumuladores
 
                     waitForm.Description = String.Format("Efetuando rateio por centro de custo: {0}..", calc.Competencia);
 
-                    // One list per calculation collects provisions and then sheets; the sheet
-                    // branch tests the same list, so any provisions gathered make it update the
-                    // sheet cache even with no sheet results.
+                    // One list per calculation collects provisions and then, emptied, sheets.
                     ArrayList listFolhaTodos = new ArrayList();
 
                     #region Calculos de centro de custo para Provisoes
@@ -394,6 +390,7 @@ namespace FPRecalculaAcumuladores
 
                         if (folhas != null)
                         {
+                            listFolhaTodos.Clear();
                             for (int j = 0; j < folhas.Count; j++)
                             {
                                 FolhaFuncionario folha = folhas[j];
@@ -419,9 +416,9 @@ namespace FPRecalculaAcumuladores
                                 folhaCentroCusto = new FolhaFuncionarioCollection
                                             ((FolhaFuncionario[])listFolhaTodos.ToArray(typeof(FolhaFuncionario)));
 
-                                // Writes the centre-cost cache file of the competence under the
-                                // sheet's type and calculation id.
-                                this.CacheFOPACentroCusto[LocalArquivoCentroCusto(empresa, folhaCentroCusto.Competencia)].Update(new WK.Xml.XmlKeyAttributeValues(folhas.TipoFolha, folhas.IdCalculo), folhas, userData);
+                                // Writes the apportioned sheets to the centre-cost cache file of the
+                                // competence under the sheet's type and calculation id.
+                                this.CacheFOPACentroCusto[LocalArquivoCentroCusto(empresa, folhaCentroCusto.Competencia)].Update(new WK.Xml.XmlKeyAttributeValues(folhas.TipoFolha, folhas.IdCalculo), folhaCentroCusto, userData);
                             }
                         }
                     }
@@ -444,8 +441,14 @@ namespace FPRecalculaAcumuladores
             {
                 raisBiz.ConsisteValoresRais(obj, empresas, null, waitForm.GetRemoteEventHandler(), caminho);
                 // Opens raisdif.txt from the parent folder of caminho, so the difference report is
-                // expected to be written there.
-                System.Diagnostics.Process.Start(System.IO.Directory.GetParent(caminho) + @"\raisdif.txt");
+                // expected to be written there; where no program opens it (Mono), it stays written.
+                try
+                {
+                    System.Diagnostics.Process.Start(System.IO.Path.Combine(System.IO.Directory.GetParent(caminho).FullName, "raisdif.txt"));
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                }
             }
             catch
             {
