@@ -4,7 +4,7 @@
 // Onde cada registro fica na pasta da empresa (RadarInstalacao.GetDiretorioDados), no armazém RADAR_DADOS:
 //   calculos.xml          Calculo (id da sequência seq_calculos.xml)
 //   folhas.xml            FolhaFuncionarioCollection: folhas calculadas (FolhaFuncionario com EventoCalculado
-//                         e Totalizador) dos cálculos de TipoFolhaGerada diferente de ArquivoXml (BancoDados...)
+//                         e Totalizador) dos cálculos não ArquivoXml (Normal = BancoDados, Historico, Simulado)
 //   fopaMMAA.xml          FolhaFuncionarioCollection das folhas dos cálculos ArquivoXml da competência MM/AA,
 //                         uma por cálculo, com os atributos-chave TipoFolha e IdCalculo
 //   foccMMAA.xml          o mesmo para as folhas rateadas por centro de custo (de qualquer cálculo)

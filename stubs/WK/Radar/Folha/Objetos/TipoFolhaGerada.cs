@@ -5,12 +5,11 @@ namespace WK.Radar.Folha.Objetos
 {
 	public enum TipoFolhaGerada
 	{
-		/// <summary>Folha calculada, guardada na lista de folhas da empresa (folhas.xml).</summary>
+		/// <summary>Folha calculada, guardada no banco de dados (no armazém, a lista folhas.xml da empresa).</summary>
 		[Description("Normal")]
 		Normal = 0,
-		/// <summary>Folha guardada no banco de dados (no armazém, a mesma lista folhas.xml).</summary>
-		[Description("Banco de Dados")]
-		BancoDados,
+		/// <summary>O mesmo que Normal: a folha guardada no banco de dados.</summary>
+		BancoDados = Normal,
 		/// <summary>Folha guardada no arquivo da competência (fopaMMAA.xml).</summary>
 		[Description("Arquivo XML")]
 		ArquivoXml,
