@@ -1,0 +1,81 @@
+// Stand-in do framework WK: caixa de texto com máscara ('#' é um dígito; os outros caracteres são fixos).
+using System;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+
+namespace WK.Radar.Windows
+{
+	public enum TipoDigito
+	{
+		Inteiro,
+		Numerico,
+		Caracteres,
+		Todos,
+		FixaEMascara
+	}
+
+	public class MascaraTextBox : TextBox
+	{
+		private string mascara = "";
+
+		/// <summary>Máscara do texto, p. ex. "####-######".</summary>
+		public string Mascara
+		{
+			get { return mascara; }
+			set
+			{
+				mascara = value ?? "";
+				if (mascara.Length > 0)
+					MaxLength = mascara.Length;
+				Text = TextoNaoFormatado;
+			}
+		}
+
+		public string MensagemErro { get; set; }
+
+		public bool MostrarMascaraSempre { get; set; }
+
+		public TipoDigito TipoDigito { get; set; }
+
+		/// <summary>Zero conta como valor válido.</summary>
+		public bool ValidaZero { get; set; }
+
+		/// <summary>O texto sem os caracteres fixos da máscara.</summary>
+		public string TextoNaoFormatado
+		{
+			get { return mascara.Length == 0 ? base.Text : new string(base.Text.Where(Char.IsLetterOrDigit).ToArray()); }
+		}
+
+		/// <summary>O texto formatado pela máscara (o texto dado pode vir com ou sem os caracteres fixos).</summary>
+		public override string Text
+		{
+			get { return base.Text; }
+			set { base.Text = Formata(value ?? ""); }
+		}
+
+		private string Formata(string texto)
+		{
+			if (mascara.Length == 0)
+				return texto;
+			string digitos = new string(texto.Where(Char.IsLetterOrDigit).ToArray());
+			if (digitos.Length == 0)
+				return "";
+			StringBuilder formatado = new StringBuilder();
+			int i = 0;
+			foreach (char c in mascara)
+			{
+				if (i >= digitos.Length)
+					break;
+				formatado.Append(c == '#' ? digitos[i++] : c);
+			}
+			return formatado.ToString();
+		}
+
+		protected override void OnLeave(EventArgs e)
+		{
+			base.Text = Formata(base.Text);
+			base.OnLeave(e);
+		}
+	}
+}

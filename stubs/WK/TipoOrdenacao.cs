@@ -1,0 +1,10 @@
+// Stand-in do framework WK: ordem dos itens de uma lista ou árvore.
+namespace WK
+{
+	public enum TipoOrdenacao
+	{
+		Nenhum,
+		Crescente,
+		Descendente
+	}
+}
