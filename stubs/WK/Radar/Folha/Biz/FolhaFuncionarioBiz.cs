@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using WK.Radar.Folha.Data;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Objetos;
 
@@ -71,6 +72,80 @@ namespace WK.Radar.Folha.Biz
 			folhas.TipoFolha = calculo.TipoFolha;
 			folhas.Competencia = calculo.Competencia;
 			return folhas;
+		}
+
+		/// <summary>
+		/// Grava as folhas calculadas do cálculo com as que ele já tinha (as novas substituem as do mesmo
+		/// funcionário; as dos funcionários a remover saem) e o marca calculado com os seus funcionários.
+		/// </summary>
+		public void Grava(ref Calculo calculo, ref FolhaFuncionarioCollection folhas, ref FolhaFuncionarioCollection folhasCentroCusto, ref ProvisaoCollection provisoes, ref ProvisaoCollection provisoesCentroCusto, uint[] idsFuncionariosRemover)
+		{
+			Grava(ref calculo, ref folhas, ref folhasCentroCusto, idsFuncionariosRemover);
+			if (provisoes != null && provisoes.Count > 0)
+				new ProvisaoBiz(Empresa).Grava(ref provisoes);
+			if (provisoesCentroCusto != null && provisoesCentroCusto.Count > 0)
+				new ProvisaoBiz(Empresa).GravaCentroCusto(ref provisoesCentroCusto);
+		}
+
+		public void Grava(ref Calculo calculo, ref FolhaFuncionarioCollection folhas, ref FolhaFuncionarioCollection folhasCentroCusto, uint[] idsFuncionariosRemover)
+		{
+			uint[] remover = idsFuncionariosRemover ?? new uint[0];
+			FolhaFuncionarioDataService dados = new FolhaFuncionarioDataService();
+			folhas = Junta(calculo, dados.Le(Empresa, calculo), folhas, remover);
+			dados.Grava(Empresa, calculo, folhas);
+			if (folhasCentroCusto != null)
+			{
+				folhasCentroCusto = Junta(calculo, dados.LeCentroCusto(Empresa, calculo), folhasCentroCusto, remover);
+				dados.GravaCentroCusto(Empresa, calculo, folhasCentroCusto);
+			}
+
+			foreach (uint id in remover)
+				calculo.RemoveFuncionario(id);
+			calculo.AdicionaFuncionario(folhas.GetFuncionarios());
+			calculo.TipoSituacaoCalculo = TipoSituacaoCalculo.Finalizado;
+			FolhaFuncionarioDataServiceBase.DataServiceCalculo.Grava(Empresa, ref calculo);
+		}
+
+		/// <summary>As folhas gravadas do cálculo (vazia se não há).</summary>
+		public FolhaFuncionarioCollection Busca(Calculo calculo)
+		{
+			FolhaFuncionarioCollection folhas = new FolhaFuncionarioDataService().Le(Empresa, calculo);
+			return folhas ?? new FolhaFuncionarioCollection { IdCalculo = calculo.Id, TipoFolha = calculo.TipoFolha, Competencia = calculo.Competencia };
+		}
+
+		/// <summary>Com <paramref name="centroCusto"/>, as folhas rateadas por centro de custo (null se não há).</summary>
+		public FolhaFuncionarioCollection Busca(Calculo calculo, bool centroCusto)
+		{
+			return centroCusto ? new FolhaFuncionarioDataService().LeCentroCusto(Empresa, calculo) : Busca(calculo);
+		}
+
+		/// <summary>As informações gravadas das folhas dos cálculos e funcionários do filtro.</summary>
+		public FolhaFuncionarioInfoCollection BuscaInformacoesFolha(FolhaFuncionarioInfoFiltro filtro)
+		{
+			FolhaFuncionarioInfoCollection informacoes = new FolhaFuncionarioInfoCollection();
+			foreach (uint idCalculo in filtro.GetCalculos())
+				foreach (FolhaFuncionarioInfo info in FolhaFuncionarioDataServiceBase.DataServiceInfoFolha.Busca(Empresa, idCalculo, filtro.SomentePorCentroCusto))
+					if (filtro.GetFuncionarios().Length == 0 || filtro.GetFuncionarios().Contains(info.IdFuncionario))
+						informacoes.Add(info);
+			return informacoes;
+		}
+
+		private static FolhaFuncionarioCollection Junta(Calculo calculo, FolhaFuncionarioCollection gravadas, FolhaFuncionarioCollection novas, uint[] remover)
+		{
+			FolhaFuncionarioCollection juntas = new FolhaFuncionarioCollection { IdCalculo = calculo.Id, TipoFolha = calculo.TipoFolha, Competencia = calculo.Competencia };
+			uint[] recalculados = novas == null ? new uint[0] : novas.GetFuncionarios();
+			if (gravadas != null)
+				foreach (FolhaFuncionario folha in gravadas.GetFolhas())
+					if (!recalculados.Contains(folha.IdFuncionario) && !remover.Contains(folha.IdFuncionario))
+						juntas.Add(folha);
+			if (novas != null)
+				foreach (FolhaFuncionario folha in novas.GetFolhas())
+					if (!remover.Contains(folha.IdFuncionario))
+					{
+						folha.IdCalculo = calculo.Id;
+						juntas.Add(folha);
+					}
+			return juntas;
 		}
 
 		/// <summary>Os centros de custo do funcionário com os seus percentuais.</summary>

@@ -25,6 +25,38 @@ namespace WK.Radar.Folha.Objetos
 			set { Competencia = value; }
 		}
 
+		/// <summary>Sequência do cálculo na competência (1, 2...).</summary>
+		public uint Sequencia { get; set; }
+
+		/// <summary>Código do cálculo: a competência e a sequência.</summary>
+		[XmlIgnore]
+		public ChaveComposta Codigo
+		{
+			get { return new ChaveComposta(Competencia == null ? new MesAno() : Competencia.ParaMesAno(), Sequencia); }
+		}
+
+		public TipoSituacaoCalculo TipoSituacaoCalculo { get; set; }
+
+		public TipoMotivoComplementar TipoMotivoComplementar { get; set; }
+
+		/// <summary>Cálculo mensal de referência de uma complementar.</summary>
+		public uint IdCalculoRef { get; set; }
+
+		public DateTime InicioPonto { get; set; }
+
+		public DateTime FinalPonto { get; set; }
+
+		public DateTime InicioFolha { get; set; }
+
+		public DateTime FinalFolha { get; set; }
+
+		public DateTime Pagamento { get; set; }
+
+		public string Mensagem { get; set; }
+
+		/// <summary>Alguma folha do cálculo teve valores alterados na Conferência Individual.</summary>
+		public bool TemFolhasAlteradas { get; set; }
+
 		/// <summary>Funcionários do cálculo (ids).</summary>
 		public List<uint> Funcionarios { get; set; } = new List<uint>();
 

@@ -20,8 +20,13 @@ namespace WK.Radar.Folha.Objetos
 		/// <summary>Com todos os tipos, inclui as férias.</summary>
 		public bool IncluirFerias { get; set; }
 
+		/// <summary>Situação dos cálculos; null: qualquer uma.</summary>
+		public TipoSituacaoCalculo? TipoSituacaoCalculo { get; set; }
+
 		public bool Atende(Calculo calculo)
 		{
+			if (TipoSituacaoCalculo.HasValue && calculo.TipoSituacaoCalculo != TipoSituacaoCalculo.Value)
+				return false;
 			if (CompetenciaInicial != null && calculo.Competencia < CompetenciaInicial)
 				return false;
 			if (CompetenciaFinal != null && calculo.Competencia > CompetenciaFinal)

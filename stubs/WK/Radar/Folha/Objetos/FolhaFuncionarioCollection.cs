@@ -53,5 +53,46 @@ namespace WK.Radar.Folha.Objetos
 		{
 			return Folhas.ToArray();
 		}
+
+		/// <summary>Funcionários das folhas (uma vez cada).</summary>
+		public uint[] GetFuncionarios()
+		{
+			List<uint> ids = new List<uint>();
+			foreach (FolhaFuncionario folha in Folhas)
+				if (!ids.Contains(folha.IdFuncionario))
+					ids.Add(folha.IdFuncionario);
+			return ids.ToArray();
+		}
+
+		public bool ExisteFolhaFuncionario(uint idFuncionario)
+		{
+			return Folhas.Exists(f => f.IdFuncionario == idFuncionario);
+		}
+
+		/// <summary>Tira as folhas do funcionário (todas as partes rateadas).</summary>
+		public void RemoveFolhaFuncionario(uint idFuncionario)
+		{
+			Folhas.RemoveAll(f => f.IdFuncionario == idFuncionario);
+			if (Informacoes != null)
+			{
+				FolhaFuncionarioInfoCollection restantes = new FolhaFuncionarioInfoCollection();
+				foreach (FolhaFuncionarioInfo info in Informacoes.GetInformacoes())
+					if (info.IdFuncionario != idFuncionario)
+						restantes.Add(info);
+				Informacoes = restantes;
+			}
+		}
+
+		/// <summary>Informações da folha lidas com as folhas (não gravadas com elas).</summary>
+		[XmlIgnore]
+		public FolhaFuncionarioInfoCollection Informacoes { get; set; }
+
+		public void AdicionaInformacoesFolhaFuncionario(FolhaFuncionarioInfoCollection informacoes)
+		{
+			if (Informacoes == null)
+				Informacoes = new FolhaFuncionarioInfoCollection();
+			foreach (FolhaFuncionarioInfo info in informacoes.GetInformacoes())
+				Informacoes.Add(info);
+		}
 	}
 }
