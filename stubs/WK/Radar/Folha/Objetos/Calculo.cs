@@ -82,6 +82,12 @@ namespace WK.Radar.Folha.Objetos
 			Funcionarios.Clear();
 		}
 
+		/// <summary>Regra dos funcionários que podem participar do cálculo: os que trabalharam na competência.</summary>
+		public WK.Radar.Objetos.FuncionarioFiltroRegra CriaFiltroFuncionariosPodemParticipar()
+		{
+			return new WK.Radar.Objetos.FuncionarioFiltroRegraPeriodo(CompetenciaCalculo.DataInicial, CompetenciaCalculo.DataFinal);
+		}
+
 		public override bool Equals(object obj)
 		{
 			Calculo outro = obj as Calculo;
