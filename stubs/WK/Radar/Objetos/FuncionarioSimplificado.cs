@@ -1,0 +1,49 @@
+// Stand-in do framework WK: dados resumidos de um funcionário (listas e buscas).
+using System;
+
+namespace WK.Radar.Objetos
+{
+	[Serializable]
+	public class FuncionarioSimplificado
+	{
+		public FuncionarioSimplificado()
+		{
+		}
+
+		public FuncionarioSimplificado(Funcionario funcionario)
+		{
+			Id = funcionario.Id;
+			Codigo = funcionario.Codigo;
+			Nome = funcionario.Nome;
+			IdFilial = funcionario.IdFilial;
+			IdDepartamento = funcionario.IdDepartamento;
+			DataAdmissao = funcionario.DataAdmissao;
+			DataDemissao = funcionario.DataDemissao;
+		}
+
+		public uint Id { get; set; }
+
+		public uint Codigo { get; set; }
+
+		public string Nome { get; set; }
+
+		public ushort IdFilial { get; set; }
+
+		public uint IdDepartamento { get; set; }
+
+		public DateTime DataAdmissao { get; set; }
+
+		/// <summary>Data da demissão; DateTime.MinValue se não foi demitido.</summary>
+		public DateTime DataDemissao { get; set; }
+
+		public bool EstaDemitido()
+		{
+			return DataDemissao != DateTime.MinValue;
+		}
+
+		public override string ToString()
+		{
+			return Codigo + " - " + Nome;
+		}
+	}
+}

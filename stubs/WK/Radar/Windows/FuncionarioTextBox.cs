@@ -1,0 +1,85 @@
+// Stand-in do framework WK: caixa do código do funcionário: acha o funcionário da empresa aberta pelo código
+// digitado (ou pelo id posto pelo programa), mostra o nome no rótulo de descrição e avisa a troca (RegistroChanged).
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using WK.Radar.Data;
+using WK.Radar.Objetos;
+
+namespace WK.Radar.Windows
+{
+	public class FuncionarioTextBox : TextBox
+	{
+		private static readonly FuncionarioDataService dataService = new FuncionarioDataService();
+		private uint idFuncionario;
+		private Funcionario funcionario;
+
+		/// <summary>Id do funcionário mostrado (0: nenhum). Pô-lo sempre avisa RegistroChanged.</summary>
+		[Browsable(false)]
+		public uint IdFuncionario
+		{
+			get { return idFuncionario; }
+			set
+			{
+				funcionario = value == 0 || RadarInstance.EmpresaAtual == null ? null : dataService.Le(RadarInstance.EmpresaAtual, value);
+				idFuncionario = funcionario == null ? 0 : value;
+				Text = funcionario == null ? "" : funcionario.Codigo.ToString();
+				if (DescricaoLabel != null)
+					DescricaoLabel.Text = funcionario == null ? "" : funcionario.Nome;
+				if (RegistroChanged != null)
+					RegistroChanged(this, EventArgs.Empty);
+			}
+		}
+
+		public event EventHandler RegistroChanged;
+
+		public Label DescricaoLabel { get; set; }
+
+		/// <summary>Caixa da filial que limita os funcionários (null: todas).</summary>
+		public Control FilialTextBox { get; set; }
+
+		/// <summary>Aceita funcionários demitidos.</summary>
+		public bool ExibirDemitidos { get; set; }
+
+		[Browsable(false)]
+		public Funcionario FuncionarioSelecionado
+		{
+			get { return funcionario; }
+		}
+
+		[Browsable(false)]
+		public FuncionarioSimplificado FuncionarioSimplificadoSelecionado
+		{
+			get { return funcionario == null ? null : new FuncionarioSimplificado(funcionario); }
+		}
+
+		/// <summary>Limpa a caixa e o funcionário, sem avisar.</summary>
+		public new void Clear()
+		{
+			idFuncionario = 0;
+			funcionario = null;
+			base.Clear();
+			if (DescricaoLabel != null)
+				DescricaoLabel.Text = "";
+		}
+
+		/// <summary>Acha o funcionário pelo código digitado.</summary>
+		protected override void OnValidating(CancelEventArgs e)
+		{
+			base.OnValidating(e);
+			string codigo = Text.Trim();
+			if (funcionario != null && codigo == funcionario.Codigo.ToString())
+				return;
+			uint valor;
+			Funcionario achado = null;
+			if (RadarInstance.EmpresaAtual != null && UInt32.TryParse(codigo, out valor))
+			{
+				FuncionarioFiltro filtro = new FuncionarioFiltro();
+				filtro.IncluirDemitidos = ExibirDemitidos;
+				achado = dataService.Busca(RadarInstance.EmpresaAtual, filtro).FirstOrDefault(f => f.Codigo == valor);
+			}
+			IdFuncionario = achado == null ? 0 : achado.Id;
+		}
+	}
+}

@@ -1,0 +1,167 @@
+// Stand-in do framework WK: janela de importação do Radar. Mostra o leiaute da função (colunas do arquivo), pede o
+// arquivo texto e o importa pela classe de importação do programa (ImportacaoReflection), mostrando o resultado.
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using WK.Importacao;
+using WK.Radar.Data;
+
+namespace WK.Radar.Windows
+{
+	public class RadarImportacaoForm : Form
+	{
+		private readonly TextBox arquivoTextBox = new TextBox();
+		private readonly Button procurarButton = new Button();
+		private readonly ListView camposListView = new ListView();
+		private readonly ListBox resultadoListBox = new ListBox();
+		private readonly Button importarButton = new Button();
+		private readonly Button fecharButton = new Button();
+
+		public RadarImportacaoForm()
+		{
+			Text = "Importação";
+			ClientSize = new Size(520, 400);
+			StartPosition = FormStartPosition.CenterParent;
+			MinimizeBox = MaximizeBox = false;
+
+			Label arquivoLabel = new Label();
+			arquivoLabel.Text = "Arquivo:";
+			arquivoLabel.SetBounds(8, 12, 60, 20);
+			arquivoTextBox.SetBounds(70, 8, 370, 20);
+			arquivoTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+			procurarButton.Text = "...";
+			procurarButton.SetBounds(446, 7, 30, 22);
+			procurarButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			procurarButton.Click += delegate { Procura(); };
+
+			camposListView.View = View.Details;
+			camposListView.FullRowSelect = true;
+			camposListView.Columns.Add("Coluna", 180);
+			camposListView.Columns.Add("Campo", 300);
+			camposListView.SetBounds(8, 38, 504, 170);
+			camposListView.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+
+			resultadoListBox.SetBounds(8, 216, 504, 140);
+			resultadoListBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+
+			importarButton.Text = "&Importar";
+			importarButton.SetBounds(352, 366, 75, 24);
+			importarButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+			importarButton.Click += delegate { ImportaArquivo(); };
+			fecharButton.Text = "&Fechar";
+			fecharButton.SetBounds(436, 366, 75, 24);
+			fecharButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+			fecharButton.DialogResult = DialogResult.Cancel;
+
+			Controls.AddRange(new Control[] { arquivoLabel, arquivoTextBox, procurarButton, camposListView, resultadoListBox, importarButton, fecharButton });
+			AcceptButton = importarButton;
+			CancelButton = fecharButton;
+		}
+
+		/// <summary>Função (leiaute) da importação.</summary>
+		public string Funcao { get; set; }
+
+		public Modulo Modulo { get; set; }
+
+		/// <summary>Classe de importação (derivada de ImportacaoReflection) criada com os campos, o tipo do objeto e o do serviço.</summary>
+		public Type ImportacaoType { get; set; }
+
+		/// <summary>Janela do programa que abriu a importação.</summary>
+		public Control Controle { get; set; }
+
+		/// <summary>Algum registro foi gravado.</summary>
+		public bool ImportouRegistros { get; private set; }
+
+		public string Arquivo
+		{
+			get { return arquivoTextBox.Text; }
+			set { arquivoTextBox.Text = value; }
+		}
+
+		/// <summary>Leiaute da função no armazém da empresa aberta.</summary>
+		public LeiauteImportacao Leiaute
+		{
+			get
+			{
+				if (RadarInstance.EmpresaAtual == null)
+					throw new WKBizException("Abra uma empresa para importar.");
+				LeiauteImportacao leiaute = RadarDados.Le<LeiauteImportacao>(RadarInstance.EmpresaAtual.Empresa, LeiauteImportacao.Arquivo)
+					.FirstOrDefault(l => l.Funcao == Funcao);
+				if (leiaute == null)
+					throw new WKBizException("Não há leiaute de importação da função " + Funcao + " (" + LeiauteImportacao.Arquivo + ".xml).");
+				return leiaute;
+			}
+		}
+
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			try
+			{
+				foreach (CampoDisponivelReflection campo in Leiaute.Campos)
+					camposListView.Items.Add(new ListViewItem(new[] { campo.Nome, (String.IsNullOrEmpty(campo.Colecao) ? "" : campo.Colecao + ".") + campo.BindingProperty }));
+			}
+			catch (WKBizException ex)
+			{
+				resultadoListBox.Items.Add(ex.Message);
+				importarButton.Enabled = false;
+			}
+		}
+
+		/// <summary>Importa o arquivo pelo leiaute da função; devolve quantos registros foram gravados e mostra os erros.</summary>
+		public int Importa(string arquivo)
+		{
+			LeiauteImportacao leiaute = Leiaute;
+			ImportacaoReflection importacao = (ImportacaoReflection)Activator.CreateInstance(ImportacaoType,
+				new object[] { leiaute.Campos.ToArray(), leiaute.TipoObjeto, leiaute.TipoBiz });
+			int gravados = importacao.Importa(arquivo, leiaute.Separador, leiaute.Cabecalho);
+			if (gravados > 0)
+				ImportouRegistros = true;
+
+			resultadoListBox.Items.Clear();
+			resultadoListBox.Items.Add(gravados + " registro(s) importado(s) de " + arquivo + ".");
+			foreach (string erro in importacao.Erros)
+				resultadoListBox.Items.Add(erro);
+			return gravados;
+		}
+
+		/// <summary>Linhas do resultado da última importação.</summary>
+		public string[] Resultado
+		{
+			get { return resultadoListBox.Items.Cast<object>().Select(i => i.ToString()).ToArray(); }
+		}
+
+		private void Procura()
+		{
+			using (OpenFileDialog dialogo = new OpenFileDialog())
+			{
+				dialogo.Filter = "Arquivos texto (*.txt;*.csv)|*.txt;*.csv|Todos os arquivos (*.*)|*.*";
+				if (dialogo.ShowDialog(this) == DialogResult.OK)
+					arquivoTextBox.Text = dialogo.FileName;
+			}
+		}
+
+		private void ImportaArquivo()
+		{
+			if (arquivoTextBox.Text.Trim().Length == 0 || !System.IO.File.Exists(arquivoTextBox.Text.Trim()))
+			{
+				MessageBox.Show(this, "Informe um arquivo existente.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return;
+			}
+			Cursor = Cursors.WaitCursor;
+			try
+			{
+				Importa(arquivoTextBox.Text.Trim());
+			}
+			catch (Exception ex)
+			{
+				resultadoListBox.Items.Add(ex.Message);
+			}
+			finally
+			{
+				Cursor = Cursors.Default;
+			}
+		}
+	}
+}
