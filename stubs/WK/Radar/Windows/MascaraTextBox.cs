@@ -45,6 +45,7 @@ namespace WK.Radar.Windows
 		public string TextoNaoFormatado
 		{
 			get { return mascara.Length == 0 ? base.Text : new string(base.Text.Where(Char.IsLetterOrDigit).ToArray()); }
+			set { Text = value; }
 		}
 
 		/// <summary>O texto formatado pela máscara (o texto dado pode vir com ou sem os caracteres fixos).</summary>

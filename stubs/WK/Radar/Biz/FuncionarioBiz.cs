@@ -1,0 +1,23 @@
+// Stand-in do framework WK: regras de negócio do cadastro de funcionários (sobre o serviço de dados).
+using System;
+using WK.Radar.Data;
+using WK.Radar.Objetos;
+
+namespace WK.Radar.Biz
+{
+	public class FuncionarioBiz
+	{
+		public FuncionarioBiz(AbreEmpresaResult empresa)
+		{
+			Empresa = empresa;
+		}
+
+		public AbreEmpresaResult Empresa { get; set; }
+
+		/// <summary>O funcionário do id; null se não há.</summary>
+		public Funcionario Le(uint id)
+		{
+			return new FuncionarioDataService().Le(Empresa, id);
+		}
+	}
+}
