@@ -7,7 +7,6 @@ using WK.Radar.Windows;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Folha.Biz;
 using WK.Windows.Forms;
-using WK.Radar.Objetos.BufferObjects;
 using WK.Radar;
 
 namespace FPFerias

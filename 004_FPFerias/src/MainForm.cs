@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using WK.Core;
 using WK.Windows;
 using WK.Windows.Forms;
 using WK.Radar;

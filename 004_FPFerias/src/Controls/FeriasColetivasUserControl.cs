@@ -14,7 +14,6 @@ using WK.Radar.Folha.Windows;
 using WK.Radar.Folha.Windows.Processos;
 using WK.Radar.Objetos;
 using WK.Radar.Windows;
-using WK.WinControls;
 using WK.Windows;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;

@@ -8,7 +8,6 @@ using WK.Radar.Biz;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Folha;
 using WK.Radar.Integracao.Radar;
-using WK.Radar.Controls;
 using WK.Radar.Objetos;
 
 using WK.Windows.Forms;

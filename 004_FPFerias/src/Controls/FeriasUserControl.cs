@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using WK;
-using WK.DatabaseAccess;
 using WK.Radar.Objetos;
 using WK.Radar.Windows;
 using WK.Radar.Integracao.Radar;

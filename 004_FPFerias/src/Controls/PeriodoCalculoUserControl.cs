@@ -10,7 +10,6 @@ using WK;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Folha.Biz;
 using WK.Windows.Forms.Validators;
-using WK.Folha.Catalogos.Objetos;
 
 namespace FPFerias.Controls
 {
