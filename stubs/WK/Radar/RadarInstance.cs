@@ -46,6 +46,11 @@ namespace WK.Radar
 				InicializouEmpresa?.Invoke(null, new EmpresaEventArgs(EmpresaAtual));
 		}
 
+		/// <summary>Pede ao gerenciador de atualizações que baixe as do módulo; esta instalação não tem gerenciador.</summary>
+		public static void GeAutoBaixar(uint idModulo)
+		{
+		}
+
 		public static void FechaEmpresa()
 		{
 			AbreEmpresaResult empresa = EmpresaAtual;

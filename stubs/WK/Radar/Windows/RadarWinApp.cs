@@ -88,5 +88,17 @@ namespace WK.Radar.Windows
 				info.EnvironmentVariables["RADAR_EMPRESA"] = RadarInstance.EmpresaAtual.Empresa;
 			Process.Start(info);
 		}
+
+		/// <summary>Configurador do relatório da função (ver ConfiguraRelatorioForm).</summary>
+		public static WK.Radar.RadarInterop.ExibeConfiguradorResult ConfiguraRelatorio(Modulo modulo, string funcao, string titulo, WK.Radar.RadarInterop.TipoDataRelatorio tipoData)
+		{
+			return ConfiguraRelatorioForm.Configura(modulo, funcao, titulo, tipoData);
+		}
+
+		/// <summary>Gera e mostra o documento do relatório configurado.</summary>
+		public static void ExibeRelatoriosWKRel(AbreEmpresaResult empresa, WK.Radar.Relatorio.DocumentoRelatorio documento, WK.Radar.RadarInterop.ExibeConfiguradorResult configurador, object parametros)
+		{
+			ConfiguraRelatorioForm.Gera(empresa, documento, configurador);
+		}
 	}
 }
