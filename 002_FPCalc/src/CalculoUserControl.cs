@@ -50,9 +50,26 @@ namespace FPCalc
 		/// Limpa os campos da tela (comando Limpar). Verdadeiro quando a tela
 		/// já limpou os seus campos.
 		/// </summary>
+		public bool LimpaCampos()
+		{
+			return OnLimpaCampos();
+		}
+
+		//---------------------------------------------------------------------
 		protected virtual bool OnLimpaCampos()
 		{
 			return false;
+		}
+
+		//---------------------------------------------------------------------
+		protected override void Dispose(bool disposing)
+		{
+			// O editor assina RadarInstance.AbriuEmpresa; sai com a tela, para
+			// não buscar cálculos para uma tela descartada.
+			if (disposing && Editor != null)
+				Editor.Dispose();
+
+			base.Dispose(disposing);
 		}
 
 		#endregion

@@ -10,7 +10,7 @@ using WK.Radar.Folha.Configurations;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Folha.Objetos.Comparers;
 using WK.Radar.Folha.Windows;
-using WK.Radar.Integracao.Radar;
+using RadarLog = WK.Radar.Integracao.Radar.RadarLog;
 using WK.Radar.Objetos;
 using WK.Radar.Windows;
 using WK.Windows.Forms;
@@ -181,7 +181,7 @@ namespace FPCalc
             // 
             // formDataBinderDefinirCalculo
             // 
-            this.formDataBinderDefinirCalculo.SetBindActions(this.referenciaTextBox, WK.Windows.Forms.DataBindActions.Ler);
+            this.formDataBinderDefinirCalculo.SetBindActions(this.referenciaTextBox, WK.Windows.Forms.DataBindActions.Ler | WK.Windows.Forms.DataBindActions.Gravar);
             this.formDataBinderDefinirCalculo.SetBindFormat(this.referenciaTextBox, WK.Windows.Forms.DataBindFormat.Default);
             this.formDataBinderDefinirCalculo.SetBindProperty(this.referenciaTextBox, "IdCalculoRef");
             this.referenciaTextBox.DescricaoLabel = this.labelReferenciaDescricao;
@@ -257,7 +257,7 @@ namespace FPCalc
             // 
             // tipoMotivoComplementarComboBox
             // 
-            this.formDataBinderDefinirCalculo.SetBindActions(this.tipoMotivoComplementarComboBox, WK.Windows.Forms.DataBindActions.Ler);
+            this.formDataBinderDefinirCalculo.SetBindActions(this.tipoMotivoComplementarComboBox, WK.Windows.Forms.DataBindActions.Ler | WK.Windows.Forms.DataBindActions.Gravar);
             this.formDataBinderDefinirCalculo.SetBindFormat(this.tipoMotivoComplementarComboBox, WK.Windows.Forms.DataBindFormat.Default);
             this.formDataBinderDefinirCalculo.SetBindProperty(this.tipoMotivoComplementarComboBox, "TipoMotivoComplementar");
             this.tipoMotivoComplementarComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -967,7 +967,7 @@ namespace FPCalc
             if (calc.TipoFolhaGerada == TipoFolhaGerada.Normal && (calc.CompetenciaCalculo.ParaMesAno() <= periodo.BloquearAte))
             {
                 string msg = string.Format("Não é permitido excluir definições de cálculos com competência menor ou igual ao " +
-                                           "mês/ano de bloqueio de lançamentos definido nas propriedades gerais (mm/aaaa).",
+                                           "mês/ano de bloqueio de lançamentos definido nas propriedades gerais ({0}).",
                                            periodo.BloquearAte.ToString());
                 MessageBox.Show(msg, "Radar Folha", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
@@ -1155,6 +1155,7 @@ namespace FPCalc
             filtro.IncluirRescisao = false;
             calculos = calculos = editor.BizEmpresaAtual.Busca(filtro);
             Array.Sort(calculos, new CalculoCodigoComparer());			
+            Array.Reverse(calculos);
 
             if (editor.EmInclusao)
             {
@@ -1237,7 +1238,7 @@ namespace FPCalc
                     if (calculo.Codigo.ToString() == codigoTextBox.Text)
                     {
                         // The payment date of a calculation can only change while no later
-                        // calculation exists. Because the array is sorted by code, every later
+                        // calculation exists. Because the array is sorted by code, greatest first, every later
                         // code is seen before the record's own code is reached, so
                         // possuiReferencia is already set by then.
                         if (possuiReferencia && pagamentoDefinirCalculoTextBox.Data != calculo.Pagamento)

@@ -9,7 +9,7 @@ using WK.Radar.Biz;
 using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Folha.Objetos.Comparers;
-using WK.Radar.Integracao.Radar;
+using RadarLog = WK.Radar.Integracao.Radar.RadarLog;
 
 namespace FPCalc
 {
@@ -202,8 +202,8 @@ namespace FPCalc
 				// types mark 1001.
 				uint idEvento = (c.TipoFolha == TipoFolha.RESCISAO_CALCULO ||
 						c.TipoFolha == TipoFolha.FERIAS_CALCULO)
-							? 1005
-							: 1001;
+							? 1005u
+							: 1001u;
 				
 				GeradorCalculo gc = new GeradorCalculo();
 

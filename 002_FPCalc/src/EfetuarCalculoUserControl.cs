@@ -96,6 +96,8 @@ namespace FPCalc
 
         private void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
         {
+            this.transferenciaSemOnusBiz = null;
+            this.funcionarioBiz = null;
             selecaoFuncionariosControl.HabilitarMultiEmpresa = RadarInstance.LePersonalizacaoEmpresaAtual(RadarInstance.EmpresaAtual).CopiaEscritorio;
             selecaoFuncionariosControl.Seleciona(new FuncionarioFiltro(), false);
             this.okEfetuarCalculoButton.Enabled = false;
@@ -108,10 +110,10 @@ namespace FPCalc
 
             PeriodoMovimentacaoBloqueio periodoBloqueio = ((EfetuarCalculoRegistroEditor)Editor).CalculoBiz.LePeriodoMovimentacaoBloqueio();
 
-            // Only monthly payrolls are blocked by the locked period; any competence up to and
+            // Only normally generated calculations are blocked by the locked period; any competence up to and
             // including BloquearAte is refused, e.g. with BloquearAte 03/2020 a 03/2020
             // calculation cannot be deleted but 04/2020 can.
-            if (calculo.TipoFolhaGerada == TipoFolhaGerada.Mensal &&
+            if (calculo.TipoFolhaGerada == TipoFolhaGerada.Normal &&
                 calculo.CompetenciaCalculo.ParaMesAno() <= periodoBloqueio.BloquearAte)
             {
                 string msg = string.Format( "Não é permitido excluir competência menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais ({0}).", periodoBloqueio.BloquearAte.ToString() );
@@ -163,7 +165,7 @@ namespace FPCalc
             if (RadarInstance.EmpresaAtual != null)
             {
                 FuncionarioFiltroEx filtro = null;
-                if (calculo.TipoFolha == TipoFolha.Ferias)
+                if (calculo.TipoFolha == TipoFolha.Complementar)
                     referenciaTextBox.CalculoSelecionado = ((EfetuarCalculoRegistroEditor)Editor).CalculoBiz.Le(calculo.IdCalculoRef);
                 filtro = new FuncionarioFiltroEx();
                 filtro.AdicionaRegra(calculo.CriaFiltroFuncionariosPodemParticipar());
@@ -641,6 +643,7 @@ namespace FPCalc
                 // closing the entry opened in Load.
                 RadarDataForm.SetProcessoHoraSaida(DateTime.Now);
                 RadarDataForm.GravaProcesso();
+                RadarInstance.InicializouEmpresa -= new EmpresaEventHandler(this.OnInicializouEmpresa);
 
 			    if( components != null )
 			    {
@@ -1249,8 +1252,8 @@ namespace FPCalc
 		{
 			get
 			{
-				// Created on first use for the company open at that moment; a later company change
-				// keeps the same instance.
+				// Created on first use for the company open at that moment; OnInicializouEmpresa
+				// drops it when another company is opened.
 				if (this.transferenciaSemOnusBiz == null)
 					this.transferenciaSemOnusBiz = new TransferenciaSemOnusBiz(RadarInstance.EmpresaAtual);
 				return this.transferenciaSemOnusBiz;

@@ -32,6 +32,12 @@ namespace WK.Radar.Folha.Biz
 			return funcionario != null && Le().Any(t => t.EmpresaOrigem == empresa.Empresa && t.IdFuncionarioOrigem == funcionario.Id);
 		}
 
+		/// <summary>As propriedades da folha da empresa; null se ela não gravou.</summary>
+		public PropriedadesFolha LePropriedadesFolha()
+		{
+			return new CalculoBiz(Empresa).LePropriedadesFolha();
+		}
+
 		private static List<TransferenciaSemOnus> Le()
 		{
 			string arquivo = Path.Combine(RadarDados.Diretorio, "transferenciassemonus.xml");

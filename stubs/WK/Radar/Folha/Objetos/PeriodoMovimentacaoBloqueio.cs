@@ -11,6 +11,12 @@ namespace WK.Radar.Folha.Objetos
 
 		public MesAno TerminoVisualizacao { get; set; }
 
+		/// <summary>Primeiro mês/ano em que se definem cálculos (o "Mês Inicial" do Radar Empresarial).</summary>
+		public MesAno InicioMovimentacao { get; set; }
+
+		/// <summary>Último mês/ano em que se definem cálculos (o "Mês Final").</summary>
+		public MesAno TerminoMovimentacao { get; set; }
+
 		/// <summary>Mês/ano até o qual (inclusive) os lançamentos estão bloqueados; 01/0001 quando nada está bloqueado.</summary>
 		public MesAno BloquearAte { get; set; }
 
@@ -22,6 +28,8 @@ namespace WK.Radar.Folha.Objetos
 			{
 				InicioVisualizacao = new MesAno(1, ano - 1),
 				TerminoVisualizacao = new MesAno(12, ano + 1),
+				InicioMovimentacao = new MesAno(1, ano - 1),
+				TerminoMovimentacao = new MesAno(12, ano + 1),
 				BloquearAte = new MesAno(DateTime.MinValue)
 			};
 		}
