@@ -37,8 +37,10 @@ namespace FPFerias
 				// Same inclusive rule for cash-in-lieu days: start on the 5th with 3 days ends on
 				// the 7th.
 				if (calculoFerias.DataInicioAbonoPecuniario != DateTime.MinValue)
+				{
 					calculoFerias.DataTerminoAbonoPecuniario = calculoFerias.DataInicioAbonoPecuniario.AddDays(Convert.ToDouble(valor) - 1);
-				return;
+					return;
+				}
 			}
 
 			base.SetValorReflection(objeto, campo, valor);

@@ -276,7 +276,7 @@ namespace FPFerias.Controls
 						// The sheet is opened only if the recalculation produced at least one
 						// employee sheet.
 						if (resultado.FolhasFuncionario.Count > 0)
-							EdicaoFolhaFuncionarioForm.ExibeCalculoFuncionario(FindForm(), titulo, cf.IdCalculo, ferias.IdFuncionario, true);
+							EdicaoFolhaFuncionarioForm.ExibeCalculoFuncionario(FindForm(), titulo, resultado.FolhasFuncionario.IdCalculo, ferias.IdFuncionario, true);
 					}
 				}
 			}
@@ -314,7 +314,7 @@ namespace FPFerias.Controls
 
 				if (feriasIndividualEditor != null)
 				{
-					uint idFuncionario = feriasIndividualEditor.FuncionarioSelecionado != null ? feriasIndividualEditor.FuncionarioSelecionado.Id : (feriasIndividualEditor.FeriasSelecionado != null ? feriasIndividualEditor.FeriasSelecionado.IdFuncionario : 0);
+					uint idFuncionario = feriasIndividualEditor.FuncionarioSelecionado != null ? feriasIndividualEditor.FuncionarioSelecionado.Id : (FeriasUserControl.FeriasSelecionada != null ? FeriasUserControl.FeriasSelecionada.IdFuncionario : 0);
 					if (idFuncionario == 0)
 						throw new WKConsistenciaException("Não foi selecionado nenhum empregado para visualizar o cálculo de férias");
 

@@ -69,6 +69,7 @@ namespace FPFerias.Controls
 		{
 			feriasSelecionado = null;
 			funcionarioSelecionado = null;
+			base.OnAbriuEmpresa(sender, e);
 		}
 		#endregion Abriu
 

@@ -80,6 +80,18 @@ namespace WK.Radar.Folha.Windows.Processos
 			ExibeFolhaEmpresaUnica(owner, resultado.Empresa, resultado);
 		}
 
+		/// <summary>Mostra a folha do funcionário no resultado do cálculo (e as ocorrências).</summary>
+		public static void ExibeFuncionario(Form owner, string titulo, uint idFuncionario, uint idCalculo, ResultadoCalculo resultado)
+		{
+			VisualizaResultadoCalculo janela = new VisualizaResultadoCalculo();
+			janela.Text = titulo;
+			if (resultado.FolhasFuncionario != null)
+				janela.Mostra(resultado.Empresa, new FolhaFuncionarioCollection(resultado.FolhasFuncionario.GetFolhas().Where(f => f.IdFuncionario == idFuncionario && f.IdCalculo == idCalculo).ToArray()));
+			foreach (OcorrenciaException ocorrencia in resultado.Ocorrencias)
+				janela.ocorrenciasListBox.Items.Add(ocorrencia.Message);
+			janela.Exibe(owner);
+		}
+
 		/// <summary>Mostra as folhas gravadas do cálculo da empresa aberta.</summary>
 		public static void ExibeFolha(Form owner, ref Calculo calculo)
 		{
