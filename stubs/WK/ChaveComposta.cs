@@ -60,8 +60,11 @@ namespace WK
 			return a.CompareTo(b) > 0;
 		}
 
+		/// <summary>AAAA-MMSSSS; vazio sem número (cálculo ainda não gravado).</summary>
 		public override string ToString()
 		{
+			if (Numero == 0)
+				return "";
 			return MesAno.Ano.ToString("D4") + "-" + MesAno.Mes.ToString("D2") + Numero.ToString("D4");
 		}
 	}

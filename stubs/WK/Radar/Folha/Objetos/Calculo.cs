@@ -15,7 +15,8 @@ namespace WK.Radar.Folha.Objetos
 
 		public TipoFolhaGerada TipoFolhaGerada { get; set; }
 
-		public Competencia Competencia { get; set; }
+		/// <summary>Competência do cálculo; a vazia (01/0001) num cálculo novo.</summary>
+		public Competencia Competencia { get; set; } = new Competencia(DateTime.MinValue);
 
 		/// <summary>A competência do cálculo (a mesma de <see cref="Competencia"/>).</summary>
 		[XmlIgnore]
