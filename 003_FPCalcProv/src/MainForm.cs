@@ -169,6 +169,9 @@ namespace FPCalcProv
 			this.radarCommandList.SetCommand(this.exibirBarraFerramentasMenuItem,	this.radarCommandList.ExibirBarraFerramentasCommand);
 
 			this.radarCommandList.SetCommand(this.editarLimparMenuItem,				this.radarCommandList.LimparCommand);
+			this.radarCommandList.SetCommand(this.editarRecortarMenuItem,			this.radarCommandList.RecortarCommand);
+			this.radarCommandList.SetCommand(this.editarCopiarMenuItem,				this.radarCommandList.CopiarCommand);
+			this.radarCommandList.SetCommand(this.editarColarMenuItem,				this.radarCommandList.ColarCommand);
 
 			this.radarCommandList.SetCommand(this.ajudaAjudaRadarMenuItem,			this.radarCommandList.AjudaDoRadarCommand);
 			this.radarCommandList.SetCommand(this.ajudaConteudoIndiceMenuItem,		this.radarCommandList.ConteudoEIndiceCommand);
@@ -1221,9 +1224,11 @@ namespace FPCalcProv
 
 		private void OnFechouEmpresa(object sender, WK.Radar.EmpresaEventArgs e)
 		{
-			// Closing the company only empties the grid; HashCalculos is cleared the next time a
-			// company opens.
+			// Closing the company empties the grid and the tree; HashCalculos is cleared the next
+			// time a company opens.
 			this.Editor.ClearGrid();
+			calculosGrid.Reload();
+			competenciaTreeView.Nodes.Clear();
 		}
 
 		private void OnGravaCalculos(CalculoProvisaoTag calculoTag)
@@ -1376,10 +1381,11 @@ namespace FPCalcProv
 			progressForm.ShowDialog(form);
 
 			// ShowDialog can return before the background save finishes (for example after an
-			// abort), so messages keep pumping until the call completes; EndInvoke is never
-			// called, so an exception thrown by Grava is not surfaced here.
+			// abort), so messages keep pumping until the call completes; EndInvoke then rethrows
+			// an exception thrown by Grava.
 			while (! iftAR.IsCompleted)
 				Application.DoEvents();
+			gravaCalculosEventHandler.EndInvoke(iftAR);
 
 			calculoTabControl.SelectFirstTabPage();
 		}
@@ -1397,13 +1403,13 @@ namespace FPCalcProv
 			// Abre tela de detalhe do cálculo.
 			if (e.RowIndex > 0)
 			{
-				// Row 0 is the header, so grid row n maps to item n - 1 of the editor's data
-				// source.
+				// Row 0 is the header; the grid gives the item of the editor's data source shown
+				// in the clicked row.
 				IList iList = this.Editor.DataSource as IList;
 
 				if (iList != null)
 				{
-					WK.Radar.Folha.Objetos.CalculoProvisao calProvisao = iList[e.RowIndex - 1] as WK.Radar.Folha.Objetos.CalculoProvisao;
+					WK.Radar.Folha.Objetos.CalculoProvisao calProvisao = this.calculosGrid.GridControl.GetDataSourceFromRow(e.RowIndex) as WK.Radar.Folha.Objetos.CalculoProvisao;
 
 					if (calProvisao != null)
 						WK.Radar.Folha.Windows.VisualizaProvisaoForm.Visualiza(WK.Radar.RadarInstance.EmpresaAtual, this.FindForm(), calProvisao, false);

@@ -29,7 +29,7 @@ namespace FPCalcProv
 		{ 
 			get
 			{
-				if (null == biz)
+				if (null == biz || biz.Empresa != RadarInstance.EmpresaAtual)
 					biz = new ProvisaoBiz(RadarInstance.EmpresaAtual);
 				return biz;
 			}
@@ -40,7 +40,7 @@ namespace FPCalcProv
 		{ 
 			get
 			{
-				if (null == bizCalculo)
+				if (null == bizCalculo || bizCalculo.Empresa != RadarInstance.EmpresaAtual)
 					bizCalculo = new CalculoBiz(RadarInstance.EmpresaAtual);
 				return bizCalculo;
 			}
@@ -51,7 +51,7 @@ namespace FPCalcProv
 		{ 
 			get
 			{
-				if (null == bizFuncionario)
+				if (null == bizFuncionario || bizFuncionario.Empresa != RadarInstance.EmpresaAtual)
 					bizFuncionario = new FuncionarioBiz(RadarInstance.EmpresaAtual);
 				return bizFuncionario;
 			}
@@ -62,7 +62,7 @@ namespace FPCalcProv
 		{ 
 			get
 			{
-				if (null == bizTransferenciaSemOnus)
+				if (null == bizTransferenciaSemOnus || bizTransferenciaSemOnus.Empresa != RadarInstance.EmpresaAtual)
 					bizTransferenciaSemOnus = new TransferenciaSemOnusBiz(RadarInstance.EmpresaAtual);
 				return bizTransferenciaSemOnus;
 			}

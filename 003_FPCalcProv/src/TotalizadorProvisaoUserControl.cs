@@ -93,10 +93,10 @@ namespace FPCalcProv
 				// "ValoresSaldoAnterior.ProvisaoFGTS.Vlr", with the Show action only, so nothing
 				// is written back to the provision.
 				this.formDataBinder.Mostra(this.Provisao);
-				// Only overdue-vacation provisions enable the vacation-bonus third; every other
-				// type disables those controls, which still show whatever values the binder
-				// loaded.
-				bool habilita=(Provisao.TipoProvisao == TipoProvisao.FeriasVencidas?(bool)true:(bool)false);
+				// Only vacation provisions (current or overdue) enable the vacation-bonus third;
+				// every other type disables those controls, which still show whatever values the
+				// binder loaded.
+				bool habilita=(Provisao.TipoProvisao == TipoProvisao.Ferias || Provisao.TipoProvisao == TipoProvisao.FeriasVencidas?(bool)true:(bool)false);
 
 				// Each vacation-bonus label and box are toggled together across all three groups;
 				// a new field of that kind needs a line here too.
