@@ -21,5 +21,31 @@ namespace WK
 		{
 			return data1 > data2 ? data1 : data2;
 		}
+
+		public static DateTime MenorData(DateTime data1, DateTime data2)
+		{
+			return data1 < data2 ? data1 : data2;
+		}
+
+		/// <summary>Dias de <paramref name="inicio"/> a <paramref name="fim"/>, contando os dois (do dia 1 ao 10: 10).</summary>
+		public static int DiasDiferenca(DateTime inicio, DateTime fim)
+		{
+			return (fim.Date - inicio.Date).Days + 1;
+		}
+
+		/// <summary>A data está entre o início e o fim; um fim zerado é um período ainda aberto.</summary>
+		public static bool DataHoraNoPeriodo(DateTime data, DateTime inicio, DateTime fim)
+		{
+			return data >= inicio && (EhDataZerada(fim) || data <= fim);
+		}
+
+		/// <summary>Idade, em anos completos, na data <paramref name="em"/>.</summary>
+		public static int GetIdade(DateTime nascimento, DateTime em)
+		{
+			int idade = em.Year - nascimento.Year;
+			if (em.Month < nascimento.Month || (em.Month == nascimento.Month && em.Day < nascimento.Day))
+				idade--;
+			return idade;
+		}
 	}
 }

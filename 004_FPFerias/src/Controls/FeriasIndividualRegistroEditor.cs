@@ -124,7 +124,7 @@ namespace FPFerias.Controls
 
 				// The record's hash code is passed as the log key, and the text carries the
 				// concession period and the employee ID.
-				base.LogInclusao( f.GetHashCode(), RadarLog.TipoProcessoLog.Medicamento, "Férias de " + f.InicioConcessao.ToShortDateString() + "-" + f.TerminoConcessao.ToShortDateString() + " do empregado de ID " + f.IdFuncionario.ToString() );
+				base.LogInclusao( f.GetHashCode(), WK.Radar.Integracao.Radar.RadarLog.TipoProcessoLog.Medicamento, "Férias de " + f.InicioConcessao.ToShortDateString() + "-" + f.TerminoConcessao.ToShortDateString() + " do empregado de ID " + f.IdFuncionario.ToString() );
 			}
 		}
 		#endregion

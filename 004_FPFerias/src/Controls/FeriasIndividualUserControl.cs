@@ -1087,7 +1087,7 @@ namespace FPFerias.Controls
       // The object's hash code is used as the log key.
       editor.LogInclusao(
         periodoFerias.GetHashCode(),
-        RadarLog.TipoProcessoLog.ProcessoFeriasIndividuais,
+        WK.Radar.Integracao.Radar.RadarLog.TipoProcessoLog.ProcessoFeriasIndividuais,
         "Férias de " + periodoFerias.InicioConcessao.ToShortDateString() + "-" +
         periodoFerias.TerminoConcessao.ToShortDateString() + " do empregado de ID " +
         periodoFerias.IdFuncionario);

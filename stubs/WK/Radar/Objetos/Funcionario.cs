@@ -7,6 +7,22 @@ namespace WK.Radar.Objetos
 	[Serializable]
 	public class Funcionario
 	{
+		/// <summary>Como as telas chamam o funcionário.</summary>
+		public static string DescricaoTela
+		{
+			get { return "empregado"; }
+		}
+
+		public static string DescricaoTelaPlural
+		{
+			get { return "empregados"; }
+		}
+
+		public static string DescricaoTelaPluralUpper
+		{
+			get { return DescricaoTelaPlural.ToUpper(); }
+		}
+
 		public uint Id { get; set; }
 
 		public uint Codigo { get; set; }

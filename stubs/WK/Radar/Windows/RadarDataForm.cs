@@ -20,6 +20,9 @@ namespace WK.Radar.Windows
 			}
 		}
 
+		/// <summary>Controle que contém os controles de dados da tela.</summary>
+		public Control DataControlsParent { get; set; }
+
 		/// <summary>Põe o foco no primeiro controle da tela, na ordem de tabulação.</summary>
 		public void SetFocusInPrimeiroControle()
 		{

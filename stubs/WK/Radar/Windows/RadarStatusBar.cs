@@ -15,6 +15,19 @@ namespace WK.Radar.Windows
 			RadarInstance.FechouEmpresa += OnEmpresa;
 		}
 
+		/// <summary>Sinal do estado da tela (amarelo: gravando), mostrado no painel da empresa.</summary>
+		public CorSemaforo CorSemaforo
+		{
+			get { return corSemaforo; }
+			set
+			{
+				corSemaforo = value;
+				empresaPanel.ToolTipText = value.ToString();
+			}
+		}
+
+		private CorSemaforo corSemaforo = CorSemaforo.Verde;
+
 		/// <summary>Texto do painel de mensagens.</summary>
 		public string Mensagem
 		{

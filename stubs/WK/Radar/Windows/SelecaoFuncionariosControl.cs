@@ -35,9 +35,23 @@ namespace WK.Radar.Windows
 		/// <summary>O usuário ligou ou desligou a seleção de várias empresas.</summary>
 		public event EventHandler OnChangeMultiEmpresas;
 
-		/// <summary>Regra dos funcionários listados (nula: todos).</summary>
+		private FuncionarioFiltroRegra filtro;
+
+		/// <summary>Regra dos funcionários listados (nula: todos); trocada com a lista já mostrada, relista os da empresa.</summary>
 		[Browsable(false)]
-		public FuncionarioFiltroRegra Filtro { get; set; }
+		public FuncionarioFiltroRegra Filtro
+		{
+			get { return filtro; }
+			set
+			{
+				filtro = value;
+				if (carregado)
+				{
+					Funcionarios = null;
+					Carrega();
+				}
+			}
+		}
 
 		/// <summary>Lista dada em vez da lida da empresa (nula: a da empresa).</summary>
 		[Browsable(false)]
@@ -98,6 +112,22 @@ namespace WK.Radar.Windows
 				if (carregado)
 					Marca(pendentes, true);
 			}
+		}
+
+		/// <summary>Os funcionários marcados na lista.</summary>
+		[Browsable(false)]
+		public FuncionarioSimplificado[] FuncionariosSelecionados
+		{
+			get { return listView.CheckedItems.Cast<ListViewItem>().Select(i => i.Tag).OfType<Funcionario>().Select(f => new FuncionarioSimplificado(f)).ToArray(); }
+		}
+
+		/// <summary>Lista só os funcionários dados.</summary>
+		public void SetFuncionarios(FuncionarioSimplificado[] funcionarios)
+		{
+			FuncionarioDataService dataService = new FuncionarioDataService();
+			Funcionarios = RadarInstance.TemEmpresaAberta ?
+				funcionarios.Select(f => dataService.Le(RadarInstance.EmpresaAtual, f.Id)).Where(f => f != null).ToArray() : new Funcionario[0];
+			Carrega();
 		}
 
 		/// <summary>Lista os funcionários da empresa aberta que a regra admite.</summary>

@@ -23,6 +23,18 @@ namespace WK.Windows.Forms
 
 		public int MaximoInteiros { get; set; }
 
+		public WK.TipoValor TipoValor { get; set; }
+
+		/// <summary>Aceita o sinal de menos.</summary>
+		public bool PermiteValoresNegativos { get; set; }
+
+		protected override void OnKeyPress(KeyPressEventArgs e)
+		{
+			if (e.KeyChar == '-' && !PermiteValoresNegativos)
+				e.Handled = true;
+			base.OnKeyPress(e);
+		}
+
 		/// <summary>O valor digitado (0 quando vazio ou inválido).</summary>
 		public decimal Valor
 		{

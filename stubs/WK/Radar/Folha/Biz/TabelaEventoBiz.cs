@@ -13,5 +13,11 @@ namespace WK.Radar.Folha.Biz
 		}
 
 		public AbreEmpresaResult Empresa { get; set; }
+
+		/// <summary>A empresa tem a tabela de eventos (a padrão) gravada.</summary>
+		public bool TabelaPadraoEstaAtualizada()
+		{
+			return new WK.Radar.Folha.Data.EventoDataService().Busca(Empresa ?? RadarInstance.EmpresaAtual).Length > 0;
+		}
 	}
 }

@@ -1,0 +1,8 @@
+// Stand-in do framework WK: tipo do valor de uma caixa de valor.
+namespace WK
+{
+	public enum TipoValor
+	{
+		Decimal
+	}
+}
