@@ -16,6 +16,10 @@ namespace WK
 			if (campo == null)
 				return valor.ToString();
 			DescriptionAttribute descricao = (DescriptionAttribute)Attribute.GetCustomAttribute(campo, typeof(DescriptionAttribute));
+			// Um valor com dois nomes (Indefinido e NULO) tem a descrição num deles só.
+			foreach (FieldInfo sinonimo in valor.GetType().GetFields(BindingFlags.Public | BindingFlags.Static))
+				if (descricao == null && valor.Equals(sinonimo.GetValue(null)))
+					descricao = (DescriptionAttribute)Attribute.GetCustomAttribute(sinonimo, typeof(DescriptionAttribute));
 			return descricao == null ? valor.ToString() : descricao.Description;
 		}
 	}

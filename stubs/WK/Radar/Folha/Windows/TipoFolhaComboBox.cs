@@ -16,7 +16,6 @@ namespace WK.Radar.Folha.Windows
 		public TipoFolhaComboBox()
 		{
 			DropDownStyle = ComboBoxStyle.DropDownList;
-			FormattingEnabled = true;
 			Preenche();
 		}
 
@@ -48,19 +47,12 @@ namespace WK.Radar.Folha.Windows
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public TipoFolha TipoFolhaSelecionado
 		{
-			get { return SelectedItem is TipoFolha ? (TipoFolha)SelectedItem : TipoFolha.Indefinido; }
+			get { return SelectedItem is Item ? ((Item)SelectedItem).Valor : TipoFolha.Indefinido; }
 			set
 			{
-				int indice = Items.IndexOf(value);
+				int indice = Items.Cast<Item>().ToList().FindIndex(i => i.Valor == value);
 				SelectedIndex = indice >= 0 ? indice : (Items.Count > 0 ? 0 : -1);
 			}
-		}
-
-		protected override void OnFormat(ListControlConvertEventArgs e)
-		{
-			if (e.ListItem is Enum)
-				e.Value = EnumHelper.GetDescricao((Enum)e.ListItem);
-			base.OnFormat(e);
 		}
 
 		private void Preenche()
@@ -75,9 +67,25 @@ namespace WK.Radar.Folha.Windows
 					continue;
 				if (filtro.Contains(EnumHelper.GetDescricao(tipo)))
 					continue;
-				Items.Add(tipo);
+				Items.Add(new Item(tipo));
 			}
 			TipoFolhaSelecionado = selecionado;
+		}
+
+		/// <summary>Item da lista: o valor, mostrado pela sua descrição.</summary>
+		private class Item
+		{
+			public Item(TipoFolha valor)
+			{
+				Valor = valor;
+			}
+
+			public TipoFolha Valor { get; private set; }
+
+			public override string ToString()
+			{
+				return EnumHelper.GetDescricao(Valor);
+			}
 		}
 	}
 }

@@ -15,7 +15,6 @@ namespace WK.Radar.Folha.Windows
 		public TipoMotivoComplementarComboBox()
 		{
 			DropDownStyle = ComboBoxStyle.DropDownList;
-			FormattingEnabled = true;
 			Preenche();
 		}
 
@@ -34,19 +33,12 @@ namespace WK.Radar.Folha.Windows
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public TipoMotivoComplementar TipoMotivoComplementarSelecionado
 		{
-			get { return SelectedItem is TipoMotivoComplementar ? (TipoMotivoComplementar)SelectedItem : TipoMotivoComplementar.Nenhum; }
+			get { return SelectedItem is Item ? ((Item)SelectedItem).Valor : TipoMotivoComplementar.Nenhum; }
 			set
 			{
-				int indice = Items.IndexOf(value);
+				int indice = Items.Cast<Item>().ToList().FindIndex(i => i.Valor == value);
 				SelectedIndex = indice >= 0 ? indice : (Items.Count > 0 ? 0 : -1);
 			}
-		}
-
-		protected override void OnFormat(ListControlConvertEventArgs e)
-		{
-			if (e.ListItem is Enum)
-				e.Value = EnumHelper.GetDescricao((Enum)e.ListItem);
-			base.OnFormat(e);
 		}
 
 		private void Preenche()
@@ -55,8 +47,24 @@ namespace WK.Radar.Folha.Windows
 			Items.Clear();
 			foreach (TipoMotivoComplementar motivo in Enum.GetValues(typeof(TipoMotivoComplementar)))
 				if (!filtro.Contains(EnumHelper.GetDescricao(motivo)))
-					Items.Add(motivo);
+					Items.Add(new Item(motivo));
 			TipoMotivoComplementarSelecionado = selecionado;
+		}
+
+		/// <summary>Item da lista: o valor, mostrado pela sua descrição.</summary>
+		private class Item
+		{
+			public Item(TipoMotivoComplementar valor)
+			{
+				Valor = valor;
+			}
+
+			public TipoMotivoComplementar Valor { get; private set; }
+
+			public override string ToString()
+			{
+				return EnumHelper.GetDescricao(Valor);
+			}
 		}
 	}
 }
