@@ -131,10 +131,10 @@ namespace WK.Windows.Forms
 			}
 		}
 
-		/// <summary>Propriedade própria do controle (de um controle do framework) com o tipo do valor: Data, Valor, Competencia...</summary>
+		/// <summary>Propriedade própria do controle (de um controle do framework) com o tipo do valor: Data, Valor, Competencia...; textos vão para Text.</summary>
 		private static PropertyInfo PropriedadeValor(Control controle, Type tipo)
 		{
-			if (tipo == null)
+			if (tipo == null || tipo == typeof(string))
 				return null;
 			Type baseTipo = Nullable.GetUnderlyingType(tipo) ?? tipo;
 			Assembly winForms = typeof(Control).Assembly;

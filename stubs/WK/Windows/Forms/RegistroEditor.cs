@@ -101,8 +101,9 @@ namespace WK.Windows.Forms
 		}
 
 		/// <summary>Edita os registros dados (a seleção da grade) e os mostra.</summary>
-		/// <param name="mostrar">Falso só troca a seleção, sem mostrar.</param>
-		public virtual void EditaRegistros(object[] registros, bool mostrar)
+		/// <param name="verificaAlteracoes">Pedido de conferir alterações não gravadas da edição atual; aqui elas
+		/// são descartadas sem pergunta (nenhuma janela modal).</param>
+		public virtual void EditaRegistros(object[] registros, bool verificaAlteracoes)
 		{
 			RegistroCollection novos = new RegistroCollection();
 			if (registros != null)
@@ -160,7 +161,13 @@ namespace WK.Windows.Forms
 				EmInclusao = false;
 				if (!ReferenceEquals(e.Registros, selecionados))
 					selecionados = e.Registros;
-				NaTela(() => RegistrosGravados?.Invoke(this, e));
+				NaTela(() =>
+				{
+					RegistrosGravados?.Invoke(this, e);
+					// Sem outra seleção feita por quem tratou o evento, a tela volta a mostrar o que foi gravado.
+					if (ReferenceEquals(selecionados, e.Registros) && selecionados.Count > 0)
+						EditaRegistros(selecionados.GetEditados(), true);
+				});
 			}
 			finally
 			{
