@@ -198,6 +198,14 @@ namespace WK.Windows.Forms
 			}
 		}
 
+		/// <summary>Ao aparecer, a grade mostra a lista que já lhe deram.</summary>
+		protected override void OnCreateControl()
+		{
+			base.OnCreateControl();
+			if (dataSource != null)
+				Reload();
+		}
+
 		private void OnRegistrosAlterados(object sender, RegistroEventArgs e)
 		{
 			Reload();

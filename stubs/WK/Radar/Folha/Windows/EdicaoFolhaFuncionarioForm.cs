@@ -79,10 +79,14 @@ namespace WK.Radar.Folha.Windows
 
 		public decimal Descontos { get; private set; }
 
+		/// <summary>Abre a janela da folha (sem prender a tela que a abriu).</summary>
 		public static void ExibeCalculoFuncionario(Form owner, string titulo, uint idCalculo, uint idFuncionario, bool somenteLeitura)
 		{
-			using (EdicaoFolhaFuncionarioForm form = new EdicaoFolhaFuncionarioForm(titulo, idCalculo, idFuncionario))
-				form.ShowDialog(owner);
+			EdicaoFolhaFuncionarioForm form = new EdicaoFolhaFuncionarioForm(titulo, idCalculo, idFuncionario);
+			if (owner != null && !owner.IsDisposed)
+				form.Show(owner);
+			else
+				form.Show();
 		}
 	}
 }

@@ -80,7 +80,7 @@ namespace WK.Radar.Folha.Biz.Relatorio
 				if (funcionario.Value.Count == 0)
 					texto.AppendLine("   (sem folhas mensais no período)");
 				foreach (KeyValuePair<Evento, decimal> media in funcionario.Value.OrderBy(m => m.Key.Codigo))
-					texto.AppendLine(String.Format("   {0,-6} {1,-34} {2,14:N2}", media.Key.Codigo, media.Key.Descricao, media.Value));
+					texto.AppendLine(String.Format(new System.Globalization.CultureInfo("pt-BR"), "   {0,-6} {1,-34} {2,14:N2}", media.Key.Codigo, media.Key.Descricao, media.Value));
 				texto.AppendLine();
 			}
 			return texto.ToString();

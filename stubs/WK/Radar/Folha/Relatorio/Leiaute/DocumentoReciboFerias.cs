@@ -30,6 +30,7 @@ namespace WK.Radar.Folha.Relatorio.Leiaute
 			"______________________________\n" +
 			"{Funcionario.Nome}\n";
 
+		private static readonly System.Globalization.CultureInfo Brasil = new System.Globalization.CultureInfo("pt-BR");
 		private static readonly FuncionarioDataService dataServiceFuncionario = new FuncionarioDataService();
 		private static readonly FolhaFuncionarioDataService dataServiceFolhas = new FolhaFuncionarioDataService();
 		private static readonly EventoDataService dataServiceEvento = new EventoDataService();
@@ -61,7 +62,7 @@ namespace WK.Radar.Folha.Relatorio.Leiaute
 
 			decimal proventos = 0, descontos = 0;
 			StringBuilder eventos = new StringBuilder();
-			eventos.AppendLine(String.Format("{0,-6} {1,-34} {2,10} {3,14}", "Cód.", "Descrição", "Ref.", "Valor"));
+			eventos.AppendLine(String.Format(Brasil, "{0,-6} {1,-34} {2,10} {3,14}", "Cód.", "Descrição", "Ref.", "Valor"));
 			if (folha != null)
 				foreach (EventoCalculado calculado in folha.GetEventosCalculados())
 				{
@@ -71,7 +72,7 @@ namespace WK.Radar.Folha.Relatorio.Leiaute
 						descontos += calculado.ValorCalculado;
 					else if (evento == null || evento.Tipo != TipoEvento.Outros)
 						proventos += calculado.ValorCalculado;
-					eventos.AppendLine(String.Format("{0,-6} {1,-34} {2,10:N2} {3,14:N2}",
+					eventos.AppendLine(String.Format(Brasil, "{0,-6} {1,-34} {2,10:N2} {3,14:N2}",
 						evento != null ? evento.Codigo.ToString() : calculado.IdEvento.ToString(),
 						evento != null ? evento.Descricao : "", calculado.Referencia, desconto ? -calculado.ValorCalculado : calculado.ValorCalculado));
 				}
@@ -81,18 +82,18 @@ namespace WK.Radar.Folha.Relatorio.Leiaute
 			campos["Funcionario.Codigo"] = funcionario.Codigo.ToString();
 			campos["Funcionario.Nome"] = funcionario.Nome;
 			campos["Funcionario.DataAdmissao"] = Data(funcionario.DataAdmissao);
-			campos["Funcionario.Salario"] = funcionario.Salario.ToString("N2");
+			campos["Funcionario.Salario"] = funcionario.Salario.ToString("N2", Brasil);
 			campos["PeriodoAquisitivo"] = Data(ferias.InicioAquisicao) + " a " + Data(ferias.TerminoAquisicao);
 			campos["PeriodoGozo"] = Data(calculoFerias.DataInicio) + " a " + Data(calculoFerias.DataTermino);
-			campos["DiasGozo"] = calculoFerias.DiasGozo.ToString();
+			campos["DiasGozo"] = calculoFerias.DiasGozo.ToString(Brasil);
 			campos["PeriodoAbono"] = Data(calculoFerias.DataInicioAbonoPecuniario) + " a " + Data(calculoFerias.DataTerminoAbonoPecuniario);
-			campos["DiasAbono"] = calculoFerias.DiasAbonoPecuniario.ToString();
+			campos["DiasAbono"] = calculoFerias.DiasAbonoPecuniario.ToString(Brasil);
 			campos["DataRetorno"] = Data(calculoFerias.DataRetorno);
 			campos["DataPagamento"] = Data(calculoFerias.DataPagamento);
 			campos["Eventos"] = eventos.ToString();
-			campos["TotalProventos"] = proventos.ToString("N2");
-			campos["TotalDescontos"] = descontos.ToString("N2");
-			campos["Liquido"] = (proventos - descontos).ToString("N2");
+			campos["TotalProventos"] = proventos.ToString("N2", Brasil);
+			campos["TotalDescontos"] = descontos.ToString("N2", Brasil);
+			campos["Liquido"] = (proventos - descontos).ToString("N2", Brasil);
 
 			Modelo preenchido = new Modelo();
 			preenchido.Texto = modelo != null && modelo.Texto != null ? modelo.Texto : ModeloPadrao;
