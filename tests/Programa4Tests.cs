@@ -1,0 +1,346 @@
+// Programa 4 (Férias): as telas de férias individuais e coletivas no MainForm, a grade dos cálculos e a importação,
+// sobre uma cópia do armazém de exemplo (com os eventos da folha de férias); depois as regras em que se apoiam.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using FPFerias;
+using FPFerias.Controls;
+using WK.Importacao;
+using WK.Radar;
+using WK.Radar.Data;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Data;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Folha.Windows;
+using WK.Radar.Folha.Windows.Processos;
+using WK.Radar.Objetos;
+using WK.Radar.Relatorio;
+using WK.Radar.Relatorio.Leiaute;
+using WK.Radar.Windows;
+using WK.Windows.Forms;
+using Xunit;
+
+namespace Radar.Tests
+{
+	[Collection("Radar")]
+	public class Programa4Tests : IDisposable
+	{
+		private const uint Ana = 1;
+		private const uint Bruno = 2;
+		private readonly string pasta;
+		private AbreEmpresaResult empresa;
+		private MainForm form;
+
+		public Programa4Tests()
+		{
+			pasta = Path.Combine(Path.GetTempPath(), "radar-p4-" + Guid.NewGuid().ToString("N"));
+			Copia(Path.Combine(PastaTestes(), "..", "stubs", "dados"), pasta);
+			Environment.SetEnvironmentVariable("RADAR_DADOS", pasta);
+			empresa = RadarInstance.AbreEmpresa("0001");
+
+			// Os eventos da folha de férias, pelas regras que o FeriasBiz procura.
+			List<Evento> eventos = RadarDados.Le<Evento>("0001", EventoDataService.Eventos);
+			string[] regras = { "RegraFerias", "RegraTercoFerias", "RegraAbonoPecuniario", "RegraTercoAbonoPecuniario", "RegraAdiantamento13Ferias" };
+			for (int i = 0; i < regras.Length; i++)
+				eventos.Add(new Evento { Id = 101 + (uint)i, IdTabelaEventos = 1, Codigo = 101 + (uint)i, Descricao = regras[i], Tipo = TipoEvento.Provento, Regra = "WK.Radar.Folha.Regras." + regras[i] + ", WK.Radar.Folha.Regras" });
+			RadarDados.Grava("0001", EventoDataService.Eventos, eventos);
+		}
+
+		public void Dispose()
+		{
+			foreach (Form aberto in Application.OpenForms.Cast<Form>().ToArray())
+				aberto.Dispose();
+			RadarInstance.FechaEmpresa();
+			Directory.Delete(pasta, true);
+		}
+
+		private static string PastaTestes([CallerFilePath] string arquivo = "")
+		{
+			return Path.GetDirectoryName(arquivo);
+		}
+
+		private static void Copia(string origem, string destino)
+		{
+			Directory.CreateDirectory(destino);
+			foreach (string arquivo in Directory.GetFiles(origem))
+				File.Copy(arquivo, Path.Combine(destino, Path.GetFileName(arquivo)));
+			foreach (string sub in Directory.GetDirectories(origem))
+				Copia(sub, Path.Combine(destino, Path.GetFileName(sub)));
+		}
+
+		private static T Campo<T>(object alvo, string nome)
+		{
+			for (Type tipo = alvo.GetType(); tipo != null; tipo = tipo.BaseType)
+			{
+				FieldInfo campo = tipo.GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+				if (campo != null)
+					return (T)campo.GetValue(alvo);
+			}
+			throw new MissingFieldException(alvo.GetType().Name, nome);
+		}
+
+		private static object Chama(object alvo, string metodo, params object[] argumentos)
+		{
+			MethodInfo info = alvo.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+			try
+			{
+				return info.Invoke(alvo, argumentos);
+			}
+			catch (TargetInvocationException ex)
+			{
+				throw ex.InnerException;
+			}
+		}
+
+		/// <summary>Abre o programa como o EntryPoint: a aplicação cria o MainForm e ele aparece.</summary>
+		private MainForm Abre()
+		{
+			RadarWinApp app = new RadarWinApp();
+			app.Titulo = app.Nome = "Férias Individuais";
+			RadarInstance.Modulo = Modulo.Ferias;
+			form = (MainForm)app.CriaMainForm(typeof(MainForm));
+			form.Show();
+			Application.DoEvents();
+			return form;
+		}
+
+		private FeriasUserControl Tela
+		{
+			get { return Campo<FeriasUserControl>(form, "controleAtual"); }
+		}
+
+		private static void Seleciona(WKGrid grid, int linha)
+		{
+			grid.GridControl.ClearSelection();
+			grid.GridControl.Rows[linha - 1].Selected = true;
+			Application.DoEvents();
+		}
+
+		private List<Ferias> Periodos(uint idFuncionario)
+		{
+			return RadarDados.Le<Ferias>("0001", FeriasBiz.ArquivoFerias).Where(f => f.IdFuncionario == idFuncionario).ToList();
+		}
+
+		private decimal[] Valores(uint idCalculo, uint idFuncionario)
+		{
+			Calculo calculo = new CalculoBiz(empresa).Le(idCalculo);
+			FolhaFuncionario folha = new FolhaFuncionarioDataService().Le(empresa, calculo).GetFolhas().Single(f => f.IdFuncionario == idFuncionario);
+			return folha.GetEventosCalculados().Select(e => e.ValorCalculado).ToArray();
+		}
+
+		/// <summary>Lança, na tela individual, 20 dias de gozo a partir de 02/06/2025 no primeiro período da Ana e dá OK.</summary>
+		private FeriasIndividualUserControl CalculaFeriasDaAna()
+		{
+			Abre();
+			FeriasIndividualUserControl tela = (FeriasIndividualUserControl)Tela;
+			Campo<FuncionarioTextBox>(tela, "funcionarioTextBox").IdFuncionario = Ana;
+			Seleciona(Campo<WKGrid>(tela, "periodoGrid"), 1);
+
+			PeriodoCalculoUserControl periodo = Campo<PeriodoCalculoUserControl>(tela, "periodoCalculoUserControl");
+			Campo<DataTextBox>(periodo, "dataInicioPeriodoTextBox").Data = new DateTime(2025, 6, 2);
+			Campo<WKValorTextBox>(periodo, "diasGozoTextBox").Valor = 20;
+			Chama(periodo, "diasGozoTextBox_Validating", null, new CancelEventArgs());
+			Campo<ItensEditor>(tela, "calculoItensEditor").Adiciona();
+			Chama(tela, "okButton_Click", null, EventArgs.Empty);
+			Application.DoEvents();
+			return tela;
+		}
+
+		[Fact]
+		public void Abre_a_empresa_e_troca_entre_ferias_individuais_e_coletivas()
+		{
+			Abre();
+			Assert.IsType<FeriasIndividualUserControl>(Tela);
+			Assert.False(Campo<MenuItem>(form, "editarExcluirMenuItem").Visible);
+			RadarCommandList comandos = Campo<RadarCommandList>(form, "radarCommandList");
+
+			comandos.Executa(Campo<MenuItem>(form, "cadastroColetivaMenuItem"));
+			Assert.IsType<FeriasColetivasUserControl>(Tela);
+			Assert.True(Campo<MenuItem>(form, "editarExcluirMenuItem").Visible);
+			Assert.Same(Tela.Editor, form.Editor);
+
+			RadarInstance.FechaEmpresa();
+			Assert.False(Campo<WK.Windows.Forms.Command>(form, "exibirIndividualCommand").Update().Enabled);
+		}
+
+		[Fact]
+		public void Ferias_individuais_lancadas_no_periodo_sao_gravadas_e_calculadas()
+		{
+			FeriasIndividualUserControl tela = CalculaFeriasDaAna();
+
+			Ferias gravada = Periodos(Ana).Single();
+			Assert.Equal(new DateTime(2020, 3, 2), gravada.InicioAquisicao);
+			CalculoFerias calculo = gravada.CalculosFerias.Single();
+			Assert.Equal(new DateTime(2025, 6, 21), calculo.DataTermino);
+			Assert.Equal(new DateTime(2025, 6, 23), calculo.DataRetorno);
+			Assert.NotEqual(0u, calculo.IdCalculo);
+			// 3.000 / 30 x 20 dias e um terço.
+			Assert.Equal(new[] { 2000m, 666.67m }, Valores(calculo.IdCalculo, Ana));
+			Assert.Equal(10m, gravada.SituacaoFerias.NumeroDiasSaldo);
+			Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is VisualizaResultadoCalculo && ((VisualizaResultadoCalculo)f).FolhasGrid.Rows.Count > 0);
+		}
+
+		[Fact]
+		public void Grade_de_calculos_mostra_a_folha_refaz_o_calculo_e_gera_o_recibo()
+		{
+			FeriasIndividualUserControl tela = CalculaFeriasDaAna();
+			uint idCalculo = Periodos(Ana).Single().CalculosFerias.Single().IdCalculo;
+			Campo<FuncionarioTextBox>(tela, "funcionarioTextBox").IdFuncionario = Ana;
+			Seleciona(Campo<WKGrid>(tela, "periodoGrid"), 1);
+			CalculoGrid grade = Campo<CalculoGrid>(tela, "calculoGrid");
+			Seleciona(grade, 1);
+
+			Chama(grade, "exibirCalculoMenuItem_Click", null, EventArgs.Empty);
+			EdicaoFolhaFuncionarioForm folha = Application.OpenForms.OfType<EdicaoFolhaFuncionarioForm>().Last();
+			Assert.Equal(2666.67m, folha.Proventos);
+
+			// O salário muda: o cálculo refeito vale o novo salário.
+			List<Funcionario> funcionarios = RadarDados.Le<Funcionario>("0001", "funcionarios");
+			funcionarios.Single(f => f.Id == Ana).Salario = 3300;
+			RadarDados.Grava("0001", "funcionarios", funcionarios);
+			Chama(grade, "refazerCalculoMenuItem_Click", null, EventArgs.Empty);
+			Assert.Equal(new[] { 2200m, 733.33m }, Valores(idCalculo, Ana));
+
+			SelecaoLeiauteForm leiautes = new SelecaoLeiauteForm();
+			leiautes.AdicionaTipoLeiaute(Modulo.Ferias, "RFE", TipoModelador.Texto, "Ferias Texto");
+			Chama(grade, "OnGeraRelatoriosFerias", leiautes.Disponiveis[0], tela.FeriasSelecionada, Periodos(Ana).Single().CalculosFerias.Single());
+			string recibo = File.ReadAllText(GravadorDocumento.UltimoArquivo);
+			Assert.Contains("Ana Souza", recibo);
+			Assert.Contains("Líquido a receber: 2.933,33", recibo);
+		}
+
+		[Fact]
+		public void Ferias_coletivas_gravadas_calculam_cada_funcionario_e_podem_ser_excluidas()
+		{
+			Abre();
+			Campo<RadarCommandList>(form, "radarCommandList").Executa(Campo<MenuItem>(form, "cadastroColetivaMenuItem"));
+			FeriasColetivasUserControl tela = (FeriasColetivasUserControl)Tela;
+			tela.Editor.OnInclusao();
+			Campo<FilialTextBox>(tela, "filialTextBox").IdFilial = 1;
+			Campo<SelecaoFuncionariosControl>(tela, "selecaoFuncionariosControl").Seleciona(new[] { Ana, Bruno }, true);
+			PeriodoCalculoUserControl periodo = Campo<PeriodoCalculoUserControl>(tela, "periodoFeriasUserControl");
+			Campo<DataTextBox>(periodo, "dataInicioPeriodoTextBox").Data = new DateTime(2026, 12, 21);
+			Campo<WKValorTextBox>(periodo, "diasGozoTextBox").Valor = 10;
+			Chama(periodo, "diasGozoTextBox_Validating", null, new CancelEventArgs());
+
+			Chama(tela, "okButton_Click", null, EventArgs.Empty);
+			Application.DoEvents();
+
+			FeriasColetivas coletivas = RadarDados.Le<FeriasColetivas>("0001", FeriasBiz.ArquivoFeriasColetivas).Single();
+			Assert.Equal(new uint[] { Ana, Bruno }, coletivas.GetFuncionarios());
+			Assert.NotEqual(0u, coletivas.IdCalculo);
+			// 2.200 / 30 x 10 dias e um terço.
+			Assert.Equal(new[] { 733.33m, 244.44m }, Valores(coletivas.IdCalculo, Bruno));
+			Assert.Equal(coletivas.Id, Periodos(Ana).Single().CalculosFerias.Single().IdFeriasColetivas);
+
+			tela.Editor.EditaRegistros(new object[] { ((System.Collections.IList)tela.Editor.DataSource)[0] });
+			Assert.True(tela.Editor.Exclui());
+			Assert.Empty(RadarDados.Le<FeriasColetivas>("0001", FeriasBiz.ArquivoFeriasColetivas));
+			Assert.Empty(Periodos(Ana).Single().CalculosFerias);
+			Assert.Null(new CalculoBiz(empresa).Le(coletivas.IdCalculo));
+		}
+
+		[Fact]
+		public void Importacao_grava_os_periodos_de_ferias_de_cada_funcionario()
+		{
+			const string tipoPeriodo = "FPFerias.FeriasRegistros, FPFerias";
+			const string tipoCalculo = "WK.Radar.Folha.Objetos.CalculoFerias, WK";
+			LeiauteImportacao leiaute = new LeiauteImportacao { Funcao = "FeriasImp", TipoObjeto = "FPFerias.FeriasImportacao, FPFerias", TipoBiz = "WK.Radar.Folha.Biz.FeriasBiz, WK" };
+			leiaute.Campos.Add(new CampoDisponivelReflection { Nome = "Empregado", BindingProperty = "IdFuncionario", Chave = true });
+			leiaute.Campos.Add(new CampoDisponivelReflection { Nome = "Início aquisitivo", BindingProperty = "DataInicioPeriodoFerias" });
+			leiaute.Campos.Add(new CampoDisponivelReflection { Nome = "Aquisição", Colecao = "ArrayFerias", TipoItem = tipoPeriodo, BindingProperty = "InicioAquisicao", Chave = true });
+			leiaute.Campos.Add(new CampoDisponivelReflection { Nome = "Fim aquisição", Colecao = "ArrayFerias", TipoItem = tipoPeriodo, BindingProperty = "TerminoAquisicao", Chave = true });
+			leiaute.Campos.Add(new CampoDisponivelReflection { Nome = "Gozo", Colecao = "ArrayFerias.Periodos", TipoItem = tipoCalculo, BindingProperty = "DataInicio" });
+			leiaute.Campos.Add(new CampoDisponivelReflection { Nome = "Dias", Colecao = "ArrayFerias.Periodos", TipoItem = tipoCalculo, BindingProperty = "DiasGozo" });
+			leiaute.Campos.Add(new CampoDisponivelReflection { Nome = "Abono", Colecao = "ArrayFerias.Periodos", TipoItem = tipoCalculo, BindingProperty = "DiasAbonoPecuniario" });
+			RadarDados.Grava("0001", LeiauteImportacao.Arquivo, new[] { leiaute });
+			string arquivo = Path.Combine(pasta, "ferias.txt");
+			File.WriteAllLines(arquivo, new[] {
+				"2;01/08/2018;01/08/2018;31/07/2019;01/08/2019;20;10",
+				"2;01/08/2018;01/08/2019;31/07/2020;01/10/2020;15;" });
+
+			Abre();
+			RadarImportacaoForm importacao = new RadarImportacaoForm { Funcao = "FeriasImp", Modulo = Modulo.Folha, Controle = form };
+			importacao.ImportacaoType = typeof(MainForm).Assembly.GetType("FPFerias.ImportacaoFerias");
+			Assert.Equal(1, importacao.Importa(arquivo));
+
+			Assert.True(importacao.ImportouRegistros);
+			List<Ferias> periodos = Periodos(Bruno).OrderBy(f => f.InicioAquisicao).ToList();
+			Assert.Equal(2, periodos.Count);
+			CalculoFerias primeiro = periodos[0].CalculosFerias.Single();
+			Assert.Equal(new DateTime(2019, 8, 20), primeiro.DataTermino);
+			// Os 10 dias de abono, sem data no arquivo, vêm logo depois do gozo.
+			Assert.Equal(new DateTime(2019, 8, 21), primeiro.DataInicioAbonoPecuniario);
+			Assert.Equal(10m, primeiro.DiasAbonoPecuniario);
+			Assert.Equal(0m, periodos[0].SituacaoFerias.NumeroDiasSaldo);
+			Assert.Equal(15m, periodos[1].CalculosFerias.Single().DiasGozo);
+		}
+
+		[Fact]
+		public void Situacao_do_periodo_da_direito_pelas_faltas_e_desconta_gozo_e_abono()
+		{
+			FeriasBiz biz = new FeriasBiz(empresa);
+			Ferias periodo = biz.Busca(Ana)[0];
+			Assert.Equal(TipoSituacaoFerias.NaoIniciada, periodo.SituacaoFerias.TipoSituacaoFerias);
+			Assert.Equal(12m, periodo.SituacaoFerias.AvosFerias);
+
+			periodo.SituacaoFerias.NumeroDiasFalta = 10;
+			periodo.AdicionaCalculoFerias(new CalculoFerias { DataInicio = new DateTime(2021, 5, 3), DataTermino = new DateTime(2021, 5, 12), DiasAbonoPecuniario = 4 });
+			SituacaoFerias situacao = biz.GetSituacaoFerias(null, periodo);
+
+			Assert.Equal(24m, situacao.NumeroDiasDireito);
+			Assert.Equal(10m, situacao.NumeroDiasGozados);
+			Assert.Equal(10m, situacao.NumeroDiasSaldo);
+			Assert.Equal(TipoSituacaoFerias.FeriasCalculadasParcialmente, situacao.TipoSituacaoFerias);
+		}
+
+		[Fact]
+		public void Alterar_um_calculo_substitui_o_do_indice_e_pede_novo_calculo()
+		{
+			Ferias periodo = new Ferias();
+			periodo.AdicionaCalculoFerias(new CalculoFerias { DataInicio = new DateTime(2021, 5, 3), DataTermino = new DateTime(2021, 5, 12), IdCalculo = 7 });
+			CalculoFerias copia = new CalculoFerias(periodo.GetCalculosFerias()[0]);
+			Assert.True(copia == periodo.GetCalculosFerias()[0]);
+
+			copia.DataTermino = new DateTime(2021, 5, 22);
+			periodo.AdicionaCalculoFerias(0, copia);
+
+			Assert.Equal(20m, periodo.GetCalculosFerias().Single().DiasGozo);
+			Assert.Equal(0u, periodo.GetCalculosFerias()[0].IdCalculo);
+		}
+
+		[Fact]
+		public void Editor_individual_passa_a_nova_empresa_aberta()
+		{
+			Copia(Path.Combine(pasta, "0001"), Path.Combine(pasta, "0002"));
+			List<DadosEmpresa> empresas = RadarDados.LeEmpresas().ToList();
+			empresas.Add(new DadosEmpresa { Codigo = "0002", Nome = "Outra Empresa", Filiais = new ushort[] { 1 } });
+			using (StreamWriter escritor = new StreamWriter(Path.Combine(pasta, "empresas.xml")))
+				new System.Xml.Serialization.XmlSerializer(typeof(List<DadosEmpresa>)).Serialize(escritor, empresas);
+
+			using (FeriasIndividualRegistroEditor editor = new FeriasIndividualRegistroEditor())
+			{
+				Assert.Equal("0001", editor.BizFerias.Empresa.Empresa);
+				empresa = RadarInstance.AbreEmpresa("0002");
+				Assert.Equal("0002", editor.BizFerias.Empresa.Empresa);
+				Assert.Equal("0002", editor.BizFuncionario.Empresa.Empresa);
+			}
+		}
+
+		[Fact]
+		public void Licenca_remunerada_mostra_a_data_e_o_dia_da_semana()
+		{
+			LicencaRemuneradaFeriasForm licenca = new LicencaRemuneradaFeriasForm(new uint[] { 1 }, new[] { new DateTime(2025, 6, 9) });
+			licenca.Show();
+			Application.DoEvents();
+			DataGridView grade = Campo<WKGrid>(licenca, "datasWkGrid").GridControl;
+			Assert.Equal("09/06/2025", grade.Rows[0].Cells[0].Value);
+			Assert.Equal("Segunda-feira", grade.Rows[0].Cells[1].Value);
+		}
+	}
+}
