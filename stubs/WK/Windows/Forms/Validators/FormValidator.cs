@@ -51,7 +51,7 @@ namespace WK.Windows.Forms.Validators
 			{
 				ErrorMessage = null;
 				foreach (BaseValidator validador in validators)
-					if (validador.ControlToValidate != null)
+					if (validador.ControlToValidate != null && !(validador.ControlToValidate is TabPage))
 						errorProvider.SetError(validador.ControlToValidate, "");
 				foreach (BaseValidator validador in validators)
 				{
@@ -61,7 +61,9 @@ namespace WK.Windows.Forms.Validators
 					Control controle = validador.ControlToValidate;
 					if (controle != null)
 					{
-						errorProvider.SetError(controle, ErrorMessage ?? "");
+						// O Mono não põe o ícone de erro numa TabPage (o pai é a TabControl).
+						if (!(controle is TabPage))
+							errorProvider.SetError(controle, ErrorMessage ?? "");
 						if (controle.CanFocus)
 							controle.Focus();
 					}
