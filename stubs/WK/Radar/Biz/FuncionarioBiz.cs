@@ -1,5 +1,6 @@
 // Stand-in do framework WK: regras de negócio do cadastro de funcionários (sobre o serviço de dados).
 using System;
+using System.Collections.Generic;
 using WK.Radar.Data;
 using WK.Radar.Objetos;
 
@@ -18,6 +19,15 @@ namespace WK.Radar.Biz
 		public Funcionario Le(uint id)
 		{
 			return new FuncionarioDataService().Le(Empresa, id);
+		}
+
+		/// <summary>Todos os funcionários da empresa, resumidos (com os demitidos e os das filiais inativas).</summary>
+		public FuncionarioSimplificado[] BuscaSimplificado()
+		{
+			List<FuncionarioSimplificado> funcionarios = new List<FuncionarioSimplificado>();
+			foreach (Funcionario funcionario in RadarDados.Le<Funcionario>(Empresa.Empresa, FuncionarioDataService.Funcionarios))
+				funcionarios.Add(new FuncionarioSimplificado(funcionario));
+			return funcionarios.ToArray();
 		}
 	}
 }
