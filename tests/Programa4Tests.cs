@@ -1,5 +1,5 @@
 // Programa 4 (Férias): as telas de férias individuais e coletivas no MainForm, a grade dos cálculos e a importação,
-// sobre uma cópia do armazém de exemplo (com os eventos da folha de férias); depois as regras em que se apoiam.
+// sobre uma cópia do armazém de exemplo; depois as regras em que se apoiam.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,7 +10,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using FPFerias;
 using FPFerias.Controls;
-using WK.Importacao;
 using WK.Radar;
 using WK.Radar.Data;
 using WK.Radar.Folha.Biz;
@@ -42,13 +41,6 @@ namespace Radar.Tests
 			Copia(Path.Combine(PastaTestes(), "..", "stubs", "dados"), pasta);
 			Environment.SetEnvironmentVariable("RADAR_DADOS", pasta);
 			empresa = RadarInstance.AbreEmpresa("0001");
-
-			// Os eventos da folha de férias, pelas regras que o FeriasBiz procura.
-			List<Evento> eventos = RadarDados.Le<Evento>("0001", EventoDataService.Eventos);
-			string[] regras = { "RegraFerias", "RegraTercoFerias", "RegraAbonoPecuniario", "RegraTercoAbonoPecuniario", "RegraAdiantamento13Ferias" };
-			for (int i = 0; i < regras.Length; i++)
-				eventos.Add(new Evento { Id = 101 + (uint)i, IdTabelaEventos = 1, Codigo = 101 + (uint)i, Descricao = regras[i], Tipo = TipoEvento.Provento, Regra = "WK.Radar.Folha.Regras." + regras[i] + ", WK.Radar.Folha.Regras" });
-			RadarDados.Grava("0001", EventoDataService.Eventos, eventos);
 		}
 
 		public void Dispose()
@@ -248,21 +240,12 @@ namespace Radar.Tests
 		[Fact]
 		public void Importacao_grava_os_periodos_de_ferias_de_cada_funcionario()
 		{
-			const string tipoPeriodo = "FPFerias.FeriasRegistros, FPFerias";
-			const string tipoCalculo = "WK.Radar.Folha.Objetos.CalculoFerias, WK";
-			LeiauteImportacao leiaute = new LeiauteImportacao { Funcao = "FeriasImp", TipoObjeto = "FPFerias.FeriasImportacao, FPFerias", TipoBiz = "WK.Radar.Folha.Biz.FeriasBiz, WK" };
-			leiaute.Campos.Add(new CampoDisponivelReflection { Nome = "Empregado", BindingProperty = "IdFuncionario", Chave = true });
-			leiaute.Campos.Add(new CampoDisponivelReflection { Nome = "Início aquisitivo", BindingProperty = "DataInicioPeriodoFerias" });
-			leiaute.Campos.Add(new CampoDisponivelReflection { Nome = "Aquisição", Colecao = "ArrayFerias", TipoItem = tipoPeriodo, BindingProperty = "InicioAquisicao", Chave = true });
-			leiaute.Campos.Add(new CampoDisponivelReflection { Nome = "Fim aquisição", Colecao = "ArrayFerias", TipoItem = tipoPeriodo, BindingProperty = "TerminoAquisicao", Chave = true });
-			leiaute.Campos.Add(new CampoDisponivelReflection { Nome = "Gozo", Colecao = "ArrayFerias.Periodos", TipoItem = tipoCalculo, BindingProperty = "DataInicio" });
-			leiaute.Campos.Add(new CampoDisponivelReflection { Nome = "Dias", Colecao = "ArrayFerias.Periodos", TipoItem = tipoCalculo, BindingProperty = "DiasGozo" });
-			leiaute.Campos.Add(new CampoDisponivelReflection { Nome = "Abono", Colecao = "ArrayFerias.Periodos", TipoItem = tipoCalculo, BindingProperty = "DiasAbonoPecuniario" });
-			RadarDados.Grava("0001", LeiauteImportacao.Arquivo, new[] { leiaute });
 			string arquivo = Path.Combine(pasta, "ferias.txt");
+			// Pelo leiaute FeriasImp do armazém: empregado, início aquisitivo, aquisição, gozo, dias, abono e pagamento.
 			File.WriteAllLines(arquivo, new[] {
-				"2;01/08/2018;01/08/2018;31/07/2019;01/08/2019;20;10",
-				"2;01/08/2018;01/08/2019;31/07/2020;01/10/2020;15;" });
+				"Empregado;Início;Aquisição;Fim;Gozo;Dias;Abono;Pagamento",
+				"2;01/08/2018;01/08/2018;31/07/2019;01/08/2019;20;10;30/07/2019",
+				"2;01/08/2018;01/08/2019;31/07/2020;01/10/2020;15;;29/09/2020" });
 
 			Abre();
 			RadarImportacaoForm importacao = new RadarImportacaoForm { Funcao = "FeriasImp", Modulo = Modulo.Folha, Controle = form };
