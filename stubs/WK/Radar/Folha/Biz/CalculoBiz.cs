@@ -11,7 +11,8 @@ namespace WK.Radar.Folha.Biz
 {
 	public class CalculoBiz
 	{
-		public CalculoBiz()
+		/// <summary>Cálculos da empresa aberta.</summary>
+		public CalculoBiz() : this(RadarInstance.EmpresaAtual)
 		{
 		}
 
