@@ -2,6 +2,7 @@
 using System;
 using System.Linq;
 using WK.Radar.Data;
+using WK.Radar.Objetos;
 
 namespace WK.Radar
 {
@@ -49,6 +50,16 @@ namespace WK.Radar
 		/// <summary>Pede ao gerenciador de atualizações que baixe as do módulo; esta instalação não tem gerenciador.</summary>
 		public static void GeAutoBaixar(uint idModulo)
 		{
+		}
+
+		public static void GeAutoBaixar(AbreEmpresaResult[] empresas, uint idModulo)
+		{
+		}
+
+		/// <summary>Personalização da empresa (personalizacao.xml na sua pasta); a padrão quando não há.</summary>
+		public static RadarPersonalizacaoBaseInfo LePersonalizacaoEmpresaAtual(AbreEmpresaResult empresa)
+		{
+			return RadarDados.Le<RadarPersonalizacaoBaseInfo>(empresa.Empresa, "personalizacao").FirstOrDefault() ?? new RadarPersonalizacaoBaseInfo();
 		}
 
 		public static void FechaEmpresa()

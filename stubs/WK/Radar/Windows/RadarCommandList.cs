@@ -43,7 +43,7 @@ namespace WK.Radar.Windows
 		public Command AtualizarCommand => Padrao("Atualizar", OnAtualizar, TemEmpresaAbertaCommandUpdate);
 		public Command AlteracaoConsultaCommand => Padrao("Alteração / Consulta", null, TemEmpresaAbertaCommandUpdate);
 		public Command IncluirCommand => Padrao("Incluir", (s, e) => Editor?.OnInclusao(), TemEmpresaAbertaCommandUpdate);
-		public Command ExcluirCommand => Padrao("Excluir", (s, e) => Editor?.Exclui(), OnExcluirUpdate);
+		public Command ExcluirCommand => Padrao("Excluir", (s, e) => (Form as RadarDataForm)?.Exclui(), OnExcluirUpdate);
 		public Command LimparCommand => Padrao("Limpar", (s, e) => Editor?.OnInclusao(), TemEmpresaAbertaCommandUpdate);
 		public Command ImprimirCommand => Padrao("Imprimir", OnImprimir, TemEmpresaAbertaCommandUpdate);
 		public Command ExibirBarraStatusCommand => Padrao("Barra de Status", (s, e) => Alterna(StatusBar), (s, e) => e.Checked = StatusBar != null && StatusBar.Visible);

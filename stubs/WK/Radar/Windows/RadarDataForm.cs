@@ -1,4 +1,5 @@
 // Stand-in do framework WK: janela de dados do Radar, com o editor de registros da tela.
+using System;
 using System.Windows.Forms;
 using WK.Windows.Forms;
 
@@ -7,6 +8,7 @@ namespace WK.Radar.Windows
 	public class RadarDataForm : BaseForm
 	{
 		private RegistroEditor editor;
+		private readonly RadarDataFormRegistroEditor processo = new RadarDataFormRegistroEditor();
 
 		/// <summary>Editor de registros da tela; os comandos padrão (Incluir, Excluir, Limpar, Atualizar) agem nele.</summary>
 		public RegistroEditor Editor
@@ -23,26 +25,57 @@ namespace WK.Radar.Windows
 		/// <summary>Controle que contém os controles de dados da tela.</summary>
 		public Control DataControlsParent { get; set; }
 
+		#region Log do processo da tela
+
+		/// <summary>Código da função da tela no log de processos.</summary>
+		public byte Funcao
+		{
+			get { return processo.Funcao; }
+			set { processo.Funcao = value; }
+		}
+
+		public void SetProcessoData(DateTime data) { processo.SetProcessoData(data); }
+		public void SetNuloContadores() { processo.SetNuloContadores(); }
+		public void SetProcessoHoraEntrada(DateTime hora) { processo.SetProcessoHoraEntrada(hora); }
+		public void SetProcessoHoraSaida(DateTime hora) { processo.SetProcessoHoraSaida(hora); }
+		public void SetProcessoFuncao() { processo.SetProcessoFuncao(); }
+		public void SetProcessoUsuario(uint idUsuario) { processo.SetProcessoUsuario(idUsuario); }
+		public void GravaProcesso() { processo.GravaProcesso(); }
+
+		#endregion
+
 		/// <summary>Põe o foco no primeiro controle da tela, na ordem de tabulação.</summary>
 		public void SetFocusInPrimeiroControle()
 		{
 			SelectNextControl(null, true, true, true, true);
 		}
 
-		/// <summary>Limpa as caixas de texto da tela.</summary>
+		/// <summary>Exclui o registro em edição (comando Excluir).</summary>
+		public virtual void Exclui()
+		{
+			if (editor != null)
+				editor.Exclui();
+		}
+
+		/// <summary>Limpa os campos da tela, controle a controle.</summary>
 		public void LimpaCampos()
 		{
 			LimpaCampos(Controls);
 		}
 
-		private static void LimpaCampos(Control.ControlCollection controles)
+		/// <summary>Limpa um controle da tela; o padrão esvazia as caixas de texto.</summary>
+		protected virtual void LimpaCampoControle(Control controle)
+		{
+			if (controle is TextBoxBase texto)
+				texto.Text = "";
+		}
+
+		private void LimpaCampos(Control.ControlCollection controles)
 		{
 			foreach (Control controle in controles)
 			{
-				if (controle is TextBoxBase texto)
-					texto.Text = "";
-				else
-					LimpaCampos(controle.Controls);
+				LimpaCampoControle(controle);
+				LimpaCampos(controle.Controls);
 			}
 		}
 	}
