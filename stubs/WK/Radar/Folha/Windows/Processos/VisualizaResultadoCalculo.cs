@@ -9,6 +9,7 @@ using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Data;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Objetos;
+using WK.Windows.Forms;
 
 namespace WK.Radar.Folha.Windows.Processos
 {
@@ -25,7 +26,7 @@ namespace WK.Radar.Folha.Windows.Processos
 			StartPosition = FormStartPosition.CenterParent;
 			ShowInTaskbar = false;
 
-			folhasGrid = new DataGridView { Dock = DockStyle.Fill, Name = "folhasGrid", ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false };
+			folhasGrid = new DataGridView { Dock = DockStyle.Fill, Name = "folhasGrid", ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells };
 			folhasGrid.Columns.Add("Empresa", "Empresa");
 			folhasGrid.Columns.Add("Funcionario", "Funcionário");
 			folhasGrid.Columns.Add("Evento", "Evento");
@@ -120,13 +121,13 @@ namespace WK.Radar.Folha.Windows.Processos
 				{
 					Evento evento = eventos.Le(empresa, calculado.IdTabelaEventos, calculado.IdEvento);
 					string descricao = evento != null ? evento.Codigo + " - " + evento.Descricao : calculado.IdEvento.ToString();
-					folhasGrid.Rows.Add(empresa.Empresa, nome, descricao, calculado.Referencia.ToString("N2"), calculado.ValorCalculado.ToString("N2"));
+					folhasGrid.Rows.Add(empresa.Empresa, nome, descricao, Propriedade.Texto(calculado.Referencia), Propriedade.Texto(calculado.ValorCalculado));
 					if (evento != null && evento.Tipo == TipoEvento.Provento)
 						proventos += calculado.ValorCalculado;
 					else if (evento != null && evento.Tipo == TipoEvento.Desconto)
 						descontos += calculado.ValorCalculado;
 				}
-				folhasGrid.Rows.Add(empresa.Empresa, nome, "Líquido (proventos " + proventos.ToString("N2") + " - descontos " + descontos.ToString("N2") + ")", "", (proventos - descontos).ToString("N2"));
+				folhasGrid.Rows.Add(empresa.Empresa, nome, "Líquido (proventos " + Propriedade.Texto(proventos) + " - descontos " + Propriedade.Texto(descontos) + ")", "", Propriedade.Texto(proventos - descontos));
 			}
 		}
 
