@@ -178,6 +178,55 @@ namespace Radar.Tests
 		}
 
 		[Fact]
+		public void Calculo_individual_alterado_e_recalculado_e_removido_sai_da_folha()
+		{
+			FeriasIndividualUserControl tela = CalculaFeriasDaAna();
+			uint idAntigo = Periodos(Ana).Single().CalculosFerias.Single().IdCalculo;
+			ItensEditor itens = Campo<ItensEditor>(tela, "calculoItensEditor");
+			PeriodoCalculoUserControl periodo = Campo<PeriodoCalculoUserControl>(tela, "periodoCalculoUserControl");
+
+			Campo<FuncionarioTextBox>(tela, "funcionarioTextBox").IdFuncionario = Ana;
+			Seleciona(Campo<WKGrid>(tela, "periodoGrid"), 1);
+			Seleciona(Campo<CalculoGrid>(tela, "calculoGrid"), 1);
+			Campo<WKValorTextBox>(periodo, "diasGozoTextBox").Valor = 15;
+			Chama(periodo, "diasGozoTextBox_Validating", null, new CancelEventArgs());
+			itens.Altera();
+			Chama(tela, "okButton_Click", null, EventArgs.Empty);
+
+			CalculoFerias alterado = Periodos(Ana).Single().CalculosFerias.Single();
+			Assert.Equal(new DateTime(2025, 6, 16), alterado.DataTermino);
+			Assert.Equal(new[] { 1500m, 500m }, Valores(alterado.IdCalculo, Ana));
+			Assert.Null(new CalculoBiz(empresa).Le(idAntigo));
+
+			Campo<FuncionarioTextBox>(tela, "funcionarioTextBox").IdFuncionario = Ana;
+			Seleciona(Campo<WKGrid>(tela, "periodoGrid"), 1);
+			Seleciona(Campo<CalculoGrid>(tela, "calculoGrid"), 1);
+			itens.Remove();
+			Chama(tela, "okButton_Click", null, EventArgs.Empty);
+
+			Assert.Empty(Periodos(Ana).Single().CalculosFerias);
+			Assert.Null(new CalculoBiz(empresa).Le(alterado.IdCalculo));
+		}
+
+		[Fact]
+		public void Faltas_lancadas_no_periodo_sao_gravadas_e_reduzem_o_direito()
+		{
+			Abre();
+			FeriasIndividualUserControl tela = (FeriasIndividualUserControl)Tela;
+			Campo<FuncionarioTextBox>(tela, "funcionarioTextBox").IdFuncionario = Bruno;
+			Seleciona(Campo<WKGrid>(tela, "periodoGrid"), 2);
+			Campo<WKValorTextBox>(tela, "diasFaltaTextBox").Text = "10";
+			Assert.True(Campo<Button>(tela, "okButton").Enabled);
+
+			Chama(tela, "okButton_Click", null, EventArgs.Empty);
+
+			Ferias gravada = Periodos(Bruno).Single();
+			Assert.Equal(new DateTime(2019, 8, 1), gravada.InicioAquisicao);
+			Assert.Equal(10m, gravada.SituacaoFerias.NumeroDiasFalta);
+			Assert.Equal(24m, gravada.SituacaoFerias.NumeroDiasDireito);
+		}
+
+		[Fact]
 		public void Grade_de_calculos_mostra_a_folha_refaz_o_calculo_e_gera_o_recibo()
 		{
 			FeriasIndividualUserControl tela = CalculaFeriasDaAna();
@@ -207,7 +256,7 @@ namespace Radar.Tests
 		}
 
 		[Fact]
-		public void Ferias_coletivas_gravadas_calculam_cada_funcionario_e_podem_ser_excluidas()
+		public void Ferias_coletivas_gravadas_calculam_cada_funcionario_e_podem_ser_vistas_alteradas_e_excluidas()
 		{
 			Abre();
 			Campo<RadarCommandList>(form, "radarCommandList").Executa(Campo<MenuItem>(form, "cadastroColetivaMenuItem"));
@@ -229,6 +278,17 @@ namespace Radar.Tests
 			// 2.200 / 30 x 10 dias e um terço.
 			Assert.Equal(new[] { 733.33m, 244.44m }, Valores(coletivas.IdCalculo, Bruno));
 			Assert.Equal(coletivas.Id, Periodos(Ana).Single().CalculosFerias.Single().IdFeriasColetivas);
+
+			Seleciona(Campo<FeriasColetivasGrid>(tela, "wkGrid"), 1);
+			Chama(Campo<FeriasColetivasGrid>(tela, "wkGrid"), "exibirCalculoMenuItem_Click", null, EventArgs.Empty);
+			Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is VisualizaResultadoCalculo && f.Text.Contains("Férias"));
+
+			// Alterada para 5 dias, as férias coletivas são calculadas de novo.
+			Campo<WKValorTextBox>(periodo, "diasGozoTextBox").Valor = 5;
+			Chama(periodo, "diasGozoTextBox_Validating", null, new CancelEventArgs());
+			Chama(tela, "okButton_Click", null, EventArgs.Empty);
+			coletivas = RadarDados.Le<FeriasColetivas>("0001", FeriasBiz.ArquivoFeriasColetivas).Single();
+			Assert.Equal(new[] { 500m, 166.67m }, Valores(coletivas.IdCalculo, Ana));
 
 			tela.Editor.EditaRegistros(new object[] { ((System.Collections.IList)tela.Editor.DataSource)[0] });
 			Assert.True(tela.Editor.Exclui());

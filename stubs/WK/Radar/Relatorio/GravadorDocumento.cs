@@ -44,6 +44,7 @@ namespace WK.Radar.Relatorio
 				texto.Dock = DockStyle.Fill;
 				texto.Text = documento.Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
 				form.Controls.Add(texto);
+				form.Shown += delegate { texto.Select(0, 0); };
 				form.Show(principal);
 			}));
 		}
