@@ -340,6 +340,26 @@ namespace Radar.Tests
 			Assert.Equal(10m, situacao.NumeroDiasGozados);
 			Assert.Equal(10m, situacao.NumeroDiasSaldo);
 			Assert.Equal(TipoSituacaoFerias.FeriasCalculadasParcialmente, situacao.TipoSituacaoFerias);
+
+			// O afastamento do Bruno no primeiro período aparece no histórico e na situação.
+			Ferias bruno = biz.Busca(Bruno)[0];
+			Assert.True(bruno.TemHistoricosAfastamentos());
+			Assert.Equal(15m, bruno.SituacaoFerias.TotalDiasAfastamentos);
+		}
+
+		[Fact]
+		public void Convencao_do_sindicato_da_o_adiantamento_do_13o_e_as_licencas_remuneradas_nas_ferias()
+		{
+			Abre();
+			FeriasUserControl tela = Tela;
+			CalculoFerias junho = new CalculoFerias { DataInicio = new DateTime(2026, 6, 1), DataTermino = new DateTime(2026, 6, 20) };
+			FuncionarioFolhaBiz funcionarios = new FuncionarioFolhaBiz(empresa);
+
+			Assert.True((bool)Chama(tela, "DeveVerificarAdt13NoSindicato", junho));
+			Assert.True((bool)Chama(tela, "FuncionarioComDireitoAdt13", junho, funcionarios.Le(3)));
+			Assert.False((bool)Chama(tela, "FuncionarioComDireitoAdt13", junho, funcionarios.Le(Ana)));
+			DiversosLicencaRemuneradaFerias[] licencas = new FeriasBiz(empresa).GetClausulasLicencaRemuneradaFeriasNoPeriodo(3, new DateTime(2026, 12, 21), new DateTime(2026, 12, 30));
+			Assert.Equal(new DateTime(2026, 12, 24), licencas.Single().DataLicencaRemuneradaFerias);
 		}
 
 		[Fact]
