@@ -46,22 +46,6 @@ namespace FPCalc
 		public abstract WKGrid Grid { get; }
 
 		//---------------------------------------------------------------------
-		/// <summary>
-		/// Limpa os campos da tela (comando Limpar). Verdadeiro quando a tela
-		/// já limpou os seus campos.
-		/// </summary>
-		public bool LimpaCampos()
-		{
-			return OnLimpaCampos();
-		}
-
-		//---------------------------------------------------------------------
-		protected virtual bool OnLimpaCampos()
-		{
-			return false;
-		}
-
-		//---------------------------------------------------------------------
 		protected override void Dispose(bool disposing)
 		{
 			// O editor assina RadarInstance.AbriuEmpresa; sai com a tela, para

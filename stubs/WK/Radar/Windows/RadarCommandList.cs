@@ -44,7 +44,7 @@ namespace WK.Radar.Windows
 		public Command AlteracaoConsultaCommand => Padrao("Alteração / Consulta", null, TemEmpresaAbertaCommandUpdate);
 		public Command IncluirCommand => Padrao("Incluir", (s, e) => Editor?.OnInclusao(), TemEmpresaAbertaCommandUpdate);
 		public Command ExcluirCommand => Padrao("Excluir", (s, e) => (Form as RadarDataForm)?.Exclui(), OnExcluirUpdate);
-		public Command LimparCommand => Padrao("Limpar", (s, e) => Editor?.OnInclusao(), TemEmpresaAbertaCommandUpdate);
+		public Command LimparCommand => Padrao("Limpar", (s, e) => { (Form as RadarDataForm)?.LimpaCampos(); Editor?.OnInclusao(); }, TemEmpresaAbertaCommandUpdate);
 		public Command ImprimirCommand => Padrao("Imprimir", OnImprimir, TemEmpresaAbertaCommandUpdate);
 		public Command ExibirBarraStatusCommand => Padrao("Barra de Status", (s, e) => Alterna(StatusBar), (s, e) => e.Checked = StatusBar != null && StatusBar.Visible);
 		public Command ExibirBarraFerramentasCommand => Padrao("Barra de Ferramentas", (s, e) => Alterna(ToolBar), (s, e) => e.Checked = ToolBar != null && ToolBar.Visible);

@@ -5,7 +5,7 @@ using WK.Windows.Forms;
 
 namespace WK.Radar.Windows
 {
-	public class RadarDataForm : BaseForm
+	public class RadarDataForm : DataForm
 	{
 		private RegistroEditor editor;
 		private readonly RadarDataFormRegistroEditor processo = new RadarDataFormRegistroEditor();
@@ -74,6 +74,9 @@ namespace WK.Radar.Windows
 		{
 			foreach (Control controle in controles)
 			{
+				// A tela de dados que limpa os seus campos não é limpa controle a controle.
+				if (controle is DataUserControl tela && tela.LimpaCampos())
+					continue;
 				LimpaCampoControle(controle);
 				LimpaCampos(controle.Controls);
 			}
