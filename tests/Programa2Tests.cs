@@ -209,6 +209,29 @@ namespace Radar.Tests
 		}
 
 		[Fact]
+		public void Definir_AtualizarLeOsCalculosGravadosDepois()
+		{
+			DefinirCalculoUserControl tela = AbreDefinir();
+			Calculo mensal = Define(TipoFolha.Mensal, 5, new DateTime(2026, 6, 5));
+
+			Campo<MenuItem>(form, "exibirAtualizarMenuItem").PerformClick();
+
+			Assert.Equal(new object[] { mensal }, tela.Grid.GridControl.Rows.Cast<DataGridViewRow>().Select(r => r.Tag).ToArray());
+		}
+
+		[Fact]
+		public void ConfigurarListaOcultaUmaColuna()
+		{
+			Abre();
+			MenuItem configurar = Campo<MenuItem>(form, "exibirConfigurarListaMenuItem");
+			Assert.Equal(new[] { "Código", "Competência", "Tipo Folha", "Situação", "Pagamento" }, configurar.MenuItems.Cast<MenuItem>().Select(m => m.Text).ToArray());
+
+			configurar.MenuItems[3].PerformClick();
+
+			Assert.Equal(4, Tela.Grid.GridControl.Columns.Count);
+		}
+
+		[Fact]
 		public void Definir_LimparVoltaAInclusaoComOsCamposVazios()
 		{
 			Calculo mensal = Define(TipoFolha.Mensal, 5, new DateTime(2026, 6, 5));

@@ -51,6 +51,7 @@ namespace FPCalc
 
 		private ArrayList list = new ArrayList();
 		private CalculoBiz bizEmpresaAtual;
+		private CalculoFiltro ultimoFiltro = new CalculoFiltro();
 
 		//---------------------------------------------------------------------
 		public DefinirCalculoRegistroEditor()
@@ -126,9 +127,21 @@ namespace FPCalc
 			ArrayList l = ArrayList.Synchronized(list);
 			l.Clear();
 
-			Calculo[] calculos = BizEmpresaAtual.Busca((filtro != null) ? filtro : new CalculoFiltro());
+			ultimoFiltro = (filtro != null) ? filtro : new CalculoFiltro();
+			Calculo[] calculos = BizEmpresaAtual.Busca(ultimoFiltro);
 			Array.Sort(calculos, new CalculoCodigoComparer());
 			l.AddRange(calculos);
+		}
+
+		//---------------------------------------------------------------------
+		/// <summary>
+		/// Atualizar: lê de novo os cálculos da última busca (outro programa pode tê-los mudado).
+		/// </summary>
+		public override void Atualiza()
+		{
+			if (RadarInstance.TemEmpresaAberta)
+				Busca(ultimoFiltro);
+			base.Atualiza();
 		}
 
 		//---------------------------------------------------------------------
