@@ -6,6 +6,12 @@ namespace WK.Windows.Forms
 {
 	public class BaseForm : Form
 	{
+		/// <summary>Argumentos que passam os valores a outro programa da suíte ("NOME=v1|v2").</summary>
+		public static string[] GetParametros<T>(string nome, params T[] valores)
+		{
+			return new[] { nome + "=" + String.Join("|", valores) };
+		}
+
 		public BaseForm()
 		{
 			KeyPreview = true;
@@ -23,6 +29,11 @@ namespace WK.Windows.Forms
 		public static DialogResult MessageBox(this BaseForm form, string texto, MessageBoxIcon icone, MessageBoxButtons botoes)
 		{
 			return MessageBox(form, texto, Titulo(form), icone, botoes);
+		}
+
+		public static DialogResult MessageBox(this BaseForm form, string texto, string titulo, MessageBoxIcon icone)
+		{
+			return MessageBox(form, texto, titulo, icone, MessageBoxButtons.OK);
 		}
 
 		public static DialogResult MessageBox(this BaseForm form, string texto, string titulo, MessageBoxIcon icone, MessageBoxButtons botoes)
