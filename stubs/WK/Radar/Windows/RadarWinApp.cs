@@ -24,6 +24,9 @@ namespace WK.Radar.Windows
 		public override void Run(Type tipoMainForm)
 		{
 			Application.EnableVisualStyles();
+			// Um erro num comando ou num evento da tela (uma regra de negócio que recusa) é mostrado ao usuário, e a aplicação continua.
+			Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+			Application.ThreadException += (s, e) => MessageBox.Show(MainForm, e.Exception.Message, Nome, MessageBoxButtons.OK, e.Exception is WKBizException ? MessageBoxIcon.Warning : MessageBoxIcon.Error);
 			Form form = CriaMainForm(tipoMainForm);
 			// A empresa indicada pela suíte abre quando a janela já assinou os eventos da empresa.
 			form.Shown += (s, e) =>
@@ -33,6 +36,18 @@ namespace WK.Radar.Windows
 					AbreEmpresa(empresa);
 			};
 			Application.Run(form);
+		}
+
+		/// <summary>Valor do argumento do programa "NOME=valor" (ou /NOME:valor); null quando não foi passado.</summary>
+		public static string GetArgumento(string nome)
+		{
+			foreach (string arg in Environment.GetCommandLineArgs())
+			{
+				string a = arg.TrimStart('/', '-');
+				if (a.Length > nome.Length && a.StartsWith(nome, StringComparison.OrdinalIgnoreCase) && (a[nome.Length] == '=' || a[nome.Length] == ':'))
+					return a.Substring(nome.Length + 1);
+			}
+			return null;
 		}
 
 		/// <summary>Lista as empresas do armazém e abre a escolhida.</summary>
