@@ -1,11 +1,13 @@
 // Programa 2 (Efetuar Cálculos): as telas Definir e Efetuar Cálculos no MainForm, sobre uma cópia do armazém
 // de exemplo; depois as regras do motor do cálculo e da gravação das folhas em que os trabalhos se apoiam.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using FPCalc;
 using WK;
 using WK.Radar;
@@ -355,6 +357,53 @@ namespace Radar.Tests
 			EventoCalculado[] eventos = resultado.FolhasFuncionario[0].GetEventosCalculados();
 			Assert.Equal(new uint[] { 7, 6 }, eventos.Select(e => e.IdEvento).ToArray());
 			Assert.Equal(2200m / 12 * 11 / 2, eventos[0].ValorCalculado, 2);
+		}
+
+		/// <summary>Uma segunda empresa, cópia da 0001 (funcionários, eventos, filial).</summary>
+		private AbreEmpresaResult SegundaEmpresa()
+		{
+			Copia(Path.Combine(pasta, "0001"), Path.Combine(pasta, "0002"));
+			foreach (string calculos in Directory.GetFiles(Path.Combine(pasta, "0002"), "*calculos.xml"))
+				File.Delete(calculos);
+			List<DadosEmpresa> empresas = RadarDados.LeEmpresas().ToList();
+			empresas.Add(new DadosEmpresa { Codigo = "0002", Nome = "Filha", Filiais = new ushort[] { 1 } });
+			using (StreamWriter w = new StreamWriter(Path.Combine(pasta, "empresas.xml")))
+				new XmlSerializer(typeof(List<DadosEmpresa>)).Serialize(w, empresas);
+			return new AbreEmpresaResult("0002", 1, 1, false);
+		}
+
+		[Fact]
+		public void DefinicaoEmVariasEmpresasGravaUmaCopiaEmCada()
+		{
+			AbreEmpresaResult filha = SegundaEmpresa();
+			DefinirCalculoRegistroEditor editor = new DefinirCalculoRegistroEditor();
+			editor.OnInclusao();
+			Calculo novo = (Calculo)editor.Selecionados[0].Editado;
+			novo.TipoFolha = TipoFolha.Mensal;
+			novo.Competencia = new Competencia(3, 2026);
+			novo.Sequencia = 1;
+			OcorrenciaCollection ocorrencias = new OcorrenciaCollection();
+
+			editor.Grava(new DefinirCalculoRegistroEditor.Tag(new[] { empresa, filha }, ocorrencias));
+
+			Assert.Equal(0, ocorrencias.Count);
+			Assert.Equal("2026-030001", Calculos().Single().Codigo.ToString());
+			Assert.Equal("2026-030001", new CalculoBiz(filha).Busca(new CalculoFiltro()).Single().Codigo.ToString());
+		}
+
+		[Fact]
+		public void CalculoColetivoCalculaEGravaCadaEmpresa()
+		{
+			AbreEmpresaResult filha = SegundaEmpresa();
+			Calculo mensal = Define(TipoFolha.Mensal, 3, new DateTime(2026, 4, 5));
+			Calculo naFilha = new Calculo { TipoFolha = TipoFolha.Mensal, Competencia = new Competencia(3, 2026), Sequencia = 1 };
+			new CalculoBiz(filha).Grava(ref naFilha);
+
+			ResultadoCalculo[] resultados = new GeradorCalculo().FazCalculoColetivo(new[] { empresa, filha }, new ParametrosCalculo(mensal, null, null), true, false);
+
+			Assert.Equal(2, resultados.Length);
+			Assert.Equal(new uint[] { 1, 2, 3 }, new FolhaFuncionarioDataService().Le(filha, new CalculoBiz(filha).Le(naFilha.Id)).GetFuncionarios());
+			Assert.Equal(TipoSituacaoCalculo.Finalizado, new CalculoBiz(empresa).Le(mensal.Id).TipoSituacaoCalculo);
 		}
 
 		[Fact]
