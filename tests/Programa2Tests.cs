@@ -144,6 +144,18 @@ namespace Radar.Tests
 		}
 
 		[Fact]
+		public void FecharEAbrirEmpresaRecarregaOsCalculos()
+		{
+			Campo<MenuItem>(Abre(), "arquivoFecharEmpresaMenuItem").PerformClick();
+			Assert.False(RadarInstance.TemEmpresaAberta);
+			Define(TipoFolha.Mensal, 3, new DateTime(2026, 4, 5));
+
+			RadarInstance.AbreEmpresa("0001");
+
+			Assert.Single(Tela.Grid.GridControl.Rows.Cast<DataGridViewRow>());
+		}
+
+		[Fact]
 		public void Definir_ArvoreMostraOsCalculosDaCompetencia()
 		{
 			Define(TipoFolha.Mensal, 1, new DateTime(2026, 2, 5));
