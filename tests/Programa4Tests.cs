@@ -155,6 +155,9 @@ namespace Radar.Tests
 			Assert.IsType<FeriasColetivasUserControl>(Tela);
 			Assert.True(Campo<MenuItem>(form, "editarExcluirMenuItem").Visible);
 			Assert.Same(Tela.Editor, form.Editor);
+			MenuItem configurar = Campo<MenuItem>(form, "exibirConfigurarListaMenuItem");
+			Chama(form, "exibirConfigurarListaMenuItem_Select", configurar, EventArgs.Empty);
+			Assert.Equal(Tela.Grid.Columns.Select(c => c.Text), configurar.MenuItems.Cast<MenuItem>().Select(m => m.Text));
 
 			RadarInstance.FechaEmpresa();
 			Assert.False(Campo<WK.Windows.Forms.Command>(form, "exibirIndividualCommand").Update().Enabled);
