@@ -84,9 +84,9 @@ namespace WK.Radar.Folha.Relatorio.Leiaute
 			campos["Funcionario.DataAdmissao"] = Data(funcionario.DataAdmissao);
 			campos["Funcionario.Salario"] = funcionario.Salario.ToString("N2", Brasil);
 			campos["PeriodoAquisitivo"] = Data(ferias.InicioAquisicao) + " a " + Data(ferias.TerminoAquisicao);
-			campos["PeriodoGozo"] = Data(calculoFerias.DataInicio) + " a " + Data(calculoFerias.DataTermino);
+			campos["PeriodoGozo"] = Periodo(calculoFerias.DataInicio, calculoFerias.DataTermino);
 			campos["DiasGozo"] = calculoFerias.DiasGozo.ToString(Brasil);
-			campos["PeriodoAbono"] = Data(calculoFerias.DataInicioAbonoPecuniario) + " a " + Data(calculoFerias.DataTerminoAbonoPecuniario);
+			campos["PeriodoAbono"] = Periodo(calculoFerias.DataInicioAbonoPecuniario, calculoFerias.DataTerminoAbonoPecuniario);
 			campos["DiasAbono"] = calculoFerias.DiasAbonoPecuniario.ToString(Brasil);
 			campos["DataRetorno"] = Data(calculoFerias.DataRetorno);
 			campos["DataPagamento"] = Data(calculoFerias.DataPagamento);
@@ -98,6 +98,11 @@ namespace WK.Radar.Folha.Relatorio.Leiaute
 			Modelo preenchido = new Modelo();
 			preenchido.Texto = modelo != null && modelo.Texto != null ? modelo.Texto : ModeloPadrao;
 			return preenchido.Preenche(campos);
+		}
+
+		private static string Periodo(DateTime inicio, DateTime termino)
+		{
+			return inicio == DateTime.MinValue ? "-" : Data(inicio) + " a " + Data(termino);
 		}
 
 		private static string Data(DateTime data)
