@@ -295,6 +295,30 @@ namespace Radar.Tests
 			Assert.Equal(new uint[] { 1 }, restante.GetFuncionarios());
 		}
 
+		[Fact]
+		public void Efetuar_ExcluiEmVariasEmpresasEMostraAQueNaoTemOCalculo()
+		{
+			SegundaEmpresa();
+			Calculo mensal = Define(TipoFolha.Mensal, 3, new DateTime(2026, 4, 5));
+			Efetua(mensal, 1, 2);
+			EfetuarCalculoUserControl tela = (EfetuarCalculoUserControl)Tela;
+			tela.Editor.EditaRegistros(new object[] { new CalculoBiz(empresa).Le(mensal.Id) }, true);
+			Campo<WKTabControl>(tela, "efetuarCalculoTabControl").SelectedIndex = 1;
+			SelecaoFuncionariosControl selecao = Campo<SelecaoFuncionariosControl>(tela, "selecaoFuncionariosControl");
+			selecao.HabilitarMultiEmpresa = true;
+			selecao.Controls.OfType<CheckBox>().Single().Checked = true;
+			foreach (ListViewItem item in selecao.Controls.OfType<ListView>().Single().Items)
+				item.Checked = true;
+			// Sem várias empresas a exclusão pediria confirmação numa janela modal.
+			Assert.True(selecao.MultiEmpresa);
+
+			tela.Editor.Exclui();
+
+			Assert.Null(new FolhaFuncionarioDataService().Le(empresa, new CalculoBiz(empresa).Le(mensal.Id)));
+			OcorrenciaForm ocorrencias = Application.OpenForms.OfType<OcorrenciaForm>().Single();
+			Assert.Equal("0002", ocorrencias.OcorrenciasGrid.Rows[0].Cells[0].Value);
+		}
+
 		// ---- Regras ----
 
 		[Fact]

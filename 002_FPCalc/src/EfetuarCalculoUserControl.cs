@@ -129,6 +129,8 @@ namespace FPCalc
                 {
                     OcorrenciaCollection ocorrencias = new OcorrenciaCollection();
                     ((EfetuarCalculoRegistroEditor)Editor).CalculoBiz.ExcluiColetivo(calculo, selecaoFuncionariosControl.EmpresasSelecionadas, false, ref ocorrencias);
+                    if (ocorrencias.Count > 0)
+                        OcorrenciaForm.MostraOcorrencias(ocorrencias, new WKGridColumnCollection(new WKGridColumn[] { new WKGridColumn("Empresa", 60, "Empresa"), new WKGridColumn("Descrição", 300, "Message") }), this);
                 }
                 else
                 {
