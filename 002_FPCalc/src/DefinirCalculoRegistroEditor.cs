@@ -219,14 +219,12 @@ namespace FPCalc
 					else
 					{
 						// Na alteração, o cálculo da outra empresa é o de mesmo código.
-						copia = null;
-						foreach (Calculo c in biz.Busca(new CalculoFiltro()))
-							if (c.Codigo.ToString() == inicial.Codigo.ToString())
-								copia = c;
-						if (copia == null)
-							throw new WKBizException("Cálculo " + inicial.Codigo.ToString() + " não encontrado.");
+						copia = MesmoCodigo(biz, inicial.Codigo);
 						CopiaDefinicao(calculo, copia);
 					}
+					// A complementar da outra empresa se refere à folha dela de mesmo código.
+					if (calculo.IdCalculoRef != 0)
+						copia.IdCalculoRef = MesmoCodigo(biz, BizEmpresaAtual.Le(calculo.IdCalculoRef).Codigo).Id;
 					biz.Grava(ref copia);
 				}
 				catch (Exception ex)
@@ -234,6 +232,15 @@ namespace FPCalc
 					tag.Ocorrencias.Add(new OcorrenciaException(empresa.Empresa, ex.Message));
 				}
 			}
+		}
+
+		//---------------------------------------------------------------------
+		private static Calculo MesmoCodigo(CalculoBiz biz, ChaveComposta codigo)
+		{
+			foreach (Calculo c in biz.Busca(new CalculoFiltro()))
+				if (c.Codigo.Equals(codigo))
+					return c;
+			throw new WKBizException("Cálculo " + codigo.ToString() + " não encontrado.");
 		}
 
 		//---------------------------------------------------------------------
