@@ -234,6 +234,17 @@ namespace Radar.Tests
 		}
 
 		[Fact]
+		public void Efetuar_AtualizarLeOsCalculosGravadosDepois()
+		{
+			Abre();
+			Calculo mensal = Define(TipoFolha.Mensal, 5, new DateTime(2026, 6, 5));
+
+			Campo<MenuItem>(form, "exibirAtualizarMenuItem").PerformClick();
+
+			Assert.Equal(new object[] { mensal }, Tela.Grid.GridControl.Rows.Cast<DataGridViewRow>().Select(r => r.Tag).ToArray());
+		}
+
+		[Fact]
 		public void ConfigurarListaOcultaUmaColuna()
 		{
 			Abre();

@@ -101,7 +101,8 @@ namespace FPCalc
             selecaoFuncionariosControl.HabilitarMultiEmpresa = RadarInstance.LePersonalizacaoEmpresaAtual(RadarInstance.EmpresaAtual).CopiaEscritorio;
             selecaoFuncionariosControl.Seleciona(new FuncionarioFiltro(), false);
             this.okEfetuarCalculoButton.Enabled = false;
-            this.efetuarCalculoGrid.Reload();
+            // Atualizar reinicializa a empresa: a lista é lida de novo, não só redesenhada.
+            AtualizaRegistros();
         }
 
         private void OnExcluiRegistros(object sender, RegistroEventArgs e)
