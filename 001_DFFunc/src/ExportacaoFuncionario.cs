@@ -1,9 +1,7 @@
 using WK;
 using WK.Importacao;
-using WK.Linq;
 using WK.Objetos;
 using WK.Radar.Objetos;
-using WK.Radar.Peri;
 namespace DFFunc
 {
 	/// <summary>

@@ -1,7 +1,6 @@
 using WK.Importacao;
 using WK.Objetos;
 using WK.Radar.Objetos;
-using WK.Radar.Peri;
 
 namespace DFFunc
 {

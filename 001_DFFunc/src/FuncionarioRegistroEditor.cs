@@ -7,6 +7,8 @@ using System.Windows.Forms;
 using WK;
 using WK.Radar;
 using WK.Radar.Biz;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Integracao.Radar.RadarLog;
 using WK.Radar.Objetos;
 using WK.Radar.Windows;
 using WK.Windows.Forms;

@@ -8,6 +8,7 @@ using System.IO;
 using System.Reflection;
 using System.Text;
 using System.Xml;
+using WK;
 using WK.Radar;
 using WK.Radar.Objetos;
 using WK.Radar.Xml.Serialization;
@@ -181,7 +182,7 @@ namespace DFFunc
         /// <summary>
         /// Static so a draft can be discarded with only the company, without building a serializer.
         /// </summary>
-        public static void ExcluiFuncionarioSerializado(AbreEmpresaResult empresa)
+        public void ExcluiFuncionarioSerializado(AbreEmpresaResult empresa)
         {
             string dir = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
 
@@ -193,7 +194,7 @@ namespace DFFunc
             }
         }
 
-        public static void ExcluiFotoFuncionarioSerializado(AbreEmpresaResult empresa)
+        public void ExcluiFotoFuncionarioSerializado(AbreEmpresaResult empresa)
         {
             string dir = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
 

@@ -12,12 +12,12 @@ namespace DFFunc
     {
         #region Construtores & Campos Privados
 
-        private WK.Radar.Biz.CalculoBiz calculoBiz;
+        private WK.Radar.Folha.Biz.CalculoBiz calculoBiz;
 
         public ImportacaoFuncionario(CampoDisponivelReflection[] camposDisponiveis, string tipoObjeto, string tipoBiz) :
             base(camposDisponiveis, tipoObjeto, tipoBiz)
         {
-            this.calculoBiz = new WK.Radar.Biz.CalculoBiz(RadarInstance.EmpresaAtual);
+            this.calculoBiz = new WK.Radar.Folha.Biz.CalculoBiz(RadarInstance.EmpresaAtual);
         }
         #endregion // Construtores & Campos Privados
 

@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using WK;
 using WK.Importacao;
 using WK.Objetos;
-using WK.Peri;
 using WK.Radar.Biz;
+using WK.Radar.Folha.Biz;
 using WK.Radar.Importacao;
 using WK.Radar.Objetos;
-using WK.Radar.Peri;
 
 namespace DFFunc
 {

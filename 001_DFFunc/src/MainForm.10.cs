@@ -9,36 +9,18 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 
 using WK;
-using WK.Data;
 using WK.Objetos;
 using WK.Radar;
 using WK.Radar.Data;
 using WK.Radar.Objetos;
-using WK.Radar.Objetos.eSocial;
 using WK.Radar.Windows;
-using WK.Radar.Windows.Imagens;
-using WK.Radar.Windows.Datas;
-using WK.Radar.Windows.Enums;
-using WK.Radar.Windows.Web;
-using WK.Radar.Windows.Help;
 using WK.Windows;
 using WK.Windows.Filtro;
 using WK.Windows.Filtro.Enums;
 using WK.Windows.Forms;
-using WK.Windows.Forms.Commands;
-using WK.Windows.Forms.Datas;
 using WK.Windows.Forms.Validators;
-using WK.Windows.Formatters;
-using WK.Windows.Viewers;
-using WK.Windows.Viewers.Excel;
-using WK.Windows.WKControls;
-using WK.Windows.WKControls.Cores;
-using WK.Windows.Win32;
 using WK.Radar.eSocial;
 using WKLConxNet;
-using WK.Radar.Objetos.eSocial.Adesoes;
-using WK.Radar.Windows.Exportadores.Aderecia;
-using WK.Radar.Windows.Exportadores;
 
 namespace DFFunc
 {

@@ -5,15 +5,11 @@
 	using System.Linq;
 
 	using WK;
-	using WK.Data;
 	using WK.Windows;
     using WK.Windows.Filtro;
-	using WK.Windows.Debug;
-    using WK.Windows.Editores;
 	using WK.Windows.Forms;
 	using Syncfusion.Windows.Forms;
 	using Syncfusion.Windows.Forms.Grid;
-	using WK.Windows.Forms.Grid;
 	using WK.Radar.Windows;
 	using WK.Radar;
 	using WK.Radar.Data;

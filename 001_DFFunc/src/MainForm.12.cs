@@ -5,8 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 
 using WK;
-using WK.Core;
-using WK.Core.DbCommand;
 using WK.Objetos;
 using WK.Radar;
 using WK.Radar.eSocial;

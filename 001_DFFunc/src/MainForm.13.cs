@@ -9,19 +9,9 @@ using WK.Windows;
 using WK.Windows.Forms.Validators;
 using WK.Radar;
 using WK.Radar.Windows;
-using WK.Radar.Forms;
 using WK.Radar.Objetos;
-using WK.Windows.Diversos.DadosAdicionais;
 using WKLConxNet;
-using WK.Radar.ClientServer;
-using WK.Fundacao;
-using DFFunc.WebService;
-using WK.Radar.Controles.SugestoesSISLA;
-using WK.Threading;
-using WK.Picote.SismaCtrl;
 using WK.Radar.eSocial;
-using WK.Radar.Controles.eSocial;
-using WK.Radar.Objetos.eSocial;
 
 namespace DFFunc
 {

@@ -4,18 +4,10 @@ using System.Linq;
 using System.Windows.Forms;
 using WK;
 using WK.Radar;
-using WK.Radar.Mensagens;
-using WK.Radar.Mensagens.Invocador;
 using WK.Radar.Objetos;
-using WK.Radar.Utilidades;
-using WK.Radar.Windows.Biz;
 using WK.Windows.Forms;
-using WK.Windows.Forms.Extensions;
 using WK.Windows.Forms.Validators;
-using WK.Radar.Windows.Proxy;
 using WK.Radar.Biz;
-using WK.Radar.Objetos.Proxy;
-using WK.Radar.Mensagens.Mensagens;
 using WK.Radar.eSocial;
 using WK.Radar.Windows;
 using System.Linq.Expressions;
@@ -317,7 +309,7 @@ namespace DFFunc
 
         public int GetNumeroSessao()
         {
-            return RadarInstance.EmpresaAtual?.NumeroSessao ?? 0;
+            return (int)(RadarInstance.EmpresaAtual?.NumeroSessao ?? 0);
         }
 
         public ChaveComposta GetChave()

@@ -6,25 +6,19 @@ using System.Linq;
 using System.Reflection;
 using System.Security.Cryptography;
 using WK;
-using WK.Collections;
-using WK.ConscoNet;
-using WK.Financeiro.Objetos;
 using WK.Objetos;
 using WK.Radar;
 using WK.Radar.Biz;
 using WK.Radar.eSocial;
 using WK.Radar.Integracao;
-using WK.Radar.Integracao.Serializacao.Objetos.Ocorrencias;
 using WK.Radar.Objetos;
 using WK.Radar.Windows;
 using WK.Windows;
-using WK.Windows.Data;
 using WK.Windows.Filtro;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
 using WKLConxNet;
 using Syncfusion.Windows.Forms.Grid;
-using WK.Resources;
 using WK.Windows.Filtro.Objetos;
 using DialogResult = System.Windows.Forms.DialogResult;
 
@@ -94,7 +88,7 @@ namespace DFFunc
 				tipoCadastroEmpregado = value;
 				wkGrid.TrocaTipoCadastroEmpregado(value);
 
-				HabilitarValidacoes(TipoCadastroEmpregado == TipoCadastroEmpregado.Empregado);
+				HabilitaValidators(TipoCadastroEmpregado == TipoCadastroEmpregado.Empregado);
 				HabilitarCamposSomenteEmpregado(TipoCadastroEmpregado);
 				codigoTextBox.TipoCadastroEmpregado = value;
 
@@ -433,7 +427,7 @@ namespace DFFunc
 			}
 		}
 
-        private object TransferenciaSemOnusBiz
+        private dynamic TransferenciaSemOnusBiz
         {
             get
             {
@@ -441,7 +435,7 @@ namespace DFFunc
                 {
                     // GetType is called with throwOnError true, so a type that cannot be resolved
                     // throws instead of returning null.
-                    string classe = " WK.Radar.Folha.Biz.TransferenciaSemOnusBiz";
+                    string classe = "WK.Radar.Folha.Biz.TransferenciaSemOnusBiz";
                     var type = AssemblyFolhaBiz.GetType(classe, true);
                     // The instance is created with the company current at first access and then
                     // cached for the lifetime of the form.

@@ -1,13 +1,9 @@
 using System.Windows.Forms;
 
-using WK.Core;
-using WK.Core.Util;
-using WK.Core.Ficha;
 using WK.Windows;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
 using WK.Radar;
-using WK.Radar.Security;
 using WK.Radar.Windows;
 using WK.Radar.Objetos;
 using WK.Radar.Data;

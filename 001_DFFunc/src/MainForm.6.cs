@@ -9,27 +9,18 @@ using WK.Radar;
 using WK.Radar.Objetos;
 using WK.Radar.eSocial;
 using WK.Radar.Windows;
-using WK.Radar.Windows.Grid;
 
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
-using WK.Windows.Themes.XP;
 
 using WKLConxNet;
 
 using WK.Windows;
-using WK.Windows.Layout.AnchorLayout;
 using Syncfusion.Windows.Forms.Grid;
-using WK.Windows.Forms.Grid;
-using WK.Windows.Forms.Grid.Configuracao;
-using WK.Radar.Objetos.DFInterno;
 
 
-using WK.Radar.Windows.Simplerh.Biometria.Disponibilizacao;
 
-using WK.Radar.Windows.Simplerh.Biometria;
 
-using WK.Radar.Windows.Simplerh.LGPD;
 
 namespace DFFunc
 {

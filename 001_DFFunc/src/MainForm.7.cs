@@ -7,7 +7,6 @@ using WK.Objetos;
 using WK.Radar;
 using WK.Radar.Biz;
 using WK.Radar.eSocial;
-using WK.Radar.eSocial.Biz;
 using WK.Radar.Objetos;
 using WK.Radar.Windows;
 using WK.Windows.Forms;

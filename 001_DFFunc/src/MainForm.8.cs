@@ -7,7 +7,6 @@ using WK.Radar;
 using WK.Radar.Objetos;
 using WK.Radar.Windows;
 using WK.Radar.eSocial;
-using WK.Radar.eSocial.Biz;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
 using WKLConxNet;

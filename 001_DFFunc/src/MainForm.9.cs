@@ -6,30 +6,16 @@ namespace DFFunc
     using System.Text;
     using System.Windows.Forms;
     using WK;
-    using WK.Drawing;
-    using WK.Enumeradores;
     using WK.Radar;
-    using WK.Radar.Biz.Servicos;
     using WK.Radar.eSocial;
-    using WK.Radar.IO;
     using WK.Radar.Objetos;
-    using WK.Radar.Properties;
     using WK.Radar.Windows;
-    using WK.Radar.Windows.Validators;
-    using WK.Radar.Windows.WKGridExtensions;
     using WK.Objetos;
-    using WK.Validation;
     using WK.Windows;
-    using WK.Windows.Erros;
     using WK.Windows.Forms;
     using WK.Windows.Forms.Validators;
-    using WK.Windows.Validators;
     using System.Linq;
-    using DFFuncLib;
     using WK.Radar.Biz;
-    using WK.Radar.Biz.ViewModel;
-    using WK.Radar.Pessoal.Windows;
-    using WKL;
     public partial class MainForm : RadarMainForm, IVerificardorInconsistenciaseSocialForm, WKLConxNet.IGDIntegracaoNet, WKLConxNet.IBaseIntegracaoNet, WKLConxNet.IIntegracaoOcorrenciasNet
     {
         #region Metodos

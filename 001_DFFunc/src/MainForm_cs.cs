@@ -5,17 +5,11 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using WK;
-using WK.ComponentModel;
-using WK.Diagnostics;
 using WK.Windows.Forms;
-using WK.Core;
-using WK.Core.Data;
 using WK.Radar;
 using WK.Radar.Biz;
 using WK.Radar.Windows;
-using WK.Radar.Windows.Controles;
 using WK.Radar.Objetos;
-using WK.Radar.Resources;
 using WK.Objetos;
 using WK.Radar.eSocial;
 using WK.Windows;
@@ -548,7 +542,7 @@ namespace DFFunc
 			// The single & still evaluates both operands; it is enabled only for the first history
 			// entry with no transfer set.
 			if( RadarInstance.TemEmpresaAberta && Editor.Selecionados.Count > 0 )
-                e.Enabled = PossuiFolha && HistoricoInicial() & this.sucessaoVinculo.TipoTransferencia == TipoTransferencia.NaoTransferencia;
+                e.Enabled = PossuiFolha && HistoricoInicial() & this.sucessaoVinculo.TipoTransferencia == (byte)TipoTransferencia.NaoTransferencia;
 		}
 
 		#region Autonomos/Terceiro/Outros

@@ -5,6 +5,13 @@ namespace WK
 {
 	public static class Conversao
 	{
+		/// <summary>O texto (ou número) como inteiro sem sinal; 0 quando vazio ou inválido.</summary>
+		public static uint ParaUint(object valor)
+		{
+			uint numero;
+			return valor != null && uint.TryParse(valor.ToString().Trim(), out numero) ? numero : 0;
+		}
+
 		public static MesAno ParaMesAno(DateTime data)
 		{
 			return new MesAno(data);

@@ -5,6 +5,17 @@ namespace WK
 {
 	public static class DateTimeHelper
 	{
+		/// <summary>Data e hora atuais.</summary>
+		public static DateTime Now
+		{
+			get { return DateTime.Now; }
+		}
+
+		public static DateTime MontaData(int dia, int mes, int ano)
+		{
+			return new DateTime(ano, mes, dia);
+		}
+
 		/// <summary>Verdadeiro se o dia da data está entre os dias de início e fim (inclusive).</summary>
 		public static bool DataNoPeriodo(DateTime data, DateTime inicio, DateTime fim)
 		{
@@ -12,7 +23,7 @@ namespace WK
 		}
 
 		/// <summary>Data não informada ("00/00/0000"): DateTime.MinValue.</summary>
-		public static bool EhDataZerada(DateTime data)
+		public static bool EhDataZerada(this DateTime data)
 		{
 			return data.Date == DateTime.MinValue.Date;
 		}

@@ -8,7 +8,7 @@ namespace WK
 	public static class EnumHelper
 	{
 		/// <summary>Descrição do valor ([Description]); o nome do valor quando não há.</summary>
-		public static string GetDescricao(Enum valor)
+		public static string GetDescricao(this Enum valor)
 		{
 			if (valor == null)
 				return String.Empty;

@@ -5,7 +5,6 @@ using System.Drawing.Printing;
 using System.Resources;
 using System.Windows.Forms;
 
-using WK.Core;
 using WK.Radar;
 using WK.Radar.Objetos;
 using WK.Radar.Windows;
@@ -14,7 +13,7 @@ using WK.Windows.Forms;
 using WKLConxNet;
 
 
-namespace LormeRia
+namespace DFFunc
 {
     public partial class MainForm : RadarMainForm, WK.Radar.eSocial.IVerificardorInconsistenciaseSocialForm, IGDIntegracaoNet, IBaseIntegracaoNet, IIntegracaoOcorrenciasNet
     {

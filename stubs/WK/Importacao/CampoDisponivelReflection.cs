@@ -6,6 +6,9 @@ namespace WK.Importacao
 	[Serializable]
 	public class CampoDisponivelReflection
 	{
+		/// <summary>Código do campo no leiaute.</summary>
+		public ushort Codigo { get; set; }
+
 		/// <summary>Título da coluna.</summary>
 		public string Nome { get; set; }
 

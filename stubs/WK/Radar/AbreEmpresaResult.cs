@@ -6,6 +6,28 @@ namespace WK.Radar
 	[Serializable]
 	public class AbreEmpresaResult
 	{
+		private WK.Radar.Objetos.PermissaoRH usuarioRH;
+
+		/// <summary>Usuário que abriu a empresa.</summary>
+		public Usuario Usuario
+		{
+			get { return new Usuario { Codigo = IdUsuario }; }
+		}
+
+		/// <summary>Permissões de RH do usuário (sem permissões cadastradas: todas).</summary>
+		[System.Xml.Serialization.XmlIgnore]
+		public WK.Radar.Objetos.PermissaoRH UsuarioRH
+		{
+			get { return usuarioRH ?? (usuarioRH = new WK.Radar.Objetos.PermissaoRH()); }
+			set { usuarioRH = value; }
+		}
+
+		/// <summary>O usuário é supervisor de RH na permissão.</summary>
+		public bool UsuarioRHSupervisor(WK.Radar.Objetos.TipoPermissaoRH permissao)
+		{
+			return UsuarioRH.Supervisor || UsuarioRH.TemPermissao(permissao);
+		}
+
 		public AbreEmpresaResult()
 		{
 		}

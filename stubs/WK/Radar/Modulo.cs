@@ -18,6 +18,7 @@ namespace WK.Radar
 		MapaDeMarcacao,
 		RecursosHumanos,
 		RST,
-		eSocial
+		eSocial,
+		RST_ESocial
 	}
 }

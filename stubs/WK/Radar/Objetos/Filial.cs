@@ -6,6 +6,27 @@ namespace WK.Radar.Objetos
 	[Serializable]
 	public class Filial
 	{
+		/// <summary>A filial é órgão público com regime próprio de previdência (RPPS).</summary>
+		public bool RegimePrevidenciarioProprio { get; set; }
+
+		public bool TemRegimePrevidenciario()
+		{
+			return RegimePrevidenciarioProprio;
+		}
+
+		public string RazaoSocial { get; set; }
+
+		/// <summary>CNPJ (ou CPF/CEI) da filial.</summary>
+		public string Inscricao { get; set; }
+
+		public ClassificacaoTributaria ClassificacaoTributaria { get; set; }
+
+		/// <summary>Inscrição usada na matrícula do eSocial (só os dígitos).</summary>
+		public string GetInscricaoMatricula()
+		{
+			return StringHelper.OnlyNumbers(Inscricao);
+		}
+
 		public ushort Id { get; set; }
 
 		public string Nome { get; set; }

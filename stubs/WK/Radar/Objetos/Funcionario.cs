@@ -5,7 +5,7 @@ using WK.Radar.Folha.Objetos;
 namespace WK.Radar.Objetos
 {
 	[Serializable]
-	public class Funcionario
+	public partial class Funcionario
 	{
 		/// <summary>Como as telas chamam o funcionário.</summary>
 		public static string DescricaoTela
@@ -54,7 +54,7 @@ namespace WK.Radar.Objetos
 		}
 
 		/// <summary>Informações do funcionário próprias do módulo; null se o módulo não as tem.</summary>
-		public object GetInformacaoAdicional(Modulo modulo)
+		public FuncionarioInformacaoAdicional GetInformacaoAdicional(Modulo modulo)
 		{
 			return EhModuloFolha(modulo) ? InformacaoFolha : null;
 		}

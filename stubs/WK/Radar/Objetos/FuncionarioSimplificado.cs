@@ -19,6 +19,16 @@ namespace WK.Radar.Objetos
 			IdDepartamento = funcionario.IdDepartamento;
 			DataAdmissao = funcionario.DataAdmissao;
 			DataDemissao = funcionario.DataDemissao;
+			NumeroFicha = funcionario.NumeroFicha;
+			PisPasep = funcionario.DocumentosColaborador == null ? null : funcionario.DocumentosColaborador.PisPasep;
+			CPFFormatado = funcionario.CPFFormatado;
+			DataNascimento = funcionario.DataNascimento;
+			TipoPeriodoPagamento = funcionario.TipoPeriodoPagamento;
+			IdCargo = funcionario.IdCargo;
+			IdCentroCusto = funcionario.IdCentroCusto;
+			IdEscala = funcionario.IdEscala;
+			IdSindicato = funcionario.IdSindicato;
+			Excluido = funcionario.Excluido;
 		}
 
 		public uint Id { get; set; }
@@ -35,6 +45,17 @@ namespace WK.Radar.Objetos
 
 		/// <summary>Data da demissão; DateTime.MinValue se não foi demitido.</summary>
 		public DateTime DataDemissao { get; set; }
+
+		public uint NumeroFicha { get; set; }
+		public string PisPasep { get; set; }
+		public string CPFFormatado { get; set; }
+		public DateTime DataNascimento { get; set; }
+		public TipoPeriodoPagamento TipoPeriodoPagamento { get; set; }
+		public uint IdCargo { get; set; }
+		public uint IdCentroCusto { get; set; }
+		public uint IdEscala { get; set; }
+		public uint IdSindicato { get; set; }
+		public bool Excluido { get; set; }
 
 		public bool EstaDemitido()
 		{

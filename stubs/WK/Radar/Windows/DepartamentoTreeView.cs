@@ -12,6 +12,9 @@ namespace WK.Radar.Windows
 {
 	public class DepartamentoTreeView : WKTreeView
 	{
+		/// <summary>Expande a árvore ao carregar.</summary>
+		public bool DeveExpandir { get; set; }
+
 		public const string Arquivo = "departamentos";
 
 		public DepartamentoTreeView()

@@ -11,6 +11,11 @@ namespace WK.Radar.Windows
 {
 	public class FilialTextBox : TextBox
 	{
+		public bool GeneroMasculino { get; set; }
+
+		/// <summary>Só a matriz pode ser escolhida.</summary>
+		public bool SomenteMatriz { get; set; }
+
 		private ushort idFilial;
 		private Filial filial;
 

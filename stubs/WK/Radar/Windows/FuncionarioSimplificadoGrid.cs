@@ -11,6 +11,110 @@ namespace WK.Radar.Windows
 {
 	public class FuncionarioSimplificadoGrid : WKGrid
 	{
+		/// <summary>Modo de exibição da lista.</summary>
+		public enum TipoExibicao
+		{
+			Normal,
+			Agrupada
+		}
+
+		private TipoCadastroEmpregado tipoCadastro;
+
+		public TipoExibicao Exibicao { get; set; }
+
+		/// <summary>Ao escolher uma linha, o editor recebe o cadastro completo (lido do armazém), não o resumo.</summary>
+		public bool EditarFuncionarioCompleto { get; set; }
+
+		public bool ExibirCPFFuncionario
+		{
+			set { if (value) Columns.Add(new WKGridColumn("CPF", 100, "CPFFormatado")); }
+		}
+
+		public bool ExibirPisPasepFuncionario
+		{
+			set { if (value) Columns.Add(new WKGridColumn("PIS/PASEP", 100, "PisPasep")); }
+		}
+
+		public bool ExibirDataNascimentoFuncionario
+		{
+			set { if (value) Columns.Add(new WKGridColumn("Nascimento", 80, "DataNascimento")); }
+		}
+
+		public bool ExibirNumeroFichaFuncionario
+		{
+			set { if (value) Columns.Add(new WKGridColumn("Ficha", 50, "NumeroFicha")); }
+		}
+
+		/// <summary>O armazém guarda só o código do centro de custo: a coluna mostra o código.</summary>
+		public bool ExibirCentroCustoFuncionario
+		{
+			set { if (value) Columns.Add(new WKGridColumn("Centro de Custo", 60, "IdCentroCusto")); }
+		}
+
+		public bool ExibirSindicatoFuncionario
+		{
+			set { if (value) Columns.Add(new WKGridColumn("Sindicato", 60, "IdSindicato")); }
+		}
+
+		public bool ExibirExcluido
+		{
+			set { if (value) Columns.Add(new WKGridColumn("Excluído", 50, "Excluido")); }
+		}
+
+		/// <summary>Colunas de dados que o armazém não tem (histórico, admissão preliminar, qualificação, PiN): não há coluna.</summary>
+		public bool ExibirHistoricoFuncionario { get; set; }
+		public bool ExibirAdmissaoPreliminar { get; set; }
+		public bool ExibirQualificacao { get; set; }
+		public bool ExibirPin { get; set; }
+		public bool MostraOpcaoRelatorios { get; set; }
+		public WKLConxNet.EMovimentosDMCNet TipoMovimento { get; set; }
+
+		/// <summary>Passa a listar outro cadastro (empregados, autônomos, outros reclamantes).</summary>
+		public void TrocaTipoCadastroEmpregado(TipoCadastroEmpregado tipo)
+		{
+			tipoCadastro = tipo;
+			LimpaCache();
+		}
+
+		/// <summary>Esquece os nomes guardados (departamentos, filiais), que são lidos de novo.</summary>
+		public void LimpaCacheFuncionario(AbreEmpresaResult empresa, uint idFuncionario)
+		{
+			LimpaCache();
+		}
+
+		public void InvalidaCorSituacaoAtualFuncionario(AbreEmpresaResult empresa, uint idFuncionario)
+		{
+			LimpaCache();
+		}
+
+		public void LimpaCacheQualificacao(AbreEmpresaResult empresa, uint idFuncionario)
+		{
+			LimpaCache();
+		}
+
+		private void LimpaCache()
+		{
+			departamentos = null;
+			filiais = null;
+		}
+
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
+
+		protected override object[] RegistrosParaEdicao(object[] registros)
+		{
+			if (!EditarFuncionarioCompleto || RadarInstance.EmpresaAtual == null)
+				return registros;
+			WK.Radar.Biz.FuncionarioBiz biz = tipoCadastro == TipoCadastroEmpregado.Autonomo ? new WK.Radar.Biz.AutonomoBiz()
+				: tipoCadastro == TipoCadastroEmpregado.Terceiro ? new WK.Radar.Biz.TerceiroProcTrabBiz() : new WK.Radar.Biz.FuncionarioBiz();
+			return registros.Select(r => r is FuncionarioSimplificado f ? (object)biz.Le(f.Id) : r).Where(r => r != null).ToArray();
+		}
+
 		private readonly WKGridColumn departamentoColumn = new WKGridColumn("Departamento", 120, null);
 		private readonly WKGridColumn filialColumn = new WKGridColumn("Filial", 120, null);
 		private Dictionary<uint, string> departamentos;

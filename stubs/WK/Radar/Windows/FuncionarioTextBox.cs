@@ -11,6 +11,21 @@ namespace WK.Radar.Windows
 {
 	public class FuncionarioTextBox : TextBox
 	{
+		/// <summary>Cadastro em que a caixa procura (empregados, autônomos, outros reclamantes).</summary>
+		public TipoCadastroEmpregado TipoCadastroEmpregado { get; set; }
+
+		/// <summary>Registro escolhido pela caixa (null: nenhum).</summary>
+		public object RegistroSelecionado { get; set; }
+
+		public bool GeneroMasculino { get; set; }
+		public bool Numerico { get; set; }
+
+		/// <summary>Um código que não existe pode ser digitado (para incluir).</summary>
+		public bool PermiteInclusao { get; set; }
+
+		/// <summary>Confere se o código digitado existe ao sair da caixa.</summary>
+		public bool ValidarTexto { get; set; }
+
 		private static readonly FuncionarioDataService dataService = new FuncionarioDataService();
 		private uint idFuncionario;
 		private Funcionario funcionario;

@@ -17,6 +17,39 @@ namespace WK.Radar.Windows
 
 	public class MascaraTextBox : TextBox
 	{
+		private TipoMascaraPadrao mascaraPadrao;
+
+		/// <summary>Máscara de um documento (CNPJ: 00.000.000/0000-00; CPF: 000.000.000-00).</summary>
+		public TipoMascaraPadrao MascaraPadrao
+		{
+			get { return mascaraPadrao; }
+			set
+			{
+				mascaraPadrao = value;
+				Mascara = value == TipoMascaraPadrao.CPF ? "###.###.###-##" : "##.###.###/####-##";
+			}
+		}
+
+		/// <summary>Os dígitos verificadores do documento digitado (CPF ou CNPJ) conferem.</summary>
+		public bool DigitoValido()
+		{
+			string digitos = new string(TextoNaoFormatado.Where(char.IsDigit).ToArray());
+			int[] pesos1 = mascaraPadrao == TipoMascaraPadrao.CPF ? new[] { 10, 9, 8, 7, 6, 5, 4, 3, 2 } : new[] { 5, 4, 3, 2, 9, 8, 7, 6, 5, 4, 3, 2 };
+			int[] pesos2 = mascaraPadrao == TipoMascaraPadrao.CPF ? new[] { 11, 10, 9, 8, 7, 6, 5, 4, 3, 2 } : new[] { 6, 5, 4, 3, 2, 9, 8, 7, 6, 5, 4, 3, 2 };
+			if (digitos.Length != pesos2.Length + 1 || digitos.Distinct().Count() == 1)
+				return false;
+			return Digito(digitos, pesos1) == digitos[pesos1.Length] - '0' && Digito(digitos, pesos2) == digitos[pesos2.Length] - '0';
+		}
+
+		private static int Digito(string digitos, int[] pesos)
+		{
+			int soma = 0;
+			for (int i = 0; i < pesos.Length; i++)
+				soma += (digitos[i] - '0') * pesos[i];
+			int resto = soma % 11;
+			return resto < 2 ? 0 : 11 - resto;
+		}
+
 		private string mascara = "";
 
 		/// <summary>Máscara do texto, p. ex. "####-######".</summary>

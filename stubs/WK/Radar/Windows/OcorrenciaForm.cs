@@ -8,6 +8,11 @@ namespace WK.Radar.Windows
 {
 	public class OcorrenciaForm : Form
 	{
+		public static void MostraOcorrencias(OcorrenciaCollection ocorrencias, Control owner)
+		{
+			MostraOcorrencias(ocorrencias, null, owner);
+		}
+
 		private readonly DataGridView ocorrenciasGrid;
 
 		public OcorrenciaForm()

@@ -36,6 +36,17 @@ namespace WK.Radar.Windows
 
 		public RadarToolBar ToolBar { get; set; }
 
+		/// <summary>Grade da lista de registros da tela.</summary>
+		public WKGrid Grid { get; set; }
+
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
+
 		#region Comandos padrão
 
 		public Command AbreEmpresaCommand => Padrao("Abrir Empresa...", (s, e) => { if (RadarWinApp.Current != null) RadarWinApp.Current.AbreEmpresa(); }, null);
@@ -53,6 +64,12 @@ namespace WK.Radar.Windows
 		public Command SobreCommand => Padrao("Sobre", OnSobre, null);
 		public Command SairCommand => Padrao("Sair", (s, e) => Application.Exit(), null);
 		public Command EmptyCommand => Padrao("", null, null);
+		public Command LocalizarCommand => Padrao("Localizar...", (s, e) => Grid?.Focus(), TemEmpresaAbertaCommandUpdate);
+		public Command FiltroCommand => Padrao("Filtro...", OnFiltro, (s, e) => e.Enabled = RadarInstance.TemEmpresaAberta && FiltroForm != null);
+		public Command VisualizarEventosCommand => Padrao("Eventos eSocial...", (s, e) => (Form as RadarMainForm)?.VisualizaEventoseSocial(), OnRegistroUpdate);
+		public Command IntegrarGedBuscarDocCommand => Padrao("Filtro documentos digitais...", (s, e) => WKLConxNet.IntegracaoGed.BuscaDocumentos(Form), TemEmpresaAbertaCommandUpdate);
+		public Command IntegrarGedVincularDocCommand => Padrao("Vincular documentos digitais...", (s, e) => WKLConxNet.IntegracaoGed.VinculaDocumento(Form), OnRegistroUpdate);
+		public Command IntegrarOcorrenciaAbreTelaCommand => Padrao("PiN...", (s, e) => WKLConxNet.IntegracaoGed.AbreOcorrencias(Form), OnRegistroUpdate);
 		public Command RecortarCommand => Padrao("Recortar", (s, e) => TextoEmFoco()?.Cut(), OnTextoUpdate);
 		public Command CopiarCommand => Padrao("Copiar", (s, e) => TextoEmFoco()?.Copy(), OnTextoUpdate);
 		public Command ColarCommand => Padrao("Colar", (s, e) => TextoEmFoco()?.Paste(), OnTextoUpdate);
@@ -181,6 +198,25 @@ namespace WK.Radar.Windows
 			Editor?.Atualiza();
 		}
 
+		private Form FiltroForm
+		{
+			get { return (Form as RadarMainForm)?.GetFiltroForm(); }
+		}
+
+		/// <summary>Abre a janela do filtro da lista (ela filtra e se esconde).</summary>
+		private void OnFiltro(object sender, EventArgs e)
+		{
+			Form filtro = FiltroForm;
+			if (filtro != null && !filtro.Visible)
+				filtro.ShowDialog(Form);
+		}
+
+		/// <summary>Habilita o comando quando há um registro gravado em edição.</summary>
+		private void OnRegistroUpdate(object sender, CommandUpdateEventArgs e)
+		{
+			e.Enabled = RadarInstance.TemEmpresaAberta && Editor != null && !Editor.EmInclusao && Editor.Selecionados.Count > 0;
+		}
+
 		private void OnExcluirUpdate(object sender, CommandUpdateEventArgs e)
 		{
 			e.Enabled = RadarInstance.TemEmpresaAberta && Editor != null && !Editor.EmInclusao;
@@ -240,13 +276,6 @@ namespace WK.Radar.Windows
 				dialogo.ShowDialog(form);
 		}
 
-		void ISupportInitialize.BeginInit()
-		{
-		}
-
-		void ISupportInitialize.EndInit()
-		{
-		}
 
 		protected override void Dispose(bool disposing)
 		{

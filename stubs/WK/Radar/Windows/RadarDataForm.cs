@@ -7,6 +7,30 @@ namespace WK.Radar.Windows
 {
 	public class RadarDataForm : DataForm
 	{
+		/// <summary>Propriedades de RH da empresa aberta (o que a tela mostra depois de gravar).</summary>
+		public static WK.Radar.Objetos.PropriedadesRH PropriedadesRH
+		{
+			get { return WK.Radar.Objetos.PropriedadesRH.Le(); }
+		}
+
+		/// <summary>Chave do envio automático ao eSocial dos registros do tipo; null quando a empresa não envia automaticamente.</summary>
+		public static string ChaveEnvioAutomatico(TipoIdRegistroeSocial tipo)
+		{
+			WK.Radar.Objetos.PropriedadesRH propriedades = PropriedadesRH;
+			return propriedades.EnvioAutomatico ? tipo + "-" + DateTime.Now.ToString("yyyyMMddHHmmssfff") : null;
+		}
+
+		/// <summary>Começa o envio automático dos eventos pendentes do tipo: os eventos a enviar passam a enviados (produção).</summary>
+		public static void IniciaEnvioAutomatico(TipoIdRegistroeSocial tipo)
+		{
+			if (!RadarInstance.TemEmpresaAberta || !PropriedadesRH.EnvioAutomatico)
+				return;
+			string empresa = RadarInstance.EmpresaAtual.Empresa;
+			var eventos = WK.Radar.Data.RadarDados.Le<WK.Radar.Objetos.EventoeSocial>(empresa, "eventoseSocial");
+			eventos.ForEach(e => e.Producao = true);
+			WK.Radar.Data.RadarDados.Grava(empresa, "eventoseSocial", eventos);
+		}
+
 		private RegistroEditor editor;
 		private readonly RadarDataFormRegistroEditor processo = new RadarDataFormRegistroEditor();
 

@@ -11,6 +11,21 @@ namespace WK.Radar.Windows
 {
 	public class RadarImportacaoForm : Form
 	{
+		/// <summary>Módulo cujos campos o leiaute oferece.</summary>
+		public string ModuloFiltroCampos { get; set; }
+
+		/// <summary>Mostra a opção de atualizar os registros já cadastrados.</summary>
+		public bool DemonstrarAtualizarCadastro { get; set; }
+
+		/// <summary>Importa no servidor; aqui a importação é sempre feita pelo próprio programa.</summary>
+		public bool ExecutarImportacaoRemota { get; set; }
+
+		/// <summary>Chave do envio automático ao eSocial dos registros importados.</summary>
+		public string ChaveEnvio { get; set; }
+
+		/// <summary>Algum registro importado tem envio automático ao eSocial.</summary>
+		public bool TemEnvioAutomatico { get; set; }
+
 		private readonly TextBox arquivoTextBox = new TextBox();
 		private readonly Button procurarButton = new Button();
 		private readonly ListView camposListView = new ListView();

@@ -33,6 +33,18 @@ namespace WK.Radar.Windows
 			Log("Exclusão", registro, tipo, texto);
 		}
 
+		/// <summary>Registra no log o valor anterior de uma alteração.</summary>
+		public void AlteracaoDe(int registro, TipoProcessoLog tipo, string texto)
+		{
+			Log("Alteração (de)", registro, tipo, texto);
+		}
+
+		/// <summary>Registra no log o valor novo de uma alteração.</summary>
+		public void AlteracaoPara(int registro, TipoProcessoLog tipo, string texto)
+		{
+			Log("Alteração (para)", registro, tipo, texto);
+		}
+
 		private void Log(string operacao, int registro, TipoProcessoLog tipo, string texto)
 		{
 			if (!RadarInstance.TemEmpresaAberta)
@@ -43,8 +55,18 @@ namespace WK.Radar.Windows
 			RadarDados.Grava(empresa, "log", log);
 		}
 
+		/// <summary>A gravação em andamento é de registros novos (inclusão).</summary>
+		protected bool GravacaoAtualEhInclusao { get; private set; }
+
+		/// <summary>Os dados gravados devem ser lidos de novo depois da gravação (os editores de cada cadastro dizem quando).</summary>
+		protected virtual bool DeveAtualizarDados()
+		{
+			return false;
+		}
+
 		protected override void OnIniciouGravacao()
 		{
+			GravacaoAtualEhInclusao = EmInclusao;
 			if (StatusBar != null)
 				StatusBar.Mensagem = "Gravando...";
 		}

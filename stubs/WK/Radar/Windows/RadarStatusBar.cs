@@ -5,6 +5,20 @@ namespace WK.Radar.Windows
 {
 	public class RadarStatusBar : StatusBar
 	{
+		/// <summary>Mostra, no painel da empresa, que a lista está filtrada.</summary>
+		public bool ExibirFiltro
+		{
+			get { return exibirFiltro; }
+			set
+			{
+				exibirFiltro = value;
+				empresaPanel.Icon = null;
+				empresaPanel.Text = (RadarInstance.TemEmpresaAberta ? RadarInstance.EmpresaAtual.ToString() : "") + (value ? " [Filtro]" : "");
+			}
+		}
+
+		private bool exibirFiltro;
+
 		private readonly StatusBarPanel mensagemPanel = new StatusBarPanel { AutoSize = StatusBarPanelAutoSize.Spring };
 		private readonly StatusBarPanel empresaPanel = new StatusBarPanel { AutoSize = StatusBarPanelAutoSize.Contents };
 

@@ -7,6 +7,60 @@ namespace WK.Radar.Windows
 {
 	public class RadarToolBar : ToolBar
 	{
+		/// <summary>Botão da Qualificação Cadastral (depois de HabilitarQualificacaoCadastral).</summary>
+		public ToolBarButton VisualizarQualificacaoCadastralButton { get; private set; }
+
+		public void HabilitarVisualizacaoEventoseSocial()
+		{
+			Acrescenta("eS", "Eventos eSocial", c => c.VisualizarEventosCommand);
+		}
+
+		public void HabilitarQualificacaoCadastral()
+		{
+			VisualizarQualificacaoCadastralButton = Acrescenta("QC", "Qualificação Cadastral", null);
+		}
+
+		public void HabilitarSeparadorInicioIntegracaoGed()
+		{
+			Buttons.Insert(Buttons.IndexOf(AjudaToolBarButton), new ToolBarButton { Style = ToolBarButtonStyle.Separator });
+		}
+
+		public void HabilitarIntegracaoGedBuscarDoc()
+		{
+			Acrescenta("GB", "Filtro documentos digitais", c => c.IntegrarGedBuscarDocCommand);
+		}
+
+		public void HabilitarIntegracaoGedVincularDoc()
+		{
+			Acrescenta("GV", "Vincular documentos digitais", c => c.IntegrarGedVincularDocCommand);
+		}
+
+		public void HabilitarSeparadorFimIntegracaoGed()
+		{
+			HabilitarSeparadorInicioIntegracaoGed();
+		}
+
+		public void HabilitarIntegracaoOcorrencia()
+		{
+			Acrescenta("Pi", "PiN", c => c.IntegrarOcorrenciaAbreTelaCommand);
+		}
+
+		public void HabilitarSeparadorFimIntegracaoOcorrencia()
+		{
+			HabilitarSeparadorInicioIntegracaoGed();
+		}
+
+		/// <summary>Acrescenta, antes da Ajuda, um botão ligado ao comando da lista de comandos (quando dado).</summary>
+		private ToolBarButton Acrescenta(string imagem, string dica, System.Func<RadarCommandList, WK.Windows.Forms.Command> comando)
+		{
+			ImageList.Images.Add(imagem, CriaImagem(imagem));
+			ToolBarButton botao = Botao(ImageList.Images.Count - 1, dica);
+			Buttons.Insert(Buttons.IndexOf(AjudaToolBarButton), botao);
+			if (comando != null && radarCommandList != null)
+				radarCommandList.SetCommand(botao, comando(radarCommandList));
+			return botao;
+		}
+
 		private RadarCommandList radarCommandList;
 
 		public RadarToolBar()

@@ -1,4 +1,5 @@
 // Stand-in do framework WK: caixa de texto de uma data (dd/mm/aaaa); DateTime.MinValue é a caixa vazia.
+using System.Drawing;
 using System;
 using System.Globalization;
 using System.Windows.Forms;
@@ -7,6 +8,47 @@ namespace WK.Windows.Forms
 {
 	public class DataTextBox : TextBox
 	{
+		private DateTime dataAnterior = DateTime.MinValue;
+
+		/// <summary>A data mudou (digitada ou posta pela tela).</summary>
+		public event EventHandler DataChanged;
+
+		/// <summary>Botão que abre o histórico da data (depois de AtivaExibicaoHistorico).</summary>
+		public Button BotaoHistorico { get; private set; }
+
+		/// <summary>Põe, à direita da caixa, o botão que abre o histórico.</summary>
+		public void AtivaExibicaoHistorico(EventHandler abreHistorico)
+		{
+			if (BotaoHistorico == null)
+			{
+				BotaoHistorico = new Button { Text = "...", Width = 22, Height = Height, Name = Name + "HistoricoButton", TabStop = false };
+				PosicionaBotao();
+				LocationChanged += (s, e) => PosicionaBotao();
+				ParentChanged += (s, e) => PosicionaBotao();
+			}
+			BotaoHistorico.Click += abreHistorico;
+		}
+
+		private void PosicionaBotao()
+		{
+			if (BotaoHistorico == null)
+				return;
+			BotaoHistorico.Location = new Point(Right + 2, Top);
+			if (Parent != null && BotaoHistorico.Parent != Parent)
+				Parent.Controls.Add(BotaoHistorico);
+		}
+
+		protected override void OnTextChanged(EventArgs e)
+		{
+			base.OnTextChanged(e);
+			DateTime data = Data;
+			if (data != dataAnterior)
+			{
+				dataAnterior = data;
+				DataChanged?.Invoke(this, EventArgs.Empty);
+			}
+		}
+
 		public DataTextBox()
 		{
 			MaxLength = 10;

@@ -42,6 +42,13 @@ namespace WK.Windows.Forms
 			return ligacao;
 		}
 
+		/// <summary>Desfaz a ligação do controle.</summary>
+		public void RemoveControl(Control controle)
+		{
+			ligacoes.Remove(controle);
+			ordem.Remove(controle);
+		}
+
 		public void SetBindActions(Control controle, DataBindActions actions)
 		{
 			Liga(controle).Actions = actions;

@@ -18,6 +18,8 @@ namespace WK.Windows.Forms
 		private bool readOnly;
 		private object itemSelecionado;
 
+		private int linhaSelecionada;
+
 		public ItensEditor()
 		{
 			EmInclusao = true;
@@ -130,6 +132,7 @@ namespace WK.Windows.Forms
 			}
 			EmInclusao = false;
 			itemSelecionado = item;
+			linhaSelecionada = linha;
 			AtualizaBotoes();
 			Dispara(TipoAcaoItensEditor.Cancel, item);
 		}
@@ -165,7 +168,7 @@ namespace WK.Windows.Forms
 		private void Dispara(TipoAcaoItensEditor acao, object item)
 		{
 			if (Acao != null)
-				Acao(this, new ItensEditorEventArgs(acao, item, EmInclusao));
+				Acao(this, new ItensEditorEventArgs(acao, item, EmInclusao) { ItemIndex = EmInclusao ? -1 : linhaSelecionada - 1 });
 		}
 
 		private void AtualizaBotoes()

@@ -20,5 +20,8 @@ namespace WK.Windows.Forms
 		public object ObjetoEmEdicao { get; private set; }
 
 		public bool EmInclusao { get; private set; }
+
+		/// <summary>Posição, na lista da grade, do item escolhido (-1 em inclusão).</summary>
+		public int ItemIndex { get; set; }
 	}
 }

@@ -121,6 +121,27 @@ namespace WK.Windows.Forms
 			Dispara(MostraRegistros, new RegistroEventArgs(selecionados, null));
 		}
 
+		/// <summary>A tela está mostrando os registros (quem mostra o marca, para que os controles não reajam às mudanças).</summary>
+		public bool EstaMostrandoRegistro { get; set; }
+
+		/// <summary>Edita os registros; comoInclusao: edita cópias como registros novos (a gravação os inclui).</summary>
+		public void EditaRegistros(object[] registros, bool verificaAlteracoes, bool comoInclusao)
+		{
+			if (!comoInclusao)
+			{
+				EditaRegistros(registros, verificaAlteracoes);
+				return;
+			}
+			RegistroCollection novos = new RegistroCollection();
+			if (registros != null)
+				foreach (object registro in registros)
+					if (registro != null)
+						novos.Add(new Registro(Activator.CreateInstance(registro.GetType()), registro));
+			selecionados = novos;
+			EmInclusao = true;
+			Mostra();
+		}
+
 		/// <summary>Passa o que está na tela para os registros editados.</summary>
 		public void Recupera()
 		{

@@ -67,6 +67,7 @@ namespace WK.Windows.Forms
 			{
 				if (editor != null)
 				{
+					editor.MostraRegistros -= OnMostraRegistros;
 					editor.RegistrosGravados -= OnRegistrosAlterados;
 					editor.RegistrosExcluidos -= OnRegistrosAlterados;
 					editor.Atualizou -= OnAtualizou;
@@ -74,6 +75,7 @@ namespace WK.Windows.Forms
 				editor = value;
 				if (editor != null)
 				{
+					editor.MostraRegistros += OnMostraRegistros;
 					editor.RegistrosGravados += OnRegistrosAlterados;
 					editor.RegistrosExcluidos += OnRegistrosAlterados;
 					editor.Atualizou += OnAtualizou;
@@ -194,8 +196,14 @@ namespace WK.Windows.Forms
 					editor.Form = FindForm();
 				object[] registros = linhas.Select(l => gridControl.GetDataSourceFromRow(l)).Where(o => o != null).ToArray();
 				if (registros.Length > 0)
-					editor.EditaRegistros(registros);
+					editor.EditaRegistros(RegistrosParaEdicao(registros));
 			}
+		}
+
+		/// <summary>Os registros que o editor recebe pelas linhas escolhidas (as grades derivadas podem ler o registro completo).</summary>
+		protected virtual object[] RegistrosParaEdicao(object[] registros)
+		{
+			return registros;
 		}
 
 		/// <summary>Ao aparecer, a grade mostra a lista que já lhe deram.</summary>
@@ -204,6 +212,22 @@ namespace WK.Windows.Forms
 			base.OnCreateControl();
 			if (dataSource != null)
 				Reload();
+		}
+
+		/// <summary>Em inclusão nenhuma linha fica escolhida, para que escolher de novo a mesma a edite.</summary>
+		private void OnMostraRegistros(object sender, RegistroEventArgs e)
+		{
+			if (editor == null || !editor.EmInclusao || carregando)
+				return;
+			carregando = true;
+			try
+			{
+				gridControl.ClearSelection();
+			}
+			finally
+			{
+				carregando = false;
+			}
 		}
 
 		private void OnRegistrosAlterados(object sender, RegistroEventArgs e)

@@ -10,6 +10,14 @@ namespace WK.Windows.Forms
 {
 	public class WKGridControl : GridControl
 	{
+		/// <summary>Rola a grade até a linha (1 é a primeira linha de registros).</summary>
+		public void ScrollCellInView(int linha, int coluna)
+		{
+			int indice = Math.Min(Math.Max(linha - 1, 0), RowCount - 1);
+			if (indice >= 0)
+				FirstDisplayedScrollingRowIndex = indice;
+		}
+
 		public Font FonteDefault
 		{
 			get { return Font; }

@@ -6,6 +6,37 @@ namespace WK.Windows.Forms
 {
 	public class WKTabControl : TabControl
 	{
+		/// <summary>Habilita ou desabilita a aba (desabilitada, o título fica cinza e ela não pode ser escolhida).</summary>
+		public void EnableTab(TabPage aba, bool habilitada)
+		{
+			aba.Enabled = habilitada;
+			Invalidate();
+		}
+
+		public bool IsTabEnabled(TabPage aba)
+		{
+			return aba.Enabled;
+		}
+
+		/// <summary>Vai para a próxima aba habilitada (ou a anterior); falso se não há.</summary>
+		public bool SelectNextTabPageFocusable(bool avancar)
+		{
+			for (int i = SelectedIndex + (avancar ? 1 : -1); i >= 0 && i < TabPages.Count; i += avancar ? 1 : -1)
+				if (TabPages[i].Enabled)
+				{
+					SelectedIndex = i;
+					return true;
+				}
+			return false;
+		}
+
+		protected override void OnSelecting(TabControlCancelEventArgs e)
+		{
+			if (e.TabPage != null && !e.TabPage.Enabled)
+				e.Cancel = true;
+			base.OnSelecting(e);
+		}
+
 		/// <summary>Volta para a primeira aba.</summary>
 		public void SelectFirstTabPage()
 		{

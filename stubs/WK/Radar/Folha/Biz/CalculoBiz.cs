@@ -11,6 +11,25 @@ namespace WK.Radar.Folha.Biz
 {
 	public class CalculoBiz
 	{
+		public void Dispose()
+		{
+		}
+
+		/// <summary>Limites dos históricos do funcionário: o final da folha do último cálculo em que ele entrou.</summary>
+		public WK.Radar.Objetos.LimitesCalculosFuncionario GetLimiteHistoricosFuncionario(uint idFuncionario)
+		{
+			WK.Radar.Objetos.LimitesCalculosFuncionario limites = new WK.Radar.Objetos.LimitesCalculosFuncionario();
+			foreach (Calculo calculo in Busca())
+				if (calculo.Funcionarios.Contains(idFuncionario) && calculo.FinalFolha > limites.DataUltimoCalculo)
+					limites.DataUltimoCalculo = calculo.FinalFolha;
+			return limites;
+		}
+
+		public WK.Radar.Objetos.LimitesCalculosFuncionario GetLimiteHistoricosFuncionario(WK.Radar.Objetos.Funcionario funcionario)
+		{
+			return GetLimiteHistoricosFuncionario(funcionario.Id);
+		}
+
 		/// <summary>Cálculos da empresa aberta.</summary>
 		public CalculoBiz() : this(RadarInstance.EmpresaAtual)
 		{

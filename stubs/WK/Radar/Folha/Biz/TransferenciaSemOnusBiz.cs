@@ -13,6 +13,15 @@ namespace WK.Radar.Folha.Biz
 {
 	public class TransferenciaSemOnusBiz
 	{
+		/// <summary>Os vínculos do eSocial do funcionário: o dele e os dos funcionários de que veio por transferência sem ônus.</summary>
+		public WK.Radar.Objetos.VinculoeSocial[] GetVinculosFuncionario(uint idFuncionario)
+		{
+			List<WK.Radar.Objetos.VinculoeSocial> vinculos = new List<WK.Radar.Objetos.VinculoeSocial> { WK.Radar.Objetos.Funcionario.GetCodigoeSocial(idFuncionario) };
+			foreach (TransferenciaSemOnus t in Le().Where(t => t.EmpresaDestino == Empresa.Empresa && t.IdFuncionarioDestino == idFuncionario))
+				vinculos.Add(WK.Radar.Objetos.Funcionario.GetCodigoeSocial(t.IdFuncionarioOrigem));
+			return vinculos.ToArray();
+		}
+
 		public TransferenciaSemOnusBiz(AbreEmpresaResult empresa)
 		{
 			Empresa = empresa;

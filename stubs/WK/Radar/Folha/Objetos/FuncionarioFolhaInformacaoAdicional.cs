@@ -5,8 +5,22 @@ using System.Collections.Generic;
 namespace WK.Radar.Folha.Objetos
 {
 	[Serializable]
-	public class FuncionarioFolhaInformacaoAdicional
+	public class FuncionarioFolhaInformacaoAdicional : WK.Radar.Objetos.FuncionarioInformacaoAdicional
 	{
+		public FuncionarioFolhaInformacaoAdicional()
+		{
+			Modulo = Modulo.Folha;
+		}
+
+		/// <summary>Cópia das informações (as telas copiam as informações de um histórico para outro).</summary>
+		public FuncionarioFolhaInformacaoAdicional(FuncionarioFolhaInformacaoAdicional origem) : base(origem)
+		{
+			CodigoCategoria = origem.CodigoCategoria;
+			InicioPeriodoAquisitivoFerias = origem.InicioPeriodoAquisitivoFerias;
+			IdSindicato = origem.IdSindicato;
+			RateioCentroCusto = new List<RateioCentroCusto>(origem.RateioCentroCusto);
+		}
+
 		/// <summary>Categoria do trabalhador (1: empregado; 11: diretor sem vínculo...).</summary>
 		public int CodigoCategoria { get; set; }
 

@@ -32,6 +32,13 @@ namespace WK.Windows.Forms.Validators
 			return !Enabled || EhValido();
 		}
 
+		/// <summary>Valida agora (o mesmo que Valida()).</summary>
+		[Browsable(false)]
+		public bool IsValid
+		{
+			get { return Valida(); }
+		}
+
 		protected abstract bool EhValido();
 
 		/// <summary>Texto do controle; a data de um DataTextBox; vazio sem controle.</summary>

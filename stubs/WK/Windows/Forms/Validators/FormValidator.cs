@@ -15,6 +15,14 @@ namespace WK.Windows.Forms.Validators
 			foreach (BaseValidator validador in validadores)
 				Add(validador);
 		}
+
+		/// <summary>Remove os validadores do controle.</summary>
+		public void RemoveControl(System.Windows.Forms.Control controle)
+		{
+			for (int i = Count - 1; i >= 0; i--)
+				if (this[i].ControlToValidate == controle)
+					RemoveAt(i);
+		}
 	}
 
 	public class FormValidator : Component

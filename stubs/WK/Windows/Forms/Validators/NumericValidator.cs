@@ -7,6 +7,7 @@ namespace WK.Windows.Forms.Validators
 	public enum NumericDataType
 	{
 		Integer,
+		Short,
 		Double,
 		Decimal
 	}
@@ -27,7 +28,7 @@ namespace WK.Windows.Forms.Validators
 			decimal valor;
 			if (!decimal.TryParse(texto, NumberStyles.Number, Propriedade.Cultura, out valor))
 				return false;
-			if (NumericDataType == NumericDataType.Integer && valor != decimal.Truncate(valor))
+			if ((NumericDataType == NumericDataType.Integer || NumericDataType == NumericDataType.Short) && valor != decimal.Truncate(valor))
 				return false;
 			decimal limite;
 			if (!String.IsNullOrEmpty(MinValue) && decimal.TryParse(MinValue, NumberStyles.Number, Propriedade.Cultura, out limite) && valor < limite)

@@ -8,6 +8,7 @@ namespace WK.Radar.Integracao.Radar.RadarLog
 		FeriasColetivas,
 		ProcessoFeriasIndividuais,
 		Medicamento,
-		CalculoProvisao
+		CalculoProvisao,
+		Funcionario
 	}
 }

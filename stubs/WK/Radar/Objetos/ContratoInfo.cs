@@ -1,0 +1,16 @@
+// Stand-in do framework WK: ContratoInfo (classe).
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace WK.Radar.Objetos
+{
+	public class ContratoInfo
+	{
+		public int QtdDiasContrato { get; set; }
+		public DateTime DataTerminoContrato { get; set; }
+		public TipoContrato TipoContrato { get; set; }
+		public string ObjetoContratacao { get; set; }
+	}
+}

@@ -1,0 +1,387 @@
+// Stand-in do framework WK: cadastro do funcionário (continuação): os dados do cadastro de empregados, os
+// históricos por data e os históricos de cada dado (cargos, departamentos, vínculos...).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Serialization;
+using WK.Objetos;
+
+namespace WK.Radar.Objetos
+{
+	public partial class Funcionario
+	{
+		private SortedList<DateTime, HistoricoFuncionario> historicos = new SortedList<DateTime, HistoricoFuncionario>();
+
+		public Funcionario()
+		{
+			Endereco = new Endereco();
+			Telefone = new Telefone();
+			DocumentosColaborador = new DocumentosColaborador();
+			DadosBancarios = new DadosBancarios();
+			DadosEstrangeiro = new DadosEstrangeiro();
+		}
+
+		/// <summary>Cópia do cadastro (os dados, sem os históricos).</summary>
+		public Funcionario(Funcionario origem)
+		{
+			HistoricoFuncionario.CopiaDados(origem, this);
+		}
+
+		public static string DescricaoTelaUpper
+		{
+			get { return DescricaoTela.ToUpper(); }
+		}
+
+		/// <summary>Identificação do vínculo do funcionário no eSocial (a matrícula pelo Id).</summary>
+		public static VinculoeSocial GetCodigoeSocial(uint id)
+		{
+			return new VinculoeSocial { Codigo = id.ToString("000000") };
+		}
+
+		public VinculoeSocial GetCodigoeSocial()
+		{
+			return String.IsNullOrEmpty(CodigoeSocialUsuario) ? GetCodigoeSocial(Id) : new VinculoeSocial { Codigo = CodigoeSocialUsuario };
+		}
+
+		public TipoRegistroeSocial[] GetTipoRegistros()
+		{
+			return new[] { EhTrabalhadorSemVinculo() ? TipoRegistroeSocial.r2300 : TipoRegistroeSocial.r2200 };
+		}
+
+		#region Dados do cadastro
+
+		public TipoCadastroEmpregado TipoCadastroEmpregado { get; set; }
+		public uint NumeroFicha { get; set; }
+		public string NomeSocial { get; set; }
+		public string FiliacaoMae { get; set; }
+		public string FiliacaoPai { get; set; }
+		public string Email { get; set; }
+		public TipoSexo Sexo { get; set; }
+		public TipoEstadoCivil EstadoCivil { get; set; }
+		public TipoNacionalidade TipoNacionalidade { get; set; }
+		public TipoGrauInstrucao GrauInstrucao { get; set; }
+		public Endereco Endereco { get; set; }
+		public Telefone Telefone { get; set; }
+		public DocumentosColaborador DocumentosColaborador { get; set; }
+		public DadosBancarios DadosBancarios { get; set; }
+		public DadosEstrangeiro DadosEstrangeiro { get; set; }
+		public List<ObservacaoFuncionario> Observacoes { get; set; } = new List<ObservacaoFuncionario>();
+
+		public DateTime DataInclusao { get; set; }
+		public DateTime DataAdmissaoAnterior { get; set; }
+		public DateTime DataAdmissaoOrigem { get; set; }
+		public uint IdAdmissaoPreliminar { get; set; }
+		public TipoIndicativoAdmissao IndicativoAdmissao { get; set; }
+		public string DescricaoMotivoDemissao { get; set; }
+
+		public ushort CodigoVinculo { get; set; }
+		public ushort CodigoCategoria { get; set; }
+		public TipoCategoriaeSocial CategoriaeSocial { get; set; }
+		public TipoCategoriaeSocial CategoriaeSocialOrigem { get; set; }
+		public ushort CodigoCategoriaeSocial { get; set; }
+		public int CodigoOcorrencia { get; set; }
+		public uint IdCargo { get; set; }
+		public string ObservacoesCargo { get; set; }
+		public List<TipoDireitosDiretor> DireitosDiretor { get; set; } = new List<TipoDireitosDiretor>();
+		public uint IdEscala { get; set; }
+		public TipoTurma TipoTurmaEscala { get; set; }
+		public ushort IdLotacao { get; set; }
+		public uint IdSindicato { get; set; }
+		public uint IdTabelaFeriados { get; set; }
+		public TipoRegimeJornada TipoRegimeJornada { get; set; }
+		public TipoInscricao TipoInscricaoAnterior { get; set; }
+		public string InscricaoEmpresaAnterior { get; set; }
+		public string MatriculaEmpresaAnterior { get; set; }
+
+		public TipoPeriodoPagamento TipoPeriodoPagamento { get; set; }
+		public decimal SalarioAdmissional { get; set; }
+		public TipoSalario TipoSalario { get; set; }
+
+		/// <summary>Matrícula do eSocial informada pelo usuário; vazia: a padrão.</summary>
+		public string CodigoeSocialUsuario { get; set; }
+		public TipoOperacaoEvento OperacaoeSocial { get; set; }
+		public string ChaveEnvio { get; set; }
+		public bool TemEnvioAutomatico { get; set; }
+		public bool Excluido { get; set; }
+		public bool Reintegracao { get; set; }
+
+		/// <summary>Senha de acesso do funcionário (guardada como hash).</summary>
+		public string Senha { get; set; }
+
+		[XmlIgnore]
+		public bool TemPassword
+		{
+			get { return !String.IsNullOrEmpty(Senha); }
+			set { if (!value) Senha = null; }
+		}
+
+		public void SetNewPassword(string senha)
+		{
+			Senha = Convert.ToBase64String(System.Security.Cryptography.SHA256.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(senha ?? "")));
+		}
+
+		public void ResetRestrictPassword()
+		{
+			Senha = null;
+		}
+
+		[XmlIgnore]
+		public string CPFFormatado
+		{
+			get
+			{
+				string cpf = DocumentosColaborador == null ? null : DocumentosColaborador.CPF;
+				string digitos = new string((cpf ?? "").Where(Char.IsDigit).ToArray());
+				return digitos.Length == 11 ? Convert.ToUInt64(digitos).ToString(@"000\.000\.000\-00") : cpf ?? "";
+			}
+		}
+
+		[XmlIgnore]
+		public PIS Pis
+		{
+			get { return PisPaseps.Atual; }
+		}
+
+		[XmlIgnore]
+		public CarteiraTrabalho CTPS
+		{
+			get { return CarteirasTrabalho.Atual; }
+		}
+
+		/// <summary>Estava demitido na data (demissão antes dela).</summary>
+		public bool EstaDemitido(DateTime data)
+		{
+			return DataDemissao != DateTime.MinValue && DataDemissao < data;
+		}
+
+		public void AdicionaObservacao(List<ObservacaoFuncionario> observacoes)
+		{
+			Observacoes = observacoes ?? new List<ObservacaoFuncionario>();
+		}
+
+		public bool EhVerdeAmarelo()
+		{
+			return CategoriaeSocial == TipoCategoriaeSocial.VerdeAmareloEmpregadoPrivado || CategoriaeSocial == TipoCategoriaeSocial.VerdeAmareloEmpregadoPublico;
+		}
+
+		public bool EhTrabalhadorSemVinculo()
+		{
+			int categoria = (int)CategoriaeSocial;
+			return categoria >= 200 && categoria < 1900;
+		}
+
+		public bool TemVinculoDiretor()
+		{
+			return (int)CategoriaeSocial == 721 || (int)CategoriaeSocial == 722;
+		}
+
+		public bool EhAprendiz()
+		{
+			return (int)CategoriaeSocial == 103;
+		}
+
+		public bool EhIntermitente()
+		{
+			return (int)CategoriaeSocial == 111;
+		}
+
+		public bool EhAvulso()
+		{
+			return (int)CategoriaeSocial == 201 || (int)CategoriaeSocial == 202;
+		}
+
+		/// <summary>Início do período aquisitivo de férias: o da folha, se há; senão a admissão.</summary>
+		public DateTime GetDataInicioPeriodoFerias()
+		{
+			var folha = InformacaoFolha;
+			return folha != null && folha.InicioPeriodoAquisitivoFerias != DateTime.MinValue ? folha.InicioPeriodoAquisitivoFerias : DataAdmissao;
+		}
+
+		/// <summary>Prepara o cadastro copiado para um novo funcionário: sem Id, código, documentos e históricos.</summary>
+		public void LimpaFuncionarioParaCopia()
+		{
+			LimpaFuncionarioParaCopiaFiel();
+			Nome = null;
+			NomeSocial = null;
+			FiliacaoMae = null;
+			FiliacaoPai = null;
+			DataNascimento = DateTime.MinValue;
+			DocumentosColaborador = new DocumentosColaborador();
+			DadosBancarios = new DadosBancarios();
+			Email = null;
+			Observacoes = new List<ObservacaoFuncionario>();
+		}
+
+		/// <summary>Prepara a cópia fiel: todos os dados, sem Id, código, ficha, demissão e históricos.</summary>
+		public void LimpaFuncionarioParaCopiaFiel()
+		{
+			Id = 0;
+			Codigo = 0;
+			NumeroFicha = 0;
+			DataDemissao = DateTime.MinValue;
+			DescricaoMotivoDemissao = null;
+			CodigoeSocialUsuario = null;
+			Excluido = false;
+			LimpaHistoricos();
+		}
+
+		#endregion
+
+		#region Históricos por data
+
+		/// <summary>Os históricos do cadastro pela data de início.</summary>
+		[XmlIgnore]
+		public SortedList<DateTime, HistoricoFuncionario> Historicos
+		{
+			get { return historicos; }
+		}
+
+		/// <summary>Os históricos, na forma que o armazém grava.</summary>
+		[XmlArray("Historicos")]
+		public List<HistoricoFuncionario> ListaHistoricos
+		{
+			get { return historicos.Values.ToList(); }
+			set
+			{
+				historicos = new SortedList<DateTime, HistoricoFuncionario>();
+				if (value != null)
+					foreach (HistoricoFuncionario historico in value)
+						historicos[historico.Inicio] = historico;
+			}
+		}
+
+		/// <summary>Históricos removidos na edição (excluídos ao gravar).</summary>
+		[XmlIgnore]
+		public List<HistoricoFuncionario> Excluidos { get; set; } = new List<HistoricoFuncionario>();
+
+		/// <summary>Data do primeiro histórico.</summary>
+		public DateTime HistoricoInicial { get; set; }
+
+		[XmlIgnore]
+		public DateTime InicioHistorico
+		{
+			get { return historicos.Count == 0 ? HistoricoInicial : historicos.Keys[0]; }
+		}
+
+		[XmlIgnore]
+		public DateTime UltimoHistorico
+		{
+			get { return historicos.Count == 0 ? HistoricoInicial : historicos.Keys[historicos.Count - 1]; }
+		}
+
+		public bool TemHistoricos()
+		{
+			return historicos.Count > 0;
+		}
+
+		public bool TemHistorico(DateTime data)
+		{
+			return historicos.ContainsKey(data);
+		}
+
+		/// <summary>O histórico que vale na data; null se não há histórico até ela.</summary>
+		public HistoricoFuncionario GetHistorico(DateTime data)
+		{
+			HistoricoFuncionario atual = null;
+			foreach (KeyValuePair<DateTime, HistoricoFuncionario> par in historicos)
+				if (par.Key <= data)
+					atual = par.Value;
+			return atual;
+		}
+
+		public IEnumerable<HistoricoFuncionario> GetHistoricos()
+		{
+			return historicos.Values.ToArray();
+		}
+
+		/// <summary>Os históricos não excluídos.</summary>
+		public IEnumerable<HistoricoFuncionario> GetHistoricosAtivos()
+		{
+			return historicos.Values.Where(x => !x.Excluido).ToArray();
+		}
+
+		/// <summary>Acrescenta o histórico (um histórico da mesma data o substitui).</summary>
+		public void AdicionaHistorico(HistoricoFuncionario historico)
+		{
+			historicos[historico.Inicio] = historico;
+			if (HistoricoInicial == DateTime.MinValue || historico.Inicio < HistoricoInicial)
+				HistoricoInicial = historico.Inicio;
+		}
+
+		public void LimpaHistoricos()
+		{
+			historicos.Clear();
+			HistoricoInicial = DateTime.MinValue;
+		}
+
+		/// <summary>Põe no cadastro os dados do histórico.</summary>
+		public void AplicaHistorico(HistoricoFuncionario historico)
+		{
+			if (historico != null)
+				HistoricoFuncionario.CopiaDados(historico, this);
+		}
+
+		/// <summary>Reordena os históricos pela data de início de cada um.</summary>
+		public void AjustaHistoricos()
+		{
+			ListaHistoricos = ListaHistoricos;
+		}
+
+		#endregion
+
+		#region Históricos de cada dado
+
+		public Historicos<HistoricoValor> Nomes { get; set; } = new Historicos<HistoricoValor>();
+		public Historicos<HistoricoData> DatasAdmissao { get; set; } = new Historicos<HistoricoData>();
+		public Historicos<HistoricoData> DatasNascimento { get; set; } = new Historicos<HistoricoData>();
+		public Historicos<PIS> PisPaseps { get; set; } = new Historicos<PIS>();
+		public Historicos<CarteiraTrabalho> CarteirasTrabalho { get; set; } = new Historicos<CarteiraTrabalho>();
+		public Historicos<HistoricoId> Filiais { get; set; } = new Historicos<HistoricoId>();
+		public Historicos<HistoricoObservacao> Cargos { get; set; } = new Historicos<HistoricoObservacao>();
+		public Historicos<HistoricoId> Vinculos { get; set; } = new Historicos<HistoricoId>();
+		public Historicos<HistoricoId> Ocorrencias { get; set; } = new Historicos<HistoricoId>();
+		public Historicos<HistoricoId> Categorias { get; set; } = new Historicos<HistoricoId>();
+		public Historicos<HistoricoId> CategoriaseSocial { get; set; } = new Historicos<HistoricoId>();
+		public Historicos<HistoricoId> CategoriaseSocialOrigem { get; set; } = new Historicos<HistoricoId>();
+		public Historicos<HistoricoId> Departamentos { get; set; } = new Historicos<HistoricoId>();
+		public Historicos<HistoricoId> CentrosCusto { get; set; } = new Historicos<HistoricoId>();
+		public Historicos<HistoricoId> Lotacoes { get; set; } = new Historicos<HistoricoId>();
+		public Historicos<EscalaFuncionario> Escalas { get; set; } = new Historicos<EscalaFuncionario>();
+		public Historicos<SindicatoFuncionario> Sindicatos { get; set; } = new Historicos<SindicatoFuncionario>();
+
+		public void SetNomes(HistoricoValor[] itens) { Nomes.Define(itens); Nome = Nomes.Atual.Valor; }
+		public void SetDatasAdmissao(HistoricoData[] itens) { DatasAdmissao.Define(itens); DataAdmissao = DatasAdmissao.Atual.Data; }
+		public void SetDatasNascimento(HistoricoData[] itens) { DatasNascimento.Define(itens); DataNascimento = DatasNascimento.Atual.Data; }
+		public void SetPisPasep(PIS[] itens) { PisPaseps.Define(itens); }
+		public void SetCTPS(CarteiraTrabalho[] itens) { CarteirasTrabalho.Define(itens); }
+		public void SetFiliais(HistoricoId[] itens) { Filiais.Define(itens); IdFilial = Filiais.Atual.Id; }
+		public void SetCargos(HistoricoObservacao[] itens) { Cargos.Define(itens); IdCargo = Cargos.Atual.Id; }
+		public void SetVinculos(HistoricoId[] itens) { Vinculos.Define(itens); CodigoVinculo = Vinculos.Atual.Id; }
+		public void SetOcorrencias(HistoricoId[] itens) { Ocorrencias.Define(itens); CodigoOcorrencia = Ocorrencias.Atual.Id; }
+		public void SetCategorias(HistoricoId[] itens) { Categorias.Define(itens); CodigoCategoria = Categorias.Atual.Id; }
+		public void SetDepartamentos(HistoricoId[] itens) { Departamentos.Define(itens); IdDepartamento = Departamentos.Atual.Id; }
+		public void SetCentrosCusto(HistoricoId[] itens) { CentrosCusto.Define(itens); IdCentroCusto = CentrosCusto.Atual.Id; }
+		public void SetEscalas(EscalaFuncionario[] itens) { Escalas.Define(itens); IdEscala = Escalas.Atual.Id; }
+		public void SetSindicatos(SindicatoFuncionario[] itens) { Sindicatos.Define(itens); IdSindicato = Sindicatos.Atual.Id; }
+
+		public void AdicionaCargo(IEnumerable<HistoricoObservacao> itens) { Cargos.Adiciona(itens); if (Cargos.TemValor) IdCargo = Cargos.Atual.Id; }
+		public void AdicionaCentroCusto(IEnumerable<HistoricoId> itens) { CentrosCusto.Adiciona(itens); if (CentrosCusto.TemValor) IdCentroCusto = CentrosCusto.Atual.Id; }
+		public void AdicionaDepartamento(IEnumerable<HistoricoId> itens) { Departamentos.Adiciona(itens); if (Departamentos.TemValor) IdDepartamento = Departamentos.Atual.Id; }
+		public void AdicionaVinculo(IEnumerable<HistoricoId> itens) { Vinculos.Adiciona(itens); if (Vinculos.TemValor) CodigoVinculo = Vinculos.Atual.Id; }
+		public void AdicionaOcorrencia(IEnumerable<HistoricoId> itens) { Ocorrencias.Adiciona(itens); if (Ocorrencias.TemValor) CodigoOcorrencia = Ocorrencias.Atual.Id; }
+		public void AdicionaCategoria(IEnumerable<HistoricoId> itens) { Categorias.Adiciona(itens); if (Categorias.TemValor) CodigoCategoria = Categorias.Atual.Id; }
+		public void AdicionaEscala(IEnumerable<EscalaFuncionario> itens) { Escalas.Adiciona(itens); if (Escalas.TemValor) IdEscala = Escalas.Atual.Id; }
+		public void AdicionaSindicato(IEnumerable<SindicatoFuncionario> itens) { Sindicatos.Adiciona(itens); if (Sindicatos.TemValor) IdSindicato = Sindicatos.Atual.Id; }
+
+		#endregion
+
+		/// <summary>As informações adicionais de todos os módulos.</summary>
+		public List<FuncionarioInformacaoAdicional> GetInformacoesAdicionais()
+		{
+			List<FuncionarioInformacaoAdicional> lista = new List<FuncionarioInformacaoAdicional>();
+			if (InformacaoFolha != null)
+				lista.Add(InformacaoFolha);
+			return lista;
+		}
+	}
+}

@@ -1,0 +1,14 @@
+// Stand-in do framework WK: HistoricoData (classe).
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using WK.Objetos;
+
+namespace WK.Radar.Objetos
+{
+	public class HistoricoData : HistoricoBase
+	{
+		public DateTime Data { get; set; }
+	}
+}

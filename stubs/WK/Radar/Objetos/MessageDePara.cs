@@ -1,0 +1,15 @@
+// Stand-in do framework WK: MessageDePara (classe).
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace WK.Radar.Objetos
+{
+	public class MessageDePara
+	{
+		public bool RegistroFoiAlterado() { return default(bool); }
+		public string De { get; set; }
+		public string Para { get; set; }
+	}
+}

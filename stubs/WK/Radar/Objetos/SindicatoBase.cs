@@ -1,0 +1,16 @@
+// Stand-in do framework WK: SindicatoBase (classe).
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace WK.Radar.Objetos
+{
+	public class SindicatoBase
+	{
+		public uint Id { get; set; }
+		public uint Codigo { get; set; }
+		public string Descricao { get; set; }
+
+	}
+}

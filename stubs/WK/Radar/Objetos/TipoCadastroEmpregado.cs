@@ -1,0 +1,19 @@
+// Stand-in do framework WK: cadastro de pessoas em que a tela trabalha. Os programas chamam cada cadastro por vários
+// nomes; os de mesmo significado têm o mesmo valor (empregados: Empregado, Funcionario, Normal, Nenhum, e os
+// trabalhadores e estagiários que nele se cadastram; outros reclamantes: Terceiro, TerceiroProcTrab, ProcTrabalhista).
+namespace WK.Radar.Objetos
+{
+	public enum TipoCadastroEmpregado
+	{
+		Empregado = 0,
+		Funcionario = 0,
+		Normal = 0,
+		Nenhum = 0,
+		Trabalhador = 0,
+		Estagiario = 0,
+		Autonomo = 1,
+		Terceiro = 2,
+		TerceiroProcTrab = 2,
+		ProcTrabalhista = 2
+	}
+}

@@ -1,0 +1,16 @@
+// Stand-in do framework WK: TipoEstadoCivil (enumeração).
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace WK.Radar.Objetos
+{
+	public enum TipoEstadoCivil
+	{
+		Casado,
+		UniaoEstavel,
+		Separado,
+		NaoSeAplica
+	}
+}

@@ -1,0 +1,15 @@
+// Stand-in do framework WK: TipoLogradouro (enumeração).
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace WK.Radar.Objetos
+{
+	public enum TipoLogradouro
+	{
+		Invalido,
+		NaoInformado,
+		Vazio
+	}
+}

@@ -1,0 +1,14 @@
+// Stand-in do framework WK: TipoPermissaoFolha (enumeração).
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace WK.Radar.Objetos
+{
+	public enum TipoPermissaoFolha
+	{
+		IncluirReajusteSalarial,
+		ReajuteSalarialProjetado
+	}
+}

@@ -1,0 +1,15 @@
+// Stand-in do framework WK: TipoPermissaoRH (enumeração).
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace WK.Radar.Objetos
+{
+	public enum TipoPermissaoRH
+	{
+		ManutContrato,
+		Funcionario,
+		IncluirFuncionario
+	}
+}

@@ -1,0 +1,14 @@
+// Stand-in do framework WK: TipoQualificacaoIndividual (enumeração).
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace WK.Radar.Objetos
+{
+	public enum TipoQualificacaoIndividual
+	{
+		Trabalhador,
+		Funcionario
+	}
+}

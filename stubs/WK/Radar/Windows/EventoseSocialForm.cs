@@ -1,0 +1,49 @@
+// Stand-in do framework WK: janela dos eventos do eSocial de um trabalhador (os eventos gravados do seu vínculo).
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using WK.Radar.Data;
+using WK.Radar.Objetos;
+
+namespace WK.Radar.Windows
+{
+	public class EventoseSocialForm : Form
+	{
+		private readonly ListBox eventosListBox = new ListBox { Dock = DockStyle.Fill, Name = "eventosListBox" };
+
+		public EventoseSocialForm(string titulo, bool temEnvioAutomatico)
+		{
+			Text = "Eventos eSocial - " + titulo;
+			Width = 480;
+			Height = 320;
+			StartPosition = FormStartPosition.CenterParent;
+			ShowInTaskbar = false;
+			TemEnvioAutomatico = temEnvioAutomatico;
+			Controls.Add(eventosListBox);
+			Button fechar = new Button { Text = "Fechar", Dock = DockStyle.Bottom, DialogResult = DialogResult.Cancel };
+			Controls.Add(fechar);
+			CancelButton = fechar;
+		}
+
+		public bool TemEnvioAutomatico { get; private set; }
+
+		/// <summary>A lista abre sozinha depois de gravar quando as propriedades de RH pedem e algum registro é enviado automaticamente.</summary>
+		public static bool DeveDemonstrarRelacaoEventos(PropriedadesRH propriedades, TipoRegistroeSocial[] tipos)
+		{
+			return propriedades != null && propriedades.DemonstrarRelacaoEventos && tipos != null && tipos.Length > 0;
+		}
+
+		/// <summary>Mostra os eventos dos vínculos (o padrão e o informado pelo usuário).</summary>
+		public void MostrarEventos(VinculoeSocial vinculoPadrao, VinculoeSocial vinculo, object filtro)
+		{
+			eventosListBox.Items.Clear();
+			if (!RadarInstance.TemEmpresaAberta)
+				return;
+			string[] codigos = new[] { vinculoPadrao, vinculo }.Where(v => v != null).Select(v => v.Codigo).Distinct().ToArray();
+			foreach (EventoeSocial evento in RadarDados.Le<EventoeSocial>(RadarInstance.EmpresaAtual.Empresa, "eventoseSocial").Where(e => codigos.Contains(e.Vinculo)))
+				eventosListBox.Items.Add(evento.Data.ToString("dd/MM/yyyy") + "  " + evento.Tipo + "  " + (evento.Producao ? "enviado" : "pendente"));
+			if (eventosListBox.Items.Count == 0)
+				eventosListBox.Items.Add("Nenhum evento.");
+		}
+	}
+}

@@ -1,0 +1,16 @@
+// Stand-in do framework WK: WKComplementoTextBox (classe).
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace WK.Windows.Forms
+{
+	public class WKComplementoTextBox : TextBox
+	{
+		public object DiretorioAjuda { get; set; }
+		public string ContextHelpFileName { get; set; }
+		public string Descricao { get; set; }
+		public bool GeneroMasculino { get; set; }
+	}
+}

@@ -1,0 +1,8 @@
+// Stand-in do WKLConxNet: processos do Radar que vinculam documentos digitais (GED).
+namespace WKLConxNet
+{
+	public enum EGDProcessoNet
+	{
+		RDRFuncionario
+	}
+}
