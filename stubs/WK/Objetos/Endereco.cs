@@ -17,7 +17,7 @@ namespace WK.Objetos
 		public string CEP { get; set; }
 		public TipoEndereco TipoEndereco { get; set; }
 		public TipoResidencia TipoResidencia { get; set; }
-		public string CaixaPostalNumero { get; set; }
+		public string CaixaPostalNumero { get; set; } = "";
 		public uint CaixaPostalCEP { get; set; }
 
 		/// <summary>CEP no formato 00000-000.</summary>

@@ -279,9 +279,17 @@ namespace WK.Radar.Objetos
 			return historicos.ContainsKey(data);
 		}
 
-		/// <summary>O histórico que vale na data; null se não há histórico até ela.</summary>
+		/// <summary>
+		/// O histórico que vale na data; null se não há histórico até ela. Um cadastro ainda sem
+		/// históricos tem um só, o dos seus dados atuais, a partir da admissão.
+		/// </summary>
 		public HistoricoFuncionario GetHistorico(DateTime data)
 		{
+			if (historicos.Count == 0)
+			{
+				DateTime inicio = HistoricoInicial != DateTime.MinValue ? HistoricoInicial : DataAdmissao;
+				return inicio <= data ? new HistoricoFuncionario(this) { Inicio = inicio } : null;
+			}
 			HistoricoFuncionario atual = null;
 			foreach (KeyValuePair<DateTime, HistoricoFuncionario> par in historicos)
 				if (par.Key <= data)

@@ -7,6 +7,8 @@ namespace WK.Radar.Objetos
 	public class SucessaoVinculo
 	{
 		/// <summary>Tipo da transferência (TipoTransferencia).</summary>
+		public uint IdFuncionario { get; set; }
+
 		public byte TipoTransferencia { get; set; }
 		public TipoInscricao TipoInscricaoAnterior { get; set; }
 		public string InscricaoAnterior { get; set; }

@@ -1,13 +1,9 @@
-// Stand-in do framework WK: TipoIdentificacaoAmbiente (enumeração).
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-
+// Stand-in do framework WK: ambiente do eSocial (produção ou desenvolvimento / produção restrita).
 namespace WK.Radar.Objetos
 {
 	public enum TipoIdentificacaoAmbiente
 	{
-		Desenvolvimento
+		Producao = 1,
+		Desenvolvimento = 2
 	}
 }

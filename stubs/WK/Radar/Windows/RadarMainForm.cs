@@ -9,6 +9,14 @@ namespace WK.Radar.Windows
 {
 	public class RadarMainForm : RadarDataForm
 	{
+		/// <summary>A janela abre em inclusão: o editor sempre tem um registro em edição.</summary>
+		protected override void OnLoad(EventArgs e)
+		{
+			if (Editor != null && Editor.Selecionados.Count == 0)
+				Editor.OnInclusao();
+			base.OnLoad(e);
+		}
+
 		#region Mensagens (chamadas sem this nas telas do cadastro)
 
 		public DialogResult MessageBox(string texto) { return BaseFormMensagens.MessageBox(this, texto); }

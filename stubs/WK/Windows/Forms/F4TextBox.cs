@@ -18,8 +18,13 @@ namespace WK.Windows.Forms
 		/// <summary>Só aceita dígitos.</summary>
 		public bool Numerico { get; set; }
 
-		/// <summary>Botão que abre o histórico (depois de AtivaExibicaoHistorico).</summary>
-		public Button BotaoHistorico { get; private set; }
+		private readonly Button botaoHistorico = new Button { Text = "...", Width = 22, TabStop = false, Visible = false };
+
+		/// <summary>Botão que abre o histórico (aparece com AtivaExibicaoHistorico).</summary>
+		public Button BotaoHistorico
+		{
+			get { return botaoHistorico; }
+		}
 
 		/// <summary>O código digitado mudou.</summary>
 		public event EventHandler RegistroChanged;
@@ -34,14 +39,16 @@ namespace WK.Windows.Forms
 		/// <summary>Põe, à direita da caixa, o botão que abre o histórico.</summary>
 		public void AtivaExibicaoHistorico(EventHandler abreHistorico)
 		{
-			if (BotaoHistorico == null)
+			if (!botaoHistorico.Visible)
 			{
-				BotaoHistorico = new Button { Text = "...", Width = 22, Height = Height, Name = Name + "HistoricoButton", TabStop = false };
+				botaoHistorico.Name = Name + "HistoricoButton";
+				botaoHistorico.Height = Height;
+				botaoHistorico.Visible = true;
 				PosicionaBotao();
 				LocationChanged += (s, e) => PosicionaBotao();
 				ParentChanged += (s, e) => PosicionaBotao();
 			}
-			BotaoHistorico.Click += abreHistorico;
+			botaoHistorico.Click += abreHistorico;
 		}
 
 		private void PosicionaBotao()

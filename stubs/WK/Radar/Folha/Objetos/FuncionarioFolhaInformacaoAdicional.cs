@@ -12,6 +12,12 @@ namespace WK.Radar.Folha.Objetos
 			Modulo = Modulo.Folha;
 		}
 
+		/// <summary>Informações da folha do funcionário (ou do histórico) dado.</summary>
+		public FuncionarioFolhaInformacaoAdicional(WK.Radar.Objetos.Funcionario funcionario) : this()
+		{
+			Funcionario = funcionario;
+		}
+
 		/// <summary>Cópia das informações (as telas copiam as informações de um histórico para outro).</summary>
 		public FuncionarioFolhaInformacaoAdicional(FuncionarioFolhaInformacaoAdicional origem) : base(origem)
 		{
