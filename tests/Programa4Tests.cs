@@ -212,6 +212,25 @@ namespace Radar.Tests
 		}
 
 		[Fact]
+		public void Calculo_individual_novo_fora_do_periodo_de_movimentacao_e_recusado()
+		{
+			Abre();
+			FeriasIndividualUserControl tela = (FeriasIndividualUserControl)Tela;
+			Campo<FuncionarioTextBox>(tela, "funcionarioTextBox").IdFuncionario = Ana;
+			Seleciona(Campo<WKGrid>(tela, "periodoGrid"), 1);
+			PeriodoCalculoUserControl periodo = Campo<PeriodoCalculoUserControl>(tela, "periodoCalculoUserControl");
+			// O período de movimentação padrão começa em janeiro do ano passado.
+			Campo<DataTextBox>(periodo, "dataInicioPeriodoTextBox").Data = new DateTime(DateTime.Today.Year - 3, 6, 2);
+			Campo<WKValorTextBox>(periodo, "diasGozoTextBox").Valor = 20;
+			Chama(periodo, "diasGozoTextBox_Validating", null, new CancelEventArgs());
+
+			Campo<ItensEditor>(tela, "calculoItensEditor").Adiciona();
+
+			Assert.Empty(tela.FeriasSelecionada.GetCalculosFerias());
+			Assert.Contains("Mês Inicial", Campo<WK.Windows.Forms.Validators.FormValidator>(periodo, "formValidator").ErrorMessage);
+		}
+
+		[Fact]
 		public void Faltas_lancadas_no_periodo_sao_gravadas_e_reduzem_o_direito()
 		{
 			Abre();

@@ -95,6 +95,7 @@ namespace FPFerias.Controls
 			InitializeComponent();
 			WKInitializeForm();
       this.periodoCalculoUserControl.Editor = this.Editor;
+      this.periodoCalculoUserControl.ItensEditor = this.calculoItensEditor;
 			this.periodoCalculoUserControl.WKInitializeForm();
       this.empregadoLabel.Text = WK.StringHelper.FirstCharToUpper(WK.Radar.Objetos.Funcionario.DescricaoTela);
       this.empregadoLabel.Text += ":";

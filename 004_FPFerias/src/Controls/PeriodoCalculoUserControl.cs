@@ -85,6 +85,13 @@ namespace FPFerias.Controls
             set { editor = value; }
         }
 
+        /// <summary>
+        /// Item editor of the calculations when the control edits one item of the record (individual
+        /// mode): a new item is then an inclusion although the record is being edited.
+        /// </summary>
+        [Browsable(false)]
+        public WK.Windows.Forms.ItensEditor ItensEditor { get; set; }
+
         [Browsable(false)]
         public bool IsValid
         {
@@ -1142,7 +1149,7 @@ namespace FPFerias.Controls
             // The period is read again on every validation, so it reflects the current settings
             // rather than those in effect when the screen opened.
             PeriodoMovimentacaoBloqueio pp = Editor.BizFerias.LePeriodoMovimentacaoBloqueio();
-            if( Editor.EmInclusao )
+            if( ItensEditor != null ? ItensEditor.EmInclusao : Editor.EmInclusao )
             {
                 if( dataInicioPeriodoTextBox.Data < pp.InicioMovimentacao.DataInicial )
                 {
@@ -1180,7 +1187,7 @@ namespace FPFerias.Controls
                 return;
 
             PeriodoMovimentacaoBloqueio pp = Editor.BizFerias.LePeriodoMovimentacaoBloqueio();
-            if( Editor.EmInclusao )
+            if( ItensEditor != null ? ItensEditor.EmInclusao : Editor.EmInclusao )
             {
                 if( dataInicioAbonoPeriodoTextBox.Data < pp.InicioMovimentacao.DataInicial )
                 {
