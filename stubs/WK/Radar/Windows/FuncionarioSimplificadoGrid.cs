@@ -125,6 +125,20 @@ namespace WK.Radar.Windows
 			Columns.Add(new WKGridColumn("Código", 60, "Codigo"));
 			Columns.Add(new WKGridColumn("Nome", 200, "Nome"));
 			LoadCellStyle += OnLoadCellStyle;
+			RadarInstance.FechouEmpresa += OnFechouEmpresa;
+		}
+
+		/// <summary>Com a empresa fechada a lista fica vazia.</summary>
+		private void OnFechouEmpresa(object sender, EmpresaEventArgs e)
+		{
+			LimpaCache();
+			Reload();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			RadarInstance.FechouEmpresa -= OnFechouEmpresa;
+			base.Dispose(disposing);
 		}
 
 		public bool ExibirDataAdmissaoFuncionario

@@ -28,6 +28,23 @@ namespace WK.Radar.Windows
 
 		private readonly GerenciadorControlesPermissoes gerenciadorControlesPermissoes = new GerenciadorControlesPermissoes();
 
+		public RadarMainForm()
+		{
+			RadarInstance.FechouEmpresa += OnFechouEmpresaTela;
+		}
+
+		/// <summary>Com a empresa fechada os controles de dados ficam vazios.</summary>
+		private void OnFechouEmpresaTela(object sender, EmpresaEventArgs e)
+		{
+			LimpaControles();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			RadarInstance.FechouEmpresa -= OnFechouEmpresaTela;
+			base.Dispose(disposing);
+		}
+
 		/// <summary>Grava no log de processos as inclusões/alterações/exclusões feitas na tela.</summary>
 		public bool GeraLogProdutividade { get; set; }
 

@@ -59,6 +59,11 @@ namespace WK.Windows.Filtro
 		/// <summary>Troca pelos registros dados os de mesma chave (acrescenta os novos).</summary>
 		public void AtualizaRegistros(Func<T, IComparable> chave, IEnumerable<T> registros)
 		{
+			Atualiza(chave, registros);
+		}
+
+		private void Atualiza(Func<T, IComparable> chave, IEnumerable<T> registros)
+		{
 			if (dataSource == null)
 				dataSource = new List<T>();
 			foreach (T registro in registros)
@@ -73,13 +78,17 @@ namespace WK.Windows.Filtro
 
 		public void AtualizaRegistros(Func<T, IComparable> chave, T registro)
 		{
-			AtualizaRegistros(chave, new[] { registro });
+			Atualiza(chave, new[] { registro });
 		}
 
 		/// <summary>Atualiza pelo registro de origem (o cadastro completo), convertido no registro da lista.</summary>
 		public void AtualizaRegistros<TOrigem>(Func<T, IComparable> chave, TOrigem origem)
 		{
-			AtualizaRegistros(chave, Converte(origem));
+			System.Collections.IEnumerable lista = origem as System.Collections.IEnumerable;
+			if (lista != null)
+				Atualiza(chave, lista.Cast<object>().Select(Converte).ToList());
+			else
+				Atualiza(chave, new[] { Converte(origem) });
 		}
 
 		public void ExcluiRegistro<TOrigem>(Func<T, IComparable> chave, TOrigem origem)
