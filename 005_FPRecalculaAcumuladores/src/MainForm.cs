@@ -178,7 +178,7 @@ namespace FPRecalculaAcumuladores
 
 			if (this.processoTabControl.SelectedTab == this.acumuladoresTabPage && this.acumuladoresCheckedListBox.CheckedItems.Count == 0)
 				return "Selecione ao menos um acumulador.";
-			if (this.processoTabControl.SelectedTab == this.informacoesFolhaTabPage && this.tipoFolhaComboBox.SelectedIndex < 0)
+			if (this.processoTabControl.SelectedTab == this.informacoesFolhaTabPage && this.tipoFolhaComboBox.TipoFolhaSelecionado == TipoFolha.Indefinido)
 				return "Selecione o tipo de folha.";
 			if (this.processoTabControl.SelectedTab == this.centroCustoTabPage && !this.centroCustoFolhaCheckBox.Checked && !this.centroCustoProvisaoCheckBox.Checked)
 				return "Selecione Folha e/ou Provisão.";

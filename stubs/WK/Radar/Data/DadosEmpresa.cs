@@ -11,5 +11,10 @@ namespace WK.Radar.Data
 		public string Nome { get; set; }
 
 		public ushort[] Filiais { get; set; }
+
+		public override string ToString()
+		{
+			return Codigo + " - " + Nome;
+		}
 	}
 }

@@ -13,14 +13,9 @@ namespace WK.Radar.Windows
 
 		public AbreEmpresaForm()
 		{
-			empresasListBox = new ListBox { Dock = DockStyle.Top, Height = 160, DisplayMember = "Nome" };
+			empresasListBox = new ListBox { Dock = DockStyle.Top, Height = 160 };
 			okButton = new Button { Text = "OK", DialogResult = DialogResult.OK, Left = 130, Top = 170 };
 			cancelarButton = new Button { Text = "Cancelar", DialogResult = DialogResult.Cancel, Left = 210, Top = 170 };
-			empresasListBox.Format += (s, e) =>
-			{
-				DadosEmpresa empresa = (DadosEmpresa)e.ListItem;
-				e.Value = empresa.Codigo + " - " + empresa.Nome;
-			};
 			empresasListBox.DoubleClick += (s, e) => { DialogResult = DialogResult.OK; };
 			Controls.AddRange(new Control[] { empresasListBox, okButton, cancelarButton });
 			Text = "Abrir Empresa";

@@ -251,7 +251,7 @@ namespace WK.Radar.Windows
 		private void OnAjuda(object sender, EventArgs e)
 		{
 			StringBuilder texto = new StringBuilder();
-			foreach (Command command in Commands.Concat(ligacoes.Values).Distinct())
+			foreach (Command command in ligacoes.Where(l => l.Key is MenuItem item && item.Visible).Select(l => l.Value).Distinct())
 				if (!String.IsNullOrEmpty(command.Description))
 					texto.AppendLine(command.Description);
 			MessageBox.Show(Form, texto.ToString(), "Ajuda - " + WinApp.Current?.Nome, MessageBoxButtons.OK, MessageBoxIcon.Information);
