@@ -9,11 +9,17 @@ namespace WK.Radar.Windows
 {
 	public class RadarMainForm : RadarDataForm
 	{
-		/// <summary>A janela abre em inclusão: o editor sempre tem um registro em edição.</summary>
+		/// <summary>
+		/// A janela abre em inclusão (o editor sempre tem um registro em edição) e com a empresa que a suíte
+		/// indicou (RADAR_EMPRESA) já aberta, para que os argumentos do programa se apliquem a ela.
+		/// </summary>
 		protected override void OnLoad(EventArgs e)
 		{
 			if (Editor != null && Editor.Selecionados.Count == 0)
 				Editor.OnInclusao();
+			string empresa = Environment.GetEnvironmentVariable("RADAR_EMPRESA");
+			if (!String.IsNullOrEmpty(empresa) && !RadarInstance.TemEmpresaAberta && RadarWinApp.Current != null)
+				RadarWinApp.Current.AbreEmpresa(empresa);
 			base.OnLoad(e);
 		}
 

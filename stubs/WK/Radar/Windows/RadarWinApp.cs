@@ -32,16 +32,19 @@ namespace WK.Radar.Windows
 			form.Shown += (s, e) =>
 			{
 				string empresa = Environment.GetEnvironmentVariable("RADAR_EMPRESA");
-				if (!String.IsNullOrEmpty(empresa))
+				if (!String.IsNullOrEmpty(empresa) && !(RadarInstance.TemEmpresaAberta && RadarInstance.EmpresaAtual.Empresa == empresa))
 					AbreEmpresa(empresa);
 			};
 			Application.Run(form);
 		}
 
+		/// <summary>Argumentos do programa (os da linha de comando).</summary>
+		public static string[] Argumentos { get; set; } = Environment.GetCommandLineArgs();
+
 		/// <summary>Valor do argumento do programa "NOME=valor" (ou /NOME:valor); null quando não foi passado.</summary>
 		public static string GetArgumento(string nome)
 		{
-			foreach (string arg in Environment.GetCommandLineArgs())
+			foreach (string arg in Argumentos)
 			{
 				string a = arg.TrimStart('/', '-');
 				if (a.Length > nome.Length && a.StartsWith(nome, StringComparison.OrdinalIgnoreCase) && (a[nome.Length] == '=' || a[nome.Length] == ':'))
