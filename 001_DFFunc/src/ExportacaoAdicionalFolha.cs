@@ -19,7 +19,7 @@ namespace DFFunc
         {
             FuncionarioInformacaoAdicional info = null;
 
-            // Keeps pulling employees until one has timekeeping-module information, so employees
+            // Keeps pulling employees until one has payroll-module information, so employees
             // without it are skipped rather than exported as empty rows.
             while (info == null)
             {
@@ -33,7 +33,7 @@ namespace DFFunc
                 }
                 else
                 {
-                    info = func.GetInformacaoAdicional(Modulo.MapaDeMarcacao);
+                    info = func.GetInformacaoAdicional(Modulo.Folha);
                 }
             }
 

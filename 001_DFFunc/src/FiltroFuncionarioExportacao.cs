@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using WK.Importacao;
 using WK.Radar.Objetos;
 
 namespace DFFunc
@@ -7,7 +8,7 @@ namespace DFFunc
     /// <summary>
     /// Filtro da exportação: só os registros dos ids filtrados na tela.
     /// </summary>
-    public class FiltroFuncionarioExportacao
+    public class FiltroFuncionarioExportacao : IFiltroExportacao
     {
         private readonly HashSet<uint> ids;
 

@@ -522,17 +522,17 @@ namespace DFFunc
                 {
                     case TipoCadastroEmpregado.Autonomo:
                         exportacaoForm.Funcao = "AutonomoExp";
-                        exportacaoForm.ExportacaoType = AssemblyFolhaWindows.GetType("WK.Radar.Folha.Windows.FuncionarioExportacao.ExportacaoAdicionalFolhaAutonomo");
+                        exportacaoForm.ExportacaoType = typeof(ExportacaoAdicionalFolha);
                         break;
 
                     case TipoCadastroEmpregado.Funcionario:
                         exportacaoForm.Funcao = "EmpregadoExp";
-                        exportacaoForm.ExportacaoType = AssemblyFolhaWindows.GetType("WK.Radar.Folha.Windows.FuncionarioExportacao.ExportacaoAdicionalFolha");
+                        exportacaoForm.ExportacaoType = typeof(ExportacaoAdicionalFolha);
                         break;
 
                     case TipoCadastroEmpregado.TerceiroProcTrab:
                         exportacaoForm.Funcao = "TerceiroProcTrabExp";
-                        exportacaoForm.ExportacaoType = AssemblyFolhaWindows.GetType("WK.Radar.Folha.Windows.FuncionarioExportacao.ExportacaoAdicionalFolhaTerceiroProcTrab");
+                        exportacaoForm.ExportacaoType = typeof(ExportacaoAdicionalFolha);
                         break;
                 }
                 List<uint> idsFiltrados = this.GetIdsFiltrados();

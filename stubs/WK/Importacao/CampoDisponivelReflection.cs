@@ -19,10 +19,14 @@ namespace WK.Importacao
 		/// <summary>Tipo (com o assembly) dos itens da coleção.</summary>
 		public string TipoItem { get; set; }
 
-		/// <summary>Propriedade do objeto do campo.</summary>
+		/// <summary>Propriedade (ou caminho "A.B") do objeto do campo; vazia nos campos que a classe de importação trata pelo código.</summary>
 		public string BindingProperty { get; set; }
 
-		/// <summary>Campo-chave do seu nível: linhas seguidas com as mesmas chaves preenchem o mesmo objeto.</summary>
+		/// <summary>Tipo do valor do campo ("System.UInt16"); vazio: o da propriedade.</summary>
+		public string Tipo { get; set; }
+
+		/// <summary>Campo-chave do seu nível: linhas seguidas com as mesmas chaves preenchem o mesmo objeto, e a chave
+		/// do objeto importado localiza o registro já cadastrado.</summary>
 		public bool Chave { get; set; }
 	}
 }

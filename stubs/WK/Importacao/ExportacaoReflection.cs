@@ -1,6 +1,7 @@
-// Stand-in do framework WK: exportação por reflexão. Percorre os registros e escreve, de cada um, os valores das
-// propriedades ligadas aos campos do leiaute numa linha de texto delimitado.
+// Stand-in do framework WK: exportação por reflexão. Percorre os registros do serviço de negócio do leiaute (os que o
+// filtro deixa) e escreve, de cada um, os valores dos campos do leiaute numa linha de texto delimitado.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -11,7 +12,7 @@ namespace WK.Importacao
 	public class ExportacaoReflection
 	{
 		private readonly CampoDisponivelReflection[] campos;
-		private IEnumerator<object> registros;
+		private IEnumerator registros;
 
 		public ExportacaoReflection(CampoDisponivelReflection[] camposDisponiveis, string tipoObjeto, string tipoBiz)
 		{
@@ -23,18 +24,29 @@ namespace WK.Importacao
 		public string TipoObjeto { get; private set; }
 		public string TipoBiz { get; private set; }
 
-		/// <summary>Registros a exportar.</summary>
-		public IEnumerable<object> Registros { get; set; }
+		/// <summary>Registros a exportar; sem eles, os cadastrados no serviço de negócio do leiaute (ISupportChaveImportacao).</summary>
+		public IEnumerable Registros { get; set; }
+
+		/// <summary>Só os registros que o filtro deixa; null: todos.</summary>
+		public IFiltroExportacao Filtro { get; set; }
 
 		/// <summary>Próximo registro a exportar; null quando acabaram.</summary>
 		protected virtual object PegaProximoRegistro()
 		{
 			if (registros == null)
-				registros = (Registros ?? Enumerable.Empty<object>()).GetEnumerator();
-			return registros.MoveNext() ? registros.Current : null;
+			{
+				IEnumerable origem = Registros;
+				if (origem == null && !String.IsNullOrEmpty(TipoBiz))
+					origem = ((ISupportChaveImportacao)Activator.CreateInstance(ImportacaoReflection.LocalizaTipo(TipoBiz))).Registros();
+				registros = (origem ?? new object[0]).GetEnumerator();
+			}
+			while (registros.MoveNext())
+				if (Filtro == null || Filtro.Exporta(registros.Current))
+					return registros.Current;
+			return null;
 		}
 
-		/// <summary>Valor do campo no registro: a propriedade ligada a ele.</summary>
+		/// <summary>Valor do campo no registro: a propriedade (ou caminho "A.B") ligada a ele.</summary>
 		protected virtual object GetValorReflection(object objeto, CampoDisponivelReflection campo)
 		{
 			return ReflectionHelper.GetPropertyValue(objeto, campo.BindingProperty);
@@ -59,7 +71,7 @@ namespace WK.Importacao
 				return "";
 			if (valor is DateTime data)
 				return data == DateTime.MinValue ? "" : data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
-			if (valor is IFormattable formatavel)
+			if (valor is IFormattable formatavel && !(valor is Enum))
 				return formatavel.ToString(null, new CultureInfo("pt-BR"));
 			return valor.ToString();
 		}

@@ -1,6 +1,6 @@
 // Stand-in do framework WK: importação por reflexão. Lê um arquivo texto delimitado coluna a coluna pelos campos do
 // leiaute, monta o objeto de cada registro (e os itens das suas coleções) pondo os valores nas propriedades e o entrega
-// ao serviço de negócio para gravar.
+// ao serviço de negócio para gravar. Um registro recusado fica nos erros, com o motivo; os outros são gravados.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -53,6 +53,7 @@ namespace WK.Importacao
 			int gravados = 0;
 			int numero = 0;
 			int linhaRegistro = 0;
+			bool iniciado = false;
 			object registro = null;
 			string chaveRegistro = null;
 			Dictionary<string, object> itens = new Dictionary<string, object>();
@@ -68,17 +69,28 @@ namespace WK.Importacao
 
 				string[] valores = linha.Split(new[] { separador }, StringSplitOptions.None);
 				string chave = Chave(valores, "");
-				if (registro == null || chave == "" || chave != chaveRegistro)
+				if (!iniciado || chave == "" || chave != chaveRegistro)
 				{
-					if (registro != null && !registroComErro && Grava(biz, registro, linhaRegistro))
+					if (iniciado && !registroComErro && Grava(biz, registro, linhaRegistro))
 						gravados++;
-					registro = Activator.CreateInstance(tipo, true);
+					iniciado = true;
 					chaveRegistro = chave;
 					linhaRegistro = numero;
 					registroComErro = false;
 					itens.Clear();
 					chaves.Clear();
+					try
+					{
+						registro = CriaRegistro(tipo, biz, valores);
+					}
+					catch (Exception ex)
+					{
+						erros.Add("Linha " + numero + ": " + Mensagem(ex));
+						registroComErro = true;
+					}
 				}
+				if (registroComErro)
+					continue;
 
 				try
 				{
@@ -110,21 +122,34 @@ namespace WK.Importacao
 						if (valores[i].Trim().Length == 0)
 							continue;
 						object objeto = objetos[campos[i].Colecao ?? ""];
-						PropertyInfo propriedade = objeto.GetType().GetProperty(campos[i].BindingProperty, Membros);
-						if (propriedade == null)
-							throw new WKBizException("O campo " + campos[i].BindingProperty + " não existe em " + objeto.GetType().Name + ".");
-						SetValorReflection(objeto, campos[i], Converte(valores[i].Trim(), propriedade.PropertyType));
+						SetValorReflection(objeto, campos[i], Converte(valores[i].Trim(), GetCampoType(objeto, campos[i]), campos[i]));
 					}
 				}
 				catch (Exception ex)
 				{
-					erros.Add("Linha " + numero + ": " + ex.Message);
+					erros.Add("Linha " + numero + ": " + Mensagem(ex));
 					registroComErro = true;
 				}
 			}
-			if (registro != null && !registroComErro && Grava(biz, registro, linhaRegistro))
+			if (iniciado && !registroComErro && Grava(biz, registro, linhaRegistro))
 				gravados++;
 			return gravados;
+		}
+
+		/// <summary>Objeto que recebe os valores de um registro do arquivo (a primeira linha dele está em valores).</summary>
+		protected virtual object CriaRegistro(Type tipo, ISupportImportacao importacao, string[] valores)
+		{
+			return Activator.CreateInstance(tipo, true);
+		}
+
+		/// <summary>Valores dos campos-chave do objeto importado (o nível do próprio objeto), já convertidos.</summary>
+		protected IDictionary<CampoDisponivelReflection, object> ValoresChave(object objeto, string[] valores)
+		{
+			Dictionary<CampoDisponivelReflection, object> chave = new Dictionary<CampoDisponivelReflection, object>();
+			for (int i = 0; i < campos.Length && i < valores.Length; i++)
+				if (campos[i].Chave && String.IsNullOrEmpty(campos[i].Colecao) && valores[i].Trim().Length > 0)
+					chave[campos[i]] = Converte(valores[i].Trim(), GetCampoType(objeto, campos[i]), campos[i]);
+			return chave;
 		}
 
 		private bool Grava(ISupportImportacao biz, object registro, int linha)
@@ -136,9 +161,14 @@ namespace WK.Importacao
 			}
 			catch (Exception ex)
 			{
-				erros.Add("Registro da linha " + linha + ": " + (ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException.Message : ex.Message));
+				erros.Add("Registro da linha " + linha + ": " + Mensagem(ex));
 				return false;
 			}
+		}
+
+		private static string Mensagem(Exception ex)
+		{
+			return ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException.Message : ex.Message;
 		}
 
 		private string Chave(string[] valores, string nivel)
@@ -150,10 +180,27 @@ namespace WK.Importacao
 			return String.Join("|", partes.ToArray());
 		}
 
-		/// <summary>Põe o valor já convertido na propriedade do campo.</summary>
+		/// <summary>Tipo do valor do campo: o declarado no leiaute, senão o da propriedade ligada a ele.</summary>
+		protected virtual Type GetCampoType(object objeto, CampoDisponivelReflection campo)
+		{
+			if (!String.IsNullOrEmpty(campo.Tipo))
+				return LocalizaTipo(campo.Tipo);
+			PropertyInfo propriedade = Propriedade(objeto, campo.BindingProperty, out object dono);
+			if (propriedade == null)
+				throw new WKBizException("O campo " + campo.Nome + " (" + campo.BindingProperty + ") não existe em " + objeto.GetType().Name + ".");
+			return propriedade.PropertyType;
+		}
+
+		/// <summary>Põe o valor já convertido na propriedade do campo (convertido de novo ao tipo dela, se outro).</summary>
 		protected virtual void SetValorReflection(object objeto, CampoDisponivelReflection campo, object valor)
 		{
-			objeto.GetType().GetProperty(campo.BindingProperty, Membros).SetValue(objeto, valor, null);
+			PropertyInfo propriedade = Propriedade(objeto, campo.BindingProperty, out object dono);
+			if (propriedade == null || dono == null)
+				throw new WKBizException("O campo " + campo.Nome + " (" + campo.BindingProperty + ") não existe em " + objeto.GetType().Name + ".");
+			Type tipo = Nullable.GetUnderlyingType(propriedade.PropertyType) ?? propriedade.PropertyType;
+			if (valor != null && !tipo.IsInstanceOfType(valor))
+				valor = tipo.IsEnum ? Enum.ToObject(tipo, valor) : Convert.ChangeType(valor, tipo, CultureInfo.InvariantCulture);
+			propriedade.SetValue(dono, valor, null);
 		}
 
 		/// <summary>Entrega o registro montado ao serviço de negócio.</summary>
@@ -162,21 +209,52 @@ namespace WK.Importacao
 			importacao.Grava(obj);
 		}
 
-		private static object Converte(string texto, Type tipo)
+		/// <summary>A propriedade do caminho ("A.B"), com o objeto que a tem (null se um objeto do caminho é nulo).</summary>
+		private static PropertyInfo Propriedade(object objeto, string caminho, out object dono)
 		{
-			Type basico = Nullable.GetUnderlyingType(tipo) ?? tipo;
-			if (basico == typeof(string))
-				return texto;
-			if (basico == typeof(DateTime))
-				return DateTime.Parse(texto, Brasil);
-			if (basico == typeof(bool))
-				return texto == "1" || texto.Equals("S", StringComparison.OrdinalIgnoreCase) || texto.Equals("true", StringComparison.OrdinalIgnoreCase);
-			if (basico.IsEnum)
-				return Enum.Parse(basico, texto, true);
-			return Convert.ChangeType(Decimal.Parse(texto, NumberStyles.Number, Brasil), basico, CultureInfo.InvariantCulture);
+			dono = objeto;
+			if (objeto == null || String.IsNullOrEmpty(caminho))
+				return null;
+			string[] nomes = caminho.Split('.');
+			Type tipo = objeto.GetType();
+			PropertyInfo propriedade = null;
+			for (int i = 0; i < nomes.Length; i++)
+			{
+				if (i > 0)
+				{
+					dono = dono == null ? null : propriedade.GetValue(dono, null);
+					tipo = propriedade.PropertyType;
+				}
+				propriedade = tipo.GetProperty(nomes[i], Membros);
+				if (propriedade == null)
+					return null;
+			}
+			return propriedade;
 		}
 
-		private static Type LocalizaTipo(string nome)
+		private static object Converte(string texto, Type tipo, CampoDisponivelReflection campo)
+		{
+			Type basico = Nullable.GetUnderlyingType(tipo) ?? tipo;
+			try
+			{
+				if (basico == typeof(string) || basico == typeof(object))
+					return texto;
+				if (basico == typeof(DateTime))
+					return DateTime.Parse(texto, Brasil);
+				if (basico == typeof(bool))
+					return texto == "1" || texto.Equals("S", StringComparison.OrdinalIgnoreCase) || texto.Equals("true", StringComparison.OrdinalIgnoreCase)
+						|| texto.Equals("Verdadeiro", StringComparison.OrdinalIgnoreCase);
+				if (basico.IsEnum)
+					return Enum.Parse(basico, texto, true);
+				return Convert.ChangeType(Decimal.Parse(texto, NumberStyles.Number, Brasil), basico, CultureInfo.InvariantCulture);
+			}
+			catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is ArgumentException)
+			{
+				throw new WKBizException("Valor '" + texto + "' inválido no campo " + campo.Nome + ".");
+			}
+		}
+
+		internal static Type LocalizaTipo(string nome)
 		{
 			Type tipo = Type.GetType(nome, false);
 			if (tipo != null)

@@ -139,13 +139,13 @@ namespace WK.Radar.Objetos
 		[XmlIgnore]
 		public PIS Pis
 		{
-			get { return PisPaseps.Atual; }
+			get { return PisPaseps.Atual ?? new PIS(); }
 		}
 
 		[XmlIgnore]
 		public CarteiraTrabalho CTPS
 		{
-			get { return CarteirasTrabalho.Atual; }
+			get { return CarteirasTrabalho.Atual ?? new CarteiraTrabalho(); }
 		}
 
 		/// <summary>Estava demitido na data (demissão antes dela).</summary>
@@ -389,6 +389,8 @@ namespace WK.Radar.Objetos
 			List<FuncionarioInformacaoAdicional> lista = new List<FuncionarioInformacaoAdicional>();
 			if (InformacaoFolha != null)
 				lista.Add(InformacaoFolha);
+			if (InformacaoPonto != null)
+				lista.Add(InformacaoPonto);
 			return lista;
 		}
 	}

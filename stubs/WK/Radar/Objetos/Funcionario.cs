@@ -53,16 +53,25 @@ namespace WK.Radar.Objetos
 			return DataDemissao != DateTime.MinValue;
 		}
 
-		/// <summary>Informações do funcionário próprias do módulo; null se o módulo não as tem.</summary>
+		/// <summary>Informações do ponto (módulos de ponto e mapa de marcação).</summary>
+		public WK.Radar.Ponto.Objetos.FuncionarioPontoInformacaoAdicional InformacaoPonto { get; set; }
+
+		/// <summary>Informações do funcionário próprias do módulo (com o funcionário dono delas); null se o módulo não as tem.</summary>
 		public FuncionarioInformacaoAdicional GetInformacaoAdicional(Modulo modulo)
 		{
-			return EhModuloFolha(modulo) ? InformacaoFolha : null;
+			FuncionarioInformacaoAdicional informacao = EhModuloFolha(modulo) ? (FuncionarioInformacaoAdicional)InformacaoFolha
+				: modulo == Modulo.Ponto || modulo == Modulo.MapaDeMarcacao ? InformacaoPonto : null;
+			if (informacao != null)
+				informacao.Funcionario = this;
+			return informacao;
 		}
 
 		public void SetInformacaoAdicional(Modulo modulo, object informacao)
 		{
 			if (EhModuloFolha(modulo))
 				InformacaoFolha = (FuncionarioFolhaInformacaoAdicional)informacao;
+			else if (modulo == Modulo.Ponto || modulo == Modulo.MapaDeMarcacao)
+				InformacaoPonto = (WK.Radar.Ponto.Objetos.FuncionarioPontoInformacaoAdicional)informacao;
 		}
 
 		private static bool EhModuloFolha(Modulo modulo)

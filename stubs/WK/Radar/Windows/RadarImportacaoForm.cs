@@ -30,6 +30,7 @@ namespace WK.Radar.Windows
 		private readonly Button procurarButton = new Button();
 		private readonly ListView camposListView = new ListView();
 		private readonly ListBox resultadoListBox = new ListBox();
+		private readonly CheckBox atualizarCheckBox = new CheckBox();
 		private readonly Button importarButton = new Button();
 		private readonly Button fecharButton = new Button();
 
@@ -60,6 +61,11 @@ namespace WK.Radar.Windows
 			resultadoListBox.SetBounds(8, 216, 504, 140);
 			resultadoListBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 
+			atualizarCheckBox.Text = "&Atualizar os registros já cadastrados";
+			atualizarCheckBox.SetBounds(8, 368, 300, 20);
+			atualizarCheckBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+			atualizarCheckBox.Visible = false;
+
 			importarButton.Text = "&Importar";
 			importarButton.SetBounds(352, 366, 75, 24);
 			importarButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
@@ -69,7 +75,7 @@ namespace WK.Radar.Windows
 			fecharButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			fecharButton.DialogResult = DialogResult.Cancel;
 
-			Controls.AddRange(new Control[] { arquivoLabel, arquivoTextBox, procurarButton, camposListView, resultadoListBox, importarButton, fecharButton });
+			Controls.AddRange(new Control[] { arquivoLabel, arquivoTextBox, procurarButton, camposListView, resultadoListBox, atualizarCheckBox, importarButton, fecharButton });
 			AcceptButton = importarButton;
 			CancelButton = fecharButton;
 		}
@@ -101,19 +107,25 @@ namespace WK.Radar.Windows
 			{
 				if (RadarInstance.EmpresaAtual == null)
 					throw new WKBizException("Abra uma empresa para importar.");
-				LeiauteImportacao leiaute = RadarDados.Le<LeiauteImportacao>(RadarInstance.EmpresaAtual.Empresa, LeiauteImportacao.Arquivo)
-					.FirstOrDefault(l => l.Funcao == Funcao);
-				if (leiaute == null)
-					throw new WKBizException("Não há leiaute de importação da função " + Funcao + " (" + LeiauteImportacao.Arquivo + ".xml).");
-				return leiaute;
+				return LeiauteImportacao.Le(RadarInstance.EmpresaAtual.Empresa, Modulo, Funcao);
 			}
+		}
+
+		/// <summary>Os registros já cadastrados são atualizados pelos do arquivo (opção mostrada com DemonstrarAtualizarCadastro).</summary>
+		public bool AtualizarCadastro
+		{
+			get { return atualizarCheckBox.Checked; }
+			set { atualizarCheckBox.Checked = value; }
 		}
 
 		protected override void OnLoad(EventArgs e)
 		{
 			base.OnLoad(e);
+			atualizarCheckBox.Visible = DemonstrarAtualizarCadastro;
 			try
 			{
+				if (ImportacaoType == null)
+					throw new WKBizException("A importação da função " + Funcao + " não está disponível.");
 				foreach (CampoDisponivelReflection campo in Leiaute.Campos)
 					camposListView.Items.Add(new ListViewItem(new[] { campo.Nome, (String.IsNullOrEmpty(campo.Colecao) ? "" : campo.Colecao + ".") + campo.BindingProperty }));
 			}
@@ -128,8 +140,13 @@ namespace WK.Radar.Windows
 		public int Importa(string arquivo)
 		{
 			LeiauteImportacao leiaute = Leiaute;
+			if (ImportacaoType == null)
+				throw new WKBizException("A importação da função " + Funcao + " não está disponível.");
 			ImportacaoReflection importacao = (ImportacaoReflection)Activator.CreateInstance(ImportacaoType,
-				new object[] { leiaute.Campos.ToArray(), leiaute.TipoObjeto, leiaute.TipoBiz });
+				new object[] { leiaute.Campos.Cast<CampoDisponivelReflection>().ToArray(), leiaute.TipoObjeto, leiaute.TipoBiz });
+			WK.Radar.Importacao.RadarImportacaoReflection importacaoRadar = importacao as WK.Radar.Importacao.RadarImportacaoReflection;
+			if (importacaoRadar != null && DemonstrarAtualizarCadastro)
+				importacaoRadar.AtualizarCadastro = AtualizarCadastro;
 			int gravados = importacao.Importa(arquivo, leiaute.Separador, leiaute.Cabecalho);
 			if (gravados > 0)
 				ImportouRegistros = true;

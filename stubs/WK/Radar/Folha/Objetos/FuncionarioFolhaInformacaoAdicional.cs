@@ -25,6 +25,7 @@ namespace WK.Radar.Folha.Objetos
 			InicioPeriodoAquisitivoFerias = origem.InicioPeriodoAquisitivoFerias;
 			IdSindicato = origem.IdSindicato;
 			RateioCentroCusto = new List<RateioCentroCusto>(origem.RateioCentroCusto);
+			Dependentes = new List<WK.Radar.Objetos.Dependente>(origem.Dependentes);
 		}
 
 		/// <summary>Categoria do trabalhador (1: empregado; 11: diretor sem vínculo...).</summary>
@@ -36,5 +37,8 @@ namespace WK.Radar.Folha.Objetos
 
 		/// <summary>Rateio da folha pelos centros de custo; vazio: tudo no centro de custo do funcionário.</summary>
 		public List<RateioCentroCusto> RateioCentroCusto { get; set; } = new List<RateioCentroCusto>();
+
+		/// <summary>Dependentes do funcionário (salário-família, IRRF).</summary>
+		public List<WK.Radar.Objetos.Dependente> Dependentes { get; set; } = new List<WK.Radar.Objetos.Dependente>();
 	}
 }

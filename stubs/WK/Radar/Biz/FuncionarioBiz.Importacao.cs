@@ -1,0 +1,28 @@
+// Stand-in do framework WK: regras de negócio do cadastro de funcionários (continuação): o cadastro como origem e
+// destino das importações e exportações (gravação de um registro lido do arquivo, registros cadastrados).
+using System.Collections;
+using WK.Importacao;
+using WK.Radar.Objetos;
+
+namespace WK.Radar.Biz
+{
+	public partial class FuncionarioBiz : ISupportImportacao, ISupportChaveImportacao
+	{
+		void ISupportImportacao.Grava(object registro)
+		{
+			Funcionario funcionario = (Funcionario)registro;
+			Grava(ref funcionario);
+		}
+
+		object ISupportChaveImportacao.Le(uint id)
+		{
+			return Le(id, true);
+		}
+
+		/// <summary>Os registros do cadastro, sem os excluídos, pelo código.</summary>
+		IEnumerable ISupportChaveImportacao.Registros()
+		{
+			return Busca(false);
+		}
+	}
+}
