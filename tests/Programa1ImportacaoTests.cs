@@ -171,5 +171,98 @@ namespace Radar.Tests
 			Assert.Equal("Bruno Lima", Empregados().Single(f => f.Codigo == 2).Nome);
 			Assert.Equal(5, Empregados().Length);
 		}
+
+		[Fact]
+		public void ExportarEmpregados_EscreveOsFiltradosEOArquivoVoltaNaImportacao()
+		{
+			Abre();
+			Form filtro = form.GetFiltroForm();
+			filtro.Controls.Find("emp_nome", true)[0].Text = "a";
+			Campo<WK.Windows.Filtro.FiltroHelper<FuncionarioSimplificado>>(form, "filtroHelper").Filtra();
+			string arquivo = Path.Combine(pasta, "exportados.txt");
+
+			RadarExportacaoForm exportacao = Executa<RadarExportacaoForm>("exportacaoEmpregadoMenuItem", f => f.Exporta(arquivo));
+
+			Assert.Equal("Exportação de Empregados", exportacao.Text);
+			string[] linhas = File.ReadAllLines(arquivo);
+			Assert.Equal("Código;Data de admissão;Nome;Data de nascimento;CPF;Filial;Departamento;Centro de custo;Salário;PIS;Data de inclusão", linhas[0]);
+			Assert.Equal(4, linhas.Length);
+			Assert.Equal("1;02/03/2020;Ana Souza;12/05/1990;;1;1;1;3000,00;;", linhas[1]);
+
+			// De volta: mudado o nome no arquivo e excluído um empregado, a importação atualiza um e inclui o outro.
+			File.WriteAllLines(arquivo, linhas.Select(l => l.Replace("Ana Souza", "Ana Souza Reis")));
+			Funcionario bruno = Empregados().Single(f => f.Codigo == 2);
+			new FuncionarioBiz(empresa).Exclui(ref bruno);
+			RadarImportacaoForm importacao = Executa<RadarImportacaoForm>("importacaoEmpregadoMenuItem", f =>
+			{
+				f.AtualizarCadastro = true;
+				f.Importa(arquivo);
+			});
+			Assert.Equal(new[] { "3 registro(s) importado(s) de " + arquivo + "." }, importacao.Resultado);
+			Assert.Equal(new[] { "Ana Souza Reis", "Bruno Lima", "Carlos Pereira" }, Empregados().Select(f => f.Nome));
+		}
+
+		[Fact]
+		public void ImportarCodigoeSocial_AtualizaOsCadastradosERecusaOsOutros()
+		{
+			string arquivo = Arquivo("esocial.txt", "Código;Código eSocial", "1;MAT-0001", "99;MAT-0099");
+			Abre();
+
+			RadarImportacaoForm importacao = Executa<RadarImportacaoForm>("importacaoCodigoeSocialMenuItem", f => f.Importa(arquivo));
+
+			Assert.Equal("Linha 3: empregado não cadastrado.", importacao.Resultado[1]);
+			Assert.Equal("MAT-0001", Empregados().Single(f => f.Codigo == 1).CodigoeSocialUsuario);
+			Assert.Equal(3, Empregados().Length);
+
+			string exportado = Path.Combine(pasta, "esocial-exp.txt");
+			Executa<RadarExportacaoForm>("exportacaoCodigoeSocialMenuItem", f => f.Exporta(exportado));
+			Assert.Equal(new[] { "Código;Código eSocial", "1;MAT-0001", "2;", "3;" }, File.ReadAllLines(exportado));
+		}
+
+		[Fact]
+		public void InformacoesDaFolha_ImportadasEExportadasPelaMatricula()
+		{
+			string arquivo = Arquivo("folha.txt", "Matrícula;Categoria;Início aquisitivo;Sindicato", "2;11;01/08/2023;3");
+			Abre();
+
+			Executa<RadarImportacaoForm>("importacaoAdicionalFolhaMenuItem", f => f.Importa(arquivo));
+			string exportado = Path.Combine(pasta, "folha-exp.txt");
+			Executa<RadarExportacaoForm>("exportacaoAdicionalFolhaMenuItem", f => f.Exporta(exportado));
+
+			FuncionarioFolhaInformacaoAdicional bruno = (FuncionarioFolhaInformacaoAdicional)Empregados().Single(f => f.Id == 2).GetInformacaoAdicional(Modulo.Folha);
+			Assert.Equal(11, bruno.CodigoCategoria);
+			Assert.Equal(3u, bruno.IdSindicato);
+			Assert.Contains("2;11;01/08/2023;3", File.ReadAllLines(exportado));
+			Assert.Contains("1;1;02/03/2020;0", File.ReadAllLines(exportado));
+		}
+
+		[Fact]
+		public void Dependentes_ImportadosNoEmpregadoEExportadosComOCodigoDele()
+		{
+			string arquivo = Arquivo("dependentes.txt", "Empregado;Nome;Nascimento;CPF;Parentesco",
+				"1;Lia Souza;05/06/2015;;Filha", "1;Rui Souza;07/08/2018;;Filho", "8;Zeca;01/01/2010;;Filho");
+			Abre();
+
+			RadarImportacaoForm importacao = Executa<RadarImportacaoForm>("importacaoDependenteMenuItem", f => f.Importa(arquivo));
+			string exportado = Path.Combine(pasta, "dependentes-exp.txt");
+			Executa<RadarExportacaoForm>("exportacaoDependenteMenuItem", f => f.Exporta(exportado));
+
+			Assert.Equal("2 registro(s) importado(s) de " + arquivo + ".", importacao.Resultado[0]);
+			Assert.Contains("empregado 8 não cadastrado", importacao.Resultado[1]);
+			Assert.Equal(new[] { "1;Lia Souza;05/06/2015;;Filha", "1;Rui Souza;07/08/2018;;Filho" }, File.ReadAllLines(exportado).Skip(1));
+		}
+
+		[Fact]
+		public void InformacoesDoPonto_ImportadasEExportadas()
+		{
+			string arquivo = Arquivo("ponto.txt", "Matrícula;Marca ponto", "3;S");
+			Abre();
+
+			Executa<RadarImportacaoForm>("importacaoAdicionalPontoMenuItem", f => f.Importa(arquivo));
+			string exportado = Path.Combine(pasta, "ponto-exp.txt");
+			Executa<RadarExportacaoForm>("exportacaoAdicionalPontoMenuItem", f => f.Exporta(exportado));
+
+			Assert.Equal(new[] { "Matrícula;Marca ponto", "3;True" }, File.ReadAllLines(exportado));
+		}
 	}
 }

@@ -145,8 +145,9 @@ namespace WK.Radar.Windows
 			ImportacaoReflection importacao = (ImportacaoReflection)Activator.CreateInstance(ImportacaoType,
 				new object[] { leiaute.Campos.Cast<CampoDisponivelReflection>().ToArray(), leiaute.TipoObjeto, leiaute.TipoBiz });
 			WK.Radar.Importacao.RadarImportacaoReflection importacaoRadar = importacao as WK.Radar.Importacao.RadarImportacaoReflection;
+			// As importações que só atualizam o cadastro já vêm com AtualizarCadastro; nas outras, vale a opção da janela.
 			if (importacaoRadar != null && DemonstrarAtualizarCadastro)
-				importacaoRadar.AtualizarCadastro = AtualizarCadastro;
+				importacaoRadar.AtualizarCadastro = importacaoRadar.AtualizarCadastro || AtualizarCadastro;
 			int gravados = importacao.Importa(arquivo, leiaute.Separador, leiaute.Cabecalho);
 			if (gravados > 0)
 				ImportouRegistros = true;
