@@ -93,7 +93,7 @@ namespace Radar.Tests
 			EventHandler atende = null;
 			atende = delegate
 			{
-				T aberta = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+				T aberta = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f != form);
 				if (aberta == null || janela != null)
 					return;
 				janela = aberta;
@@ -263,6 +263,101 @@ namespace Radar.Tests
 			Executa<RadarExportacaoForm>("exportacaoAdicionalPontoMenuItem", f => f.Exporta(exportado));
 
 			Assert.Equal(new[] { "Matrícula;Marca ponto", "3;True" }, File.ReadAllLines(exportado));
+		}
+
+		private void EscolheLinha(string nome)
+		{
+			FuncionarioSimplificadoGrid grade = Campo<FuncionarioSimplificadoGrid>(form, "wkGrid");
+			for (int linha = 1; linha <= grade.GridControl.Rows.Count; linha++)
+				if (((FuncionarioSimplificado)grade.GridControl.GetDataSourceFromRow(linha)).Nome == nome)
+				{
+					grade.GridControl.ClearSelection();
+					grade.GridControl.Rows[linha - 1].Selected = true;
+				}
+			Application.DoEvents();
+		}
+
+		[Fact]
+		public void AtualizarContratos_PassaOsTerminadosParaPrazoIndeterminado()
+		{
+			FuncionarioBiz biz = new FuncionarioBiz(empresa);
+			foreach (uint id in new uint[] { 1, 2 })
+			{
+				Funcionario funcionario = biz.Le(id);
+				((FuncionarioFolhaInformacaoAdicional)funcionario.GetInformacaoAdicional(Modulo.Folha)).Contrato =
+					new ContratoInfo { QtdDiasContrato = 90, DataTerminoContrato = new DateTime(2024, id == 1 ? 5 : 9, 30) };
+				biz.Grava(ref funcionario);
+			}
+			Abre();
+
+			Executa<WK.Radar.Folha.Windows.AlteraContratoForm>("alterarContratosMenuItem", f =>
+			{
+				f.DataReferencia = new DateTime(2024, 6, 30);
+				Assert.Equal(new[] { "Ana Souza" }, f.Funcionarios.Select(x => x.Nome));
+				Assert.Equal(1, f.Atualiza());
+			});
+
+			Assert.Null(((FuncionarioFolhaInformacaoAdicional)biz.Le(1).GetInformacaoAdicional(Modulo.Folha)).Contrato);
+			Assert.NotNull(((FuncionarioFolhaInformacaoAdicional)biz.Le(2).GetInformacaoAdicional(Modulo.Folha)).Contrato);
+		}
+
+		[Fact]
+		public void EventoseSocial_MostraOsEventosDoEmpregadoEscolhido()
+		{
+			FuncionarioBiz biz = new FuncionarioBiz(empresa);
+			biz.GravaRegistroeSocial(biz.Le(2).GetHistorico(DateTime.Today));
+			Abre();
+			EscolheLinha("Bruno Lima");
+
+			EventoseSocialForm eventos = Executa<EventoseSocialForm>("exibirEventoseSocialMenuItem", f => { });
+
+			Assert.Equal("Eventos eSocial - 2 - Bruno Lima", eventos.Text);
+			Assert.Equal(new[] { "01/08/2018  r2200  pendente" }, Campo<ListBox>(eventos, "eventosListBox").Items.Cast<string>());
+		}
+
+		[Fact]
+		public void VerificarS2200_ListaAsInconsistenciasDoEmpregado()
+		{
+			Abre();
+			EscolheLinha("Carlos Pereira");
+
+			Campo<RadarCommandList>(form, "radarCommandList").Executa(Campo<MenuItem>(form, "registroS2200menuItem"));
+			Application.DoEvents();
+
+			OcorrenciaForm ocorrencias = Application.OpenForms.OfType<OcorrenciaForm>().Single();
+			DataGridView grade = Campo<DataGridView>(ocorrencias, "ocorrenciasGrid");
+			Assert.Contains(grade.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()), c => String.Equals(c.Value, "CPF não informado ou inválido."));
+		}
+
+		[Fact]
+		public void QualificacaoCadastral_ConfereOsDadosDoEmpregado()
+		{
+			FuncionarioBiz biz = new FuncionarioBiz(empresa);
+			Funcionario ana = biz.Le(1);
+			ana.DocumentosColaborador.CPF = "529.982.247-25";
+			biz.Grava(ref ana);
+			Abre();
+			EscolheLinha("Ana Souza");
+
+			string[] resultado = null;
+			Executa<QualificacaoCadastralForm>("exibirQualificacaoCadastralMenuItem", f => resultado = f.Consulta());
+
+			Assert.Equal(new[] { "NIS (PIS/PASEP) inválido." }, resultado);
+		}
+
+		[Fact]
+		public void DocumentosDigitais_VinculadosComOsCamposDoEmpregado()
+		{
+			Abre();
+			EscolheLinha("Bruno Lima");
+
+			WKLConxNet.DocumentoDigital documento = WKLConxNet.IntegracaoGed.Vincula(form, Path.Combine(pasta, "contrato.pdf"));
+			Form filtro = Executa<Form>("exibirBuscarDocumentosMenuitem", f => { });
+			Form pin = Executa<Form>("editarPiNMenuItem", f => { });
+
+			Assert.Contains("NumeroFuncionario=2", documento.Campos);
+			Assert.Equal("Documentos digitais", filtro.Text);
+			Assert.Equal("PiN - Ocorrências", pin.Text);
 		}
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in do framework WK: ContratoInfo (classe).
+// Stand-in do framework WK: contrato de trabalho por prazo determinado (dias, término, tipo e objeto da contratação).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 namespace WK.Radar.Objetos
 {
+	[Serializable]
 	public class ContratoInfo
 	{
 		public int QtdDiasContrato { get; set; }

@@ -266,7 +266,7 @@ namespace WK.Radar.Objetos
 		[XmlIgnore]
 		public DateTime UltimoHistorico
 		{
-			get { return historicos.Count == 0 ? HistoricoInicial : historicos.Keys[historicos.Count - 1]; }
+			get { return historicos.Count == 0 ? (HistoricoInicial != DateTime.MinValue ? HistoricoInicial : DataAdmissao) : historicos.Keys[historicos.Count - 1]; }
 		}
 
 		public bool TemHistoricos()

@@ -10,7 +10,7 @@ namespace WK.Radar.Windows
 	{
 		public static void MostraOcorrencias(OcorrenciaCollection ocorrencias, Control owner)
 		{
-			MostraOcorrencias(ocorrencias, null, owner);
+			MostraOcorrencias(ocorrencias, new WKGridColumnCollection(new[] { new WKGridColumn("Registro", 180, "Empresa"), new WKGridColumn("Ocorrência", 320, "Message") }), owner);
 		}
 
 		private readonly DataGridView ocorrenciasGrid;

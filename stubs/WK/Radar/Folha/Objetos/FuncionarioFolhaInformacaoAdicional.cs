@@ -26,6 +26,7 @@ namespace WK.Radar.Folha.Objetos
 			IdSindicato = origem.IdSindicato;
 			RateioCentroCusto = new List<RateioCentroCusto>(origem.RateioCentroCusto);
 			Dependentes = new List<WK.Radar.Objetos.Dependente>(origem.Dependentes);
+			Contrato = origem.Contrato;
 		}
 
 		/// <summary>Categoria do trabalhador (1: empregado; 11: diretor sem vínculo...).</summary>
@@ -40,5 +41,8 @@ namespace WK.Radar.Folha.Objetos
 
 		/// <summary>Dependentes do funcionário (salário-família, IRRF).</summary>
 		public List<WK.Radar.Objetos.Dependente> Dependentes { get; set; } = new List<WK.Radar.Objetos.Dependente>();
+
+		/// <summary>Contrato de trabalho por prazo determinado (dias e término); null: prazo indeterminado.</summary>
+		public WK.Radar.Objetos.ContratoInfo Contrato { get; set; }
 	}
 }
