@@ -89,6 +89,12 @@ namespace Radar.Tests
 		/// <summary>Executa o item do menu (pelo nome do campo); a janela T que ele abrir recebe a ação e é fechada.</summary>
 		private T Executa<T>(string item, Action<T> acao) where T : Form
 		{
+			return Atende<T>(() => Campo<RadarCommandList>(form, "radarCommandList").Executa(Campo<MenuItem>(form, item)), acao);
+		}
+
+		/// <summary>Faz o que abre a janela modal T; ela recebe a ação quando aparece e é fechada (se a ação não a fechou).</summary>
+		private T Atende<T>(Action abre, Action<T> acao) where T : Form
+		{
 			T janela = null;
 			EventHandler atende = null;
 			atende = delegate
@@ -104,13 +110,14 @@ namespace Radar.Tests
 				}
 				finally
 				{
-					aberta.Close();
+					if (aberta.Visible)
+						aberta.Close();
 				}
 			};
 			Application.Idle += atende;
 			try
 			{
-				Campo<RadarCommandList>(form, "radarCommandList").Executa(Campo<MenuItem>(form, item));
+				abre();
 				Application.DoEvents();
 			}
 			finally
@@ -358,6 +365,28 @@ namespace Radar.Tests
 			Assert.Contains("NumeroFuncionario=2", documento.Campos);
 			Assert.Equal("Documentos digitais", filtro.Text);
 			Assert.Equal("PiN - Ocorrências", pin.Text);
+		}
+
+		[Fact]
+		public void CaracteristicasFisicas_EditadasNaJanelaDoPrograma()
+		{
+			Abre();
+			EscolheLinha("Ana Souza");
+			WK.Radar.Folha.Windows.FuncionarioUserControl.CaracteristicasFisicasUserControl pasta =
+				Campo<WK.Radar.Folha.Windows.FuncionarioUserControl.CaracteristicasFisicasUserControl>(form, "caracteristicasUserControl");
+
+			Atende<CaracteristicasFisicasForm>(() => ((Button)pasta.Controls.Find("editarButton", false)[0]).PerformClick(), f =>
+			{
+				Campo<ComboBox>(f, "corCabelosComboBox").SelectedItem = "Pretos";
+				Campo<WK.Windows.Forms.WKValorTextBox>(f, "alturaTextBox").Valor = 1.68m;
+				Campo<CheckBox>(f, "sinaisCheckBox").Checked = true;
+				Campo<Button>(f, "okButton").PerformClick();
+			});
+
+			Assert.Equal("cabelos pretos, 1,68 m, sinais no corpo", pasta.Controls.Find("resumoLabel", false)[0].Text);
+			Funcionario ana = new FuncionarioBiz(empresa).Le(1);
+			pasta.OnRecuperaRegistros(ana);
+			Assert.Equal("Pretos", ((FuncionarioFolhaInformacaoAdicional)ana.GetInformacaoAdicional(Modulo.Folha)).CorCabelos);
 		}
 	}
 }

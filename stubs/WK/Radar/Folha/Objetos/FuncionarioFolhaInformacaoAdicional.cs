@@ -27,6 +27,7 @@ namespace WK.Radar.Folha.Objetos
 			RateioCentroCusto = new List<RateioCentroCusto>(origem.RateioCentroCusto);
 			Dependentes = new List<WK.Radar.Objetos.Dependente>(origem.Dependentes);
 			Contrato = origem.Contrato;
+			CopiaCaracteristicasFisicas(origem, this);
 		}
 
 		/// <summary>Categoria do trabalhador (1: empregado; 11: diretor sem vínculo...).</summary>
@@ -44,5 +45,22 @@ namespace WK.Radar.Folha.Objetos
 
 		/// <summary>Contrato de trabalho por prazo determinado (dias e término); null: prazo indeterminado.</summary>
 		public WK.Radar.Objetos.ContratoInfo Contrato { get; set; }
+
+		/// <summary>Características físicas do funcionário.</summary>
+		public string CorCabelos { get; set; }
+		public string CorOlhos { get; set; }
+		public decimal Altura { get; set; }
+		public decimal Peso { get; set; }
+		/// <summary>Tem sinais no corpo.</summary>
+		public bool Sinais { get; set; }
+
+		public static void CopiaCaracteristicasFisicas(FuncionarioFolhaInformacaoAdicional origem, FuncionarioFolhaInformacaoAdicional destino)
+		{
+			destino.CorCabelos = origem.CorCabelos;
+			destino.CorOlhos = origem.CorOlhos;
+			destino.Altura = origem.Altura;
+			destino.Peso = origem.Peso;
+			destino.Sinais = origem.Sinais;
+		}
 	}
 }
