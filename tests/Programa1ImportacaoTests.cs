@@ -388,5 +388,50 @@ namespace Radar.Tests
 			pasta.OnRecuperaRegistros(ana);
 			Assert.Equal("Pretos", ((FuncionarioFolhaInformacaoAdicional)ana.GetInformacaoAdicional(Modulo.Folha)).CorCabelos);
 		}
+
+		[Fact]
+		public void ImportarAutonomos_GravaNoCadastroDeAutonomos()
+		{
+			string arquivo = Arquivo("autonomos.txt", "Código;Admissão;Nome", "1;01/02/2024;Fábio Autônomo");
+			Abre();
+			Campo<RadarCommandList>(form, "radarCommandList").Executa(Campo<MenuItem>(form, "cadastroAutonomosMenuItem"));
+			Application.DoEvents();
+
+			RadarImportacaoForm importacao = Executa<RadarImportacaoForm>("importacaoEmpregadoMenuItem", f => f.Importa(arquivo));
+
+			Assert.Equal("Importação de Autônomos", importacao.Text);
+			Assert.Equal("Fábio Autônomo", new AutonomoBiz(empresa).Busca(false).Single().Nome);
+			Assert.Equal(3, Empregados().Length);
+		}
+
+		// Regras
+
+		[Fact]
+		public void Importacao_ValorInvalidoRecusaOsRegistrosComOMotivoEGravaOsOutros()
+		{
+			string arquivo = Arquivo("invalido.txt", "Código;Admissão;Nome",
+				"20;31/02/2024;Gil Datas", "21;01/03/2024;Helena Certa", "1;01/03/2024;Ana Outra");
+			Abre();
+
+			RadarImportacaoForm importacao = Executa<RadarImportacaoForm>("importacaoEmpregadoMenuItem", f => f.Importa(arquivo));
+
+			Assert.Equal(new[] {
+				"1 registro(s) importado(s) de " + arquivo + ".",
+				"Linha 2: Valor '31/02/2024' inválido no campo Data de admissão.",
+				"Linha 4: Registro 1 já cadastrado (a importação não atualiza o cadastro)." }, importacao.Resultado);
+			Assert.Equal(new[] { "Ana Souza", "Bruno Lima", "Carlos Pereira", "Helena Certa" }, Empregados().Select(f => f.Nome));
+		}
+
+		[Fact]
+		public void Exportacao_SoOsEmpregadosFiltrados()
+		{
+			Abre();
+			string arquivo = Path.Combine(pasta, "filtrados.txt");
+			RadarExportacaoForm exportacao = new RadarExportacaoForm { Modulo = Modulo.Comum, Funcao = "EmpregadoExp", ExportacaoType = typeof(ExportacaoFuncionario) };
+			exportacao.Filtro = new FiltroFuncionarioExportacao(new uint[] { 3 });
+
+			Assert.Equal(1, exportacao.Exporta(arquivo));
+			Assert.StartsWith("3;05/01/2015;Carlos Pereira;", File.ReadAllLines(arquivo)[1]);
+		}
 	}
 }

@@ -45,6 +45,7 @@ namespace WK.Radar.Windows
 			camposListView.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 
 			resultadoListBox.SetBounds(8, 216, 504, 140);
+			resultadoListBox.HorizontalScrollbar = true;
 			resultadoListBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 
 			exportarButton.Text = "&Exportar";
@@ -109,7 +110,7 @@ namespace WK.Radar.Windows
 				if (ExportacaoType == null)
 					throw new WKBizException("A exportação da função " + Funcao + " não está disponível.");
 				foreach (CampoDisponivelReflection campo in Leiaute.Campos)
-					camposListView.Items.Add(new ListViewItem(new[] { campo.Nome, campo.BindingProperty ?? "(" + campo.Codigo + ")" }));
+					camposListView.Items.Add(new ListViewItem(new[] { campo.Nome, String.IsNullOrEmpty(campo.BindingProperty) ? "(" + campo.Codigo + ")" : campo.BindingProperty }));
 			}
 			catch (WKBizException ex)
 			{

@@ -59,6 +59,7 @@ namespace WK.Radar.Windows
 			camposListView.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 
 			resultadoListBox.SetBounds(8, 216, 504, 140);
+			resultadoListBox.HorizontalScrollbar = true;
 			resultadoListBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 
 			atualizarCheckBox.Text = "&Atualizar os registros já cadastrados";
@@ -127,7 +128,8 @@ namespace WK.Radar.Windows
 				if (ImportacaoType == null)
 					throw new WKBizException("A importação da função " + Funcao + " não está disponível.");
 				foreach (CampoDisponivelReflection campo in Leiaute.Campos)
-					camposListView.Items.Add(new ListViewItem(new[] { campo.Nome, (String.IsNullOrEmpty(campo.Colecao) ? "" : campo.Colecao + ".") + campo.BindingProperty }));
+					camposListView.Items.Add(new ListViewItem(new[] { campo.Nome, String.IsNullOrEmpty(campo.BindingProperty) ? "(" + campo.Codigo + ")"
+						: (String.IsNullOrEmpty(campo.Colecao) ? "" : campo.Colecao + ".") + campo.BindingProperty }));
 			}
 			catch (WKBizException ex)
 			{
