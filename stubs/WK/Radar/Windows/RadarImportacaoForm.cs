@@ -153,6 +153,8 @@ namespace WK.Radar.Windows
 			int gravados = importacao.Importa(arquivo, leiaute.Separador, leiaute.Cabecalho);
 			if (gravados > 0)
 				ImportouRegistros = true;
+			// Com a chave do envio automático (a empresa envia automaticamente), os registros gravados entram no envio.
+			TemEnvioAutomatico = ImportouRegistros && !String.IsNullOrEmpty(ChaveEnvio);
 
 			resultadoListBox.Items.Clear();
 			resultadoListBox.Items.Add(gravados + " registro(s) importado(s) de " + arquivo + ".");
