@@ -14,7 +14,7 @@ namespace WK.Radar.Folha.Windows
 {
 	public class AlteraContratoForm : DataForm
 	{
-		private readonly DateTimePicker referenciaPicker = new DateTimePicker { Format = DateTimePickerFormat.Short };
+		private readonly DateTimePicker referenciaPicker = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "dd/MM/yyyy" };
 		private readonly CheckedListBox funcionariosListBox = new CheckedListBox { CheckOnClick = true };
 		private readonly Label resultadoLabel = new Label();
 
