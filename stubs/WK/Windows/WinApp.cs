@@ -1,5 +1,7 @@
 // Stand-in do framework WK: aplicação Windows Forms do framework (título, nome e a janela principal).
 using System;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace WK.Windows
@@ -24,9 +26,18 @@ namespace WK.Windows
 		/// <summary>Cria a janela principal do tipo dado e executa a aplicação até que ela se feche.</summary>
 		public virtual void Run(Type tipoMainForm)
 		{
+			UsaCulturaDaSuite();
 			Application.EnableVisualStyles();
 			MainForm = CriaMainForm(tipoMainForm);
 			Application.Run(MainForm);
+		}
+
+		/// <summary>Datas e valores como a suíte os escreve e lê (pt-BR), qualquer que seja a máquina.</summary>
+		protected static void UsaCulturaDaSuite()
+		{
+			CultureInfo cultura = new CultureInfo("pt-BR");
+			CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = cultura;
+			Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = cultura;
 		}
 
 		public Form CriaMainForm(Type tipoMainForm)

@@ -23,6 +23,7 @@ namespace WK.Radar.Windows
 
 		public override void Run(Type tipoMainForm)
 		{
+			UsaCulturaDaSuite();
 			Application.EnableVisualStyles();
 			// Um erro num comando ou num evento da tela (uma regra de negócio que recusa) é mostrado ao usuário, e a aplicação continua.
 			Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
