@@ -5,6 +5,14 @@ namespace WK.Radar.Biz
 {
 	public class AutonomoBiz : FuncionarioBiz
 	{
+		public AutonomoBiz()
+		{
+		}
+
+		public AutonomoBiz(AbreEmpresaResult empresa) : base(empresa)
+		{
+		}
+
 		protected override string Arquivo
 		{
 			get { return "autonomos"; }

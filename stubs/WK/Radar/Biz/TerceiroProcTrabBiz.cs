@@ -5,6 +5,14 @@ namespace WK.Radar.Biz
 {
 	public class TerceiroProcTrabBiz : FuncionarioBiz
 	{
+		public TerceiroProcTrabBiz()
+		{
+		}
+
+		public TerceiroProcTrabBiz(AbreEmpresaResult empresa) : base(empresa)
+		{
+		}
+
 		protected override string Arquivo
 		{
 			get { return "terceirosproctrab"; }
