@@ -11,5 +11,10 @@ namespace DFFunc
             : base(empresa)
         {
         }
+
+        protected override string Prefixo
+        {
+            get { return "Aut"; }
+        }
     }
 }

@@ -161,34 +161,39 @@ namespace DFFunc
         {
             // The draft sits next to the entry executable, so it is shared by every run from that
             // folder; company and user id in the name keep one draft per pair.
-            string dir = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
+            string dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
 
             if (empresa != null)
-                dir = dir + "\\Func_" + empresa.Empresa + "_" + empresa.IdUsuario + ".xml";
+                dir = dir + "\\" + Prefixo + "_" + empresa.Empresa + "_" + empresa.IdUsuario + ".xml";
 
             return dir;
         }
 
         private string GetPathArquivoFotoFuncionario()
         {
-            string dir = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
+            string dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
             
             if (empresa != null)
-                dir = dir + "\\FuncFoto_" + empresa.Empresa + "_" + empresa.IdUsuario + ".xml";
+                dir = dir + "\\" + Prefixo + "Foto_" + empresa.Empresa + "_" + empresa.IdUsuario + ".xml";
   
             return dir;
         }
 
         /// <summary>
-        /// Static so a draft can be discarded with only the company, without building a serializer.
+        /// Início do nome dos arquivos do cadastro incompleto; cada cadastro tem os seus.
         /// </summary>
+        protected virtual string Prefixo
+        {
+            get { return "Func"; }
+        }
+
         public void ExcluiFuncionarioSerializado(AbreEmpresaResult empresa)
         {
-            string dir = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
+            string dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
 
             if (empresa != null)
             {
-                dir = dir + "\\Func_" + empresa.Empresa + "_" + empresa.IdUsuario + ".xml";
+                dir = dir + "\\" + Prefixo + "_" + empresa.Empresa + "_" + empresa.IdUsuario + ".xml";
                 if (File.Exists(dir))
                     File.Delete(dir);
             }
@@ -196,11 +201,11 @@ namespace DFFunc
 
         public void ExcluiFotoFuncionarioSerializado(AbreEmpresaResult empresa)
         {
-            string dir = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
+            string dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
 
             if (empresa != null)
             {
-                dir = dir + "\\FuncFoto_" + empresa.Empresa + "_" + empresa.IdUsuario + ".xml";
+                dir = dir + "\\" + Prefixo + "Foto_" + empresa.Empresa + "_" + empresa.IdUsuario + ".xml";
                 if (File.Exists(dir))
                     File.Delete(dir);
             }

@@ -75,6 +75,15 @@ namespace WK.Radar.Windows
 			get { return RadarWinApp.GetArgumento("S"); }
 		}
 
+		/// <summary>
+		/// Fechar a janela não valida os campos um a um (a janela valida o que grava ao gravar): os campos que o
+		/// usuário não tocou, vazios numa inclusão, não impedem o fechamento.
+		/// </summary>
+		public override bool ValidateChildren()
+		{
+			return true;
+		}
+
 		/// <summary>Janela do filtro da lista (Exibir > Filtro).</summary>
 		public virtual Form GetFiltroForm()
 		{

@@ -1,0 +1,336 @@
+// Programa 1 (Empregados): os trabalhos pelo MainForm, sobre uma cópia do armazém de exemplo (empresa 0001 com
+// três empregados em dois departamentos); depois as regras em que eles se apoiam.
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using DFFunc;
+using WK.Radar;
+using WK.Radar.Biz;
+using WK.Radar.Data;
+using WK.Radar.Objetos;
+using WK.Radar.Windows;
+using WK.Windows;
+using WK.Windows.Filtro;
+using WK.Windows.Forms;
+using Xunit;
+
+namespace Radar.Tests
+{
+	[Collection("Radar")]
+	public class Programa1Tests : IDisposable
+	{
+		private readonly string pasta;
+		private MainForm form;
+
+		public Programa1Tests()
+		{
+			pasta = Path.Combine(Path.GetTempPath(), "radar-p1-" + Guid.NewGuid().ToString("N"));
+			Copia(Path.Combine(PastaTestes(), "..", "stubs", "dados"), pasta);
+			Environment.SetEnvironmentVariable("RADAR_DADOS", pasta);
+			Environment.SetEnvironmentVariable("RADAR_EMPRESA", null);
+			RadarWinApp.Argumentos = new string[0];
+		}
+
+		public void Dispose()
+		{
+			// A janela assina eventos estáticos da instância; sem tirá-la, os próximos testes a chamariam.
+			if (form != null)
+			{
+				RadarInstance.InicializouEmpresa -= (EmpresaEventHandler)Delegate.CreateDelegate(typeof(EmpresaEventHandler), form, "OnInicializouEmpresa");
+				RadarInstance.FechouEmpresa -= (EmpresaEventHandler)Delegate.CreateDelegate(typeof(EmpresaEventHandler), form, "OnFechouEmpresa");
+			}
+			RadarInstance.FechaEmpresa();
+			RadarWinApp.Argumentos = Environment.GetCommandLineArgs();
+			foreach (Form aberto in Application.OpenForms.Cast<Form>().ToArray())
+				aberto.Dispose();
+			Directory.Delete(pasta, true);
+		}
+
+		private static string PastaTestes([CallerFilePath] string arquivo = "")
+		{
+			return Path.GetDirectoryName(arquivo);
+		}
+
+		private static void Copia(string origem, string destino)
+		{
+			Directory.CreateDirectory(destino);
+			foreach (string arquivo in Directory.GetFiles(origem))
+				File.Copy(arquivo, Path.Combine(destino, Path.GetFileName(arquivo)));
+			foreach (string sub in Directory.GetDirectories(origem))
+				Copia(sub, Path.Combine(destino, Path.GetFileName(sub)));
+		}
+
+		private static T Campo<T>(object alvo, string nome)
+		{
+			for (Type tipo = alvo.GetType(); tipo != null; tipo = tipo.BaseType)
+			{
+				FieldInfo campo = tipo.GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+				if (campo != null)
+					return (T)campo.GetValue(alvo);
+			}
+			throw new MissingFieldException(alvo.GetType().Name, nome);
+		}
+
+		/// <summary>Inicia o programa como o EntryPoint (com os argumentos dados); empresa: a que a suíte indica.</summary>
+		private MainForm Inicia(string empresa, params string[] argumentos)
+		{
+			RadarWinApp app = new RadarWinApp();
+			app.Nome = "Empregados";
+			RadarInstance.Modulo = Modulo.Funcionario;
+			RadarWinApp.Argumentos = argumentos;
+			Environment.SetEnvironmentVariable("RADAR_EMPRESA", empresa);
+			form = (MainForm)app.CriaMainForm(typeof(MainForm));
+			form.Show();
+			Application.DoEvents();
+			return form;
+		}
+
+		private MainForm Abre()
+		{
+			return Inicia("0001");
+		}
+
+		private FuncionarioSimplificadoGrid Grade
+		{
+			get { return Campo<FuncionarioSimplificadoGrid>(form, "wkGrid"); }
+		}
+
+		private string[] Nomes()
+		{
+			return Enumerable.Range(1, Grade.GridControl.Rows.Count).Select(l => ((FuncionarioSimplificado)Grade.GridControl.GetDataSourceFromRow(l)).Nome).ToArray();
+		}
+
+		private string Texto(string controle)
+		{
+			return Campo<Control>(form, controle).Text;
+		}
+
+		private void EscolheLinha(string nome)
+		{
+			int linha = Array.IndexOf(Nomes(), nome);
+			Grade.GridControl.ClearSelection();
+			Grade.GridControl.Rows[linha].Selected = true;
+			Application.DoEvents();
+		}
+
+		private void Executa(MenuItem item)
+		{
+			Campo<RadarCommandList>(form, "radarCommandList").Executa(item);
+			Application.DoEvents();
+		}
+
+		// Trabalhos
+
+		[Fact]
+		public void Inicia_SemArgumentos_MostraMenusBarraEPastas()
+		{
+			Inicia(null);
+
+			Assert.Equal(new[] { "Arquivo", "Editar", "Exibir", "Cadastros", "Ajuda" }, form.Menu.MenuItems.Cast<MenuItem>().Select(m => m.Text.Replace("&", "")));
+			Assert.True(Campo<RadarToolBar>(form, "radarToolBar").Buttons.Count > 10);
+			Assert.Contains("dadospessoaisTabPage", Campo<WKTabControl>(form, "wkTabControl").TabPages.Cast<TabPage>().Select(p => p.Name));
+			Assert.False(RadarInstance.TemEmpresaAberta);
+			Assert.Equal(0, Grade.GridControl.Rows.Count);
+		}
+
+		[Fact]
+		public void Inicia_ComArgumentoT_AbreOCadastroDeAutonomos()
+		{
+			new AutonomoBiz(new AbreEmpresaResult("0001", 1, 1, false)).Grava(ref Autonomo("Davi Autônomo"));
+
+			Inicia("0001", "T=AUT");
+
+			Assert.Equal(TipoCadastroEmpregado.Autonomo, form.TipoCadastroEmpregado);
+			Assert.Equal("Autônomos", WinApp.Current.Titulo);
+			Assert.Equal(new[] { "Davi Autônomo" }, Nomes());
+		}
+
+		[Fact]
+		public void Inicia_ComRegistroASelecionar_MostraOEmpregado()
+		{
+			Inicia("0001", "S=x|2");
+
+			Assert.Equal("Bruno Lima", Texto("nomeTextBox"));
+			Assert.False(form.Editor.EmInclusao);
+		}
+
+		[Fact]
+		public void AbreEmpresa_ListaEmpregadosEDepartamentosEEntraEmInclusao()
+		{
+			Abre();
+
+			Assert.Equal(new[] { "Ana Souza", "Bruno Lima", "Carlos Pereira" }, Nomes());
+			TreeNode filial = Campo<DepartamentoTreeView>(form, "treeView").Nodes[0].Nodes[0];
+			Assert.Equal(new[] { "Administração", "Produção" }, filial.Nodes.Cast<TreeNode>().Select(n => n.Text));
+			Assert.True(form.Editor.EmInclusao);
+			Assert.Equal("4", Texto("codigoTextBox"));
+		}
+
+		[Fact]
+		public void Departamento_RestringeALista()
+		{
+			Abre();
+			DepartamentoTreeView arvore = Campo<DepartamentoTreeView>(form, "treeView");
+
+			arvore.SelectedNode = arvore.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "Administração");
+			Application.DoEvents();
+			Assert.Equal(new[] { "Ana Souza", "Carlos Pereira" }, Nomes());
+
+			arvore.SelectedNode = arvore.Nodes[0];
+			Application.DoEvents();
+			Assert.Equal(3, Nomes().Length);
+		}
+
+		[Fact]
+		public void Filtro_FiltraALista()
+		{
+			Abre();
+			Form filtro = form.GetFiltroForm();
+			filtro.Controls.Find("emp_nome", true)[0].Text = "lima";
+
+			Campo<FiltroHelper<FuncionarioSimplificado>>(form, "filtroHelper").Filtra();
+			Application.DoEvents();
+
+			Assert.Equal(new[] { "Bruno Lima" }, Nomes());
+			Assert.True(Campo<RadarStatusBar>(form, "radarStatusBar").ExibirFiltro);
+		}
+
+		[Fact]
+		public void EscolherLinha_MostraOEmpregadoNasPastas()
+		{
+			Abre();
+
+			EscolheLinha("Bruno Lima");
+
+			Assert.False(form.Editor.EmInclusao);
+			Assert.Equal("Bruno Lima", Texto("nomeTextBox"));
+			Assert.Equal("03/11/1985", Texto("nascimentoTextBox"));
+			Assert.Equal("01/08/2018", Texto("dataAdmissaoTextBox"));
+			Assert.Equal("2", Texto("departamentoTextBox"));
+		}
+
+		[Fact]
+		public void FechaEmpresa_LimpaATela()
+		{
+			Abre();
+			EscolheLinha("Ana Souza");
+
+			Executa(Campo<MenuItem>(form, "arquivoFecharEmpresaMenuItem"));
+
+			Assert.False(RadarInstance.TemEmpresaAberta);
+			Assert.Empty(Nomes());
+			Assert.Equal("", Texto("nomeTextBox"));
+		}
+
+		[Fact]
+		public void Atualizar_LeDeNovoOsEmpregados()
+		{
+			Abre();
+			Funcionario novo = new Funcionario { Codigo = 9, Nome = "Eva Nova", IdFilial = 1, IdDepartamento = 2, DataAdmissao = new DateTime(2024, 1, 2) };
+			new FuncionarioBiz(RadarInstance.EmpresaAtual).Grava(ref novo);
+
+			Executa(Campo<MenuItem>(form, "exibirAtualizarMenuItem"));
+
+			Assert.Contains("Eva Nova", Nomes());
+		}
+
+		[Fact]
+		public void ConfigurarLista_OcultaEMostraColunas()
+		{
+			Abre();
+			MenuItem configurar = Campo<MenuItem>(form, "exibirConfigurarListaMenuItem");
+			configurar.PerformSelect();
+			MenuItem cpf = configurar.MenuItems.Cast<MenuItem>().First(m => m.Text == "CPF");
+
+			cpf.PerformClick();
+
+			Assert.DoesNotContain(Grade.GridControl.Columns.Cast<DataGridViewColumn>(), c => c.HeaderText == "CPF");
+			Assert.Contains(Grade.GridControl.Columns.Cast<DataGridViewColumn>(), c => c.HeaderText == "Nome");
+		}
+
+		[Fact]
+		public void Barras_AlternamStatusEFerramentas()
+		{
+			Abre();
+			RadarStatusBar status = Campo<RadarStatusBar>(form, "radarStatusBar");
+			RadarToolBar barra = Campo<RadarToolBar>(form, "radarToolBar");
+
+			Executa(Campo<MenuItem>(form, "exibirBarraStatusMenuItem"));
+			Executa(Campo<MenuItem>(form, "exibirBarraFerramentasMenuItem"));
+
+			Assert.False(status.Visible);
+			Assert.False(barra.Visible);
+		}
+
+		[Fact]
+		public void AjudaESobre_LigadosAosComandosDoRadar()
+		{
+			Abre();
+			RadarCommandList comandos = Campo<RadarCommandList>(form, "radarCommandList");
+
+			Assert.Same(comandos.SobreCommand, comandos.GetCommand(Campo<MenuItem>(form, "ajudaSobreMenuItem")));
+			Assert.Same(comandos.AjudaDoRadarCommand, comandos.GetCommand(Campo<MenuItem>(form, "ajudaAjudaRadarMenuItem")));
+			Assert.Equal("&Sobre Empregados", Campo<MenuItem>(form, "ajudaSobreMenuItem").Text);
+		}
+
+		[Fact]
+		public void Sair_FechaAJanela()
+		{
+			Abre();
+
+			form.GetType().GetMethod("OnSair", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+			Application.DoEvents();
+
+			Assert.True(form.IsDisposed || !form.Visible);
+		}
+
+		// Regras
+
+		[Fact]
+		public void Cadastros_TrocaOCadastroEALista()
+		{
+			new TerceiroProcTrabBiz(new AbreEmpresaResult("0001", 1, 1, false)).Grava(ref Autonomo("Rui Reclamante"));
+			Abre();
+
+			form.TipoCadastroEmpregado = TipoCadastroEmpregado.Terceiro;
+			Assert.Equal(new[] { "Rui Reclamante" }, Nomes());
+			Assert.IsType<TerceiroProcTrabBiz>(((FuncionarioRegistroEditor)form.Editor).Biz);
+
+			form.TipoCadastroEmpregado = TipoCadastroEmpregado.Empregado;
+			Assert.Equal(3, Nomes().Length);
+		}
+
+		[Fact]
+		public void Permissoes_OsIndicesLiteraisSaoOsDasPastas()
+		{
+			// As telas leem a mesma lista de permissões pelos nomes e por números: os números são os das pastas.
+			Assert.Equal(6, PermissoesFuncionario.NovoComplementos);
+			Assert.Equal(10, PermissoesFuncionario.NovoDependentes);
+			Assert.Equal(12, PermissoesFuncionario.NovoBancos);
+			Assert.Equal(15, PermissoesFuncionario.NovoSalario);
+			Assert.Equal(37, PermissoesFuncionario.NovoCedido);
+			Assert.Equal(PermissoesFuncionario.ConsultarCedido, (int)TipoPermissaoFuncionario.AcessarRHCedidoConsultar);
+			Assert.True(Enum.GetNames(typeof(TipoPermissaoFuncionario)).Length > 38);
+		}
+
+		[Fact]
+		public void GetArgumento_LeNomeIgualValorOuBarraNomeDoisPontos()
+		{
+			RadarWinApp.Argumentos = new[] { "DFFunc.exe", "T=TER", "/S:x|5" };
+
+			Assert.Equal("TER", RadarWinApp.GetArgumento("T"));
+			Assert.Equal("x|5", RadarWinApp.GetArgumento("S"));
+			Assert.Null(RadarWinApp.GetArgumento("R"));
+		}
+
+		private static ref Funcionario Autonomo(string nome)
+		{
+			Funcionario[] novo = { new Funcionario { Codigo = 1, Nome = nome, IdFilial = 1, DataAdmissao = new DateTime(2023, 5, 1) } };
+			return ref novo[0];
+		}
+	}
+}
