@@ -110,11 +110,14 @@ namespace WK.Radar.Biz
 			GravaFoto(id, null);
 		}
 
-		/// <summary>Próximo código livre: o maior código + 1.</summary>
+		/// <summary>Próximo código livre depois do maior, com dígito verificador válido.</summary>
 		public uint SugereNovoCodigoFuncionario()
 		{
 			List<Funcionario> lista = LeTodos();
-			return lista.Count == 0 ? 1 : lista.Max(f => f.Codigo) + 1;
+			uint codigo = lista.Count == 0 ? 1 : lista.Max(f => f.Codigo) + 1;
+			while (!DigitoVerificador.DigitoValido(codigo))
+				codigo++;
+			return codigo;
 		}
 
 		/// <summary>Quantos registros há e quantos a instalação permite (sem limite de licença: o máximo).</summary>

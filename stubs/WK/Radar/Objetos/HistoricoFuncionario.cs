@@ -43,7 +43,7 @@ namespace WK.Radar.Objetos
 		public static void CopiaDados(Funcionario origem, Funcionario destino)
 		{
 			foreach (PropertyInfo propriedade in typeof(Funcionario).GetProperties(BindingFlags.Public | BindingFlags.Instance))
-				if (propriedade.CanRead && propriedade.CanWrite && propriedade.GetIndexParameters().Length == 0 && propriedade.Name != "Historicos")
+				if (propriedade.CanRead && propriedade.CanWrite && propriedade.GetIndexParameters().Length == 0 && propriedade.Name != "Historicos" && propriedade.Name != "ListaHistoricos" && propriedade.Name != "Excluidos" && propriedade.Name != "HistoricoInicial")
 					propriedade.SetValue(destino, propriedade.GetValue(origem, null), null);
 		}
 	}

@@ -1,13 +1,19 @@
-// Stand-in do framework WK: TipoRegimeJornada (enumeração).
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
+// Stand-in do framework WK: regime de jornada do empregado (eSocial).
+using System.ComponentModel;
 
 namespace WK.Radar.Objetos
 {
 	public enum TipoRegimeJornada
 	{
-		Invalido
+		[Description("(Não informado)")]
+		Invalido = 0,
+		[Description("Submetido a horário de trabalho")]
+		SubmetidoHorarioTrabalho = 1,
+		[Description("Atividade externa")]
+		AtividadeExterna = 2,
+		[Description("Funções do art. 62, II, da CLT")]
+		FuncoesArt62 = 3,
+		[Description("Teletrabalho")]
+		Teletrabalho = 4
 	}
 }
