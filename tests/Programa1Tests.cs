@@ -288,6 +288,73 @@ namespace Radar.Tests
 			Assert.True(form.IsDisposed || !form.Visible);
 		}
 
+		/// <summary>Preenche os campos obrigatórios da inclusão.</summary>
+		private void Preenche(string nome, string cpf)
+		{
+			foreach (var campo in new[] { Tuple.Create("nomeTextBox", nome), Tuple.Create("filialTextBox", "1"), Tuple.Create("nascimentoTextBox", "10/10/1990"),
+				Tuple.Create("departamentoTextBox", "1"), Tuple.Create("cargoTextBox", "1"), Tuple.Create("vinculoTextBox", "10"), Tuple.Create("categoriaTextBox", "1"),
+				Tuple.Create("escalaTextBox", "1"), Tuple.Create("ocorrenciaTextBox", "1"), Tuple.Create("sindicatoTextBox", "1") })
+				Campo<Control>(form, campo.Item1).Text = campo.Item2;
+			Campo<ComboBox>(form, "tipoLogradouroComboBox").SelectedIndex = 1;
+			Campo<ComboBox>(form, "tipoRegimeJornadaComboBox").SelectedIndex = 1;
+			Campo<DocumentosUserControl>(form, "documentosUserControl").SetCPFText(cpf);
+		}
+
+		private void Ok()
+		{
+			form.GetType().GetMethod("okButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+			Application.DoEvents();
+		}
+
+		private Funcionario Gravado(string nome)
+		{
+			return RadarDados.Le<Funcionario>("0001", "funcionarios").FirstOrDefault(f => f.Nome == nome);
+		}
+
+		[Fact]
+		public void Incluir_GravaOEmpregadoEListaOs()
+		{
+			Abre();
+			Executa(Campo<MenuItem>(form, "editarIncluirMenuItem"));
+
+			Preenche("Zeca Teste", "529.982.247-25");
+			Ok();
+
+			Funcionario gravado = Gravado("Zeca Teste");
+			Assert.NotNull(gravado);
+			Assert.Equal(4u, gravado.Codigo);
+			Assert.Equal("529.982.247-25", gravado.CPFFormatado);
+			Assert.Contains("Zeca Teste", Nomes());
+			Assert.True(form.Editor.EmInclusao);
+		}
+
+		[Fact]
+		public void Incluir_SemCampoObrigatorio_NaoGrava()
+		{
+			Abre();
+			Preenche("Sem Sindicato", "529.982.247-25");
+			Campo<Control>(form, "sindicatoTextBox").Text = "";
+
+			Ok();
+
+			Assert.Null(Gravado("Sem Sindicato"));
+		}
+
+		[Fact]
+		public void Alterar_GravaOEmpregadoEscolhido()
+		{
+			Abre();
+			EscolheLinha("Ana Souza");
+			Preenche("Ana Souza Lima", "111.444.777-35");
+
+			Ok();
+
+			Funcionario gravado = Gravado("Ana Souza Lima");
+			Assert.NotNull(gravado);
+			Assert.Equal(1u, gravado.Codigo);
+			Assert.Equal(3, RadarDados.Le<Funcionario>("0001", "funcionarios").Count);
+		}
+
 		// Regras
 
 		[Fact]

@@ -254,8 +254,14 @@ namespace WK.Radar.Objetos
 		[XmlIgnore]
 		public List<HistoricoFuncionario> Excluidos { get; set; } = new List<HistoricoFuncionario>();
 
-		/// <summary>Data do primeiro histórico.</summary>
-		public DateTime HistoricoInicial { get; set; }
+		private DateTime historicoInicial;
+
+		/// <summary>Data do primeiro histórico (sem históricos gravados: a admissão).</summary>
+		public DateTime HistoricoInicial
+		{
+			get { return historicoInicial != DateTime.MinValue || historicos.Count > 0 ? historicoInicial : DataAdmissao; }
+			set { historicoInicial = value; }
+		}
 
 		[XmlIgnore]
 		public DateTime InicioHistorico

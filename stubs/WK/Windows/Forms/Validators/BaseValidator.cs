@@ -29,7 +29,8 @@ namespace WK.Windows.Forms.Validators
 		public bool Valida()
 		{
 			Mensagem = ErrorMessage;
-			return !Enabled || EhValido();
+			// Um campo desabilitado não pode ser corrigido pelo usuário: não é validado.
+			return !Enabled || (ControlToValidate != null && !ControlToValidate.Enabled) || EhValido();
 		}
 
 		/// <summary>Valida agora (o mesmo que Valida()).</summary>
