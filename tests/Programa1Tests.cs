@@ -355,6 +355,50 @@ namespace Radar.Tests
 			Assert.Equal(3, RadarDados.Le<Funcionario>("0001", "funcionarios").Count);
 		}
 
+		private void Chama(string metodo)
+		{
+			form.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+			Application.DoEvents();
+		}
+
+		[Fact]
+		public void Aplicar_GuardaORascunhoDoCadastro()
+		{
+			Abre();
+			Preenche("Rascunho Teste", "529.982.247-25");
+			FuncionarioSerialization rascunho = new FuncionarioSerialization(RadarInstance.EmpresaAtual);
+			try
+			{
+				Chama("aplicarButton_Click");
+
+				Assert.True(rascunho.ExisteFuncionarioIncompleto);
+				Assert.Equal("Rascunho Teste", rascunho.LeFuncionarioSerializado().Nome);
+				Assert.False(new AutonomoSerialization(RadarInstance.EmpresaAtual).ExisteFuncionarioIncompleto);
+			}
+			finally
+			{
+				rascunho.ExcluiFuncionarioSerializado(RadarInstance.EmpresaAtual);
+				rascunho.ExcluiFotoFuncionarioSerializado(RadarInstance.EmpresaAtual);
+			}
+		}
+
+		[Fact]
+		public void CopiarCadastroCompleto_IncluiACopiaComOutroCodigo()
+		{
+			Abre();
+			EscolheLinha("Bruno Lima");
+
+			Chama("copiarEmpregadoFielmenteCommand_CommandExecute");
+			Assert.True(form.Editor.EmInclusao);
+			Assert.Equal("Bruno Lima", Texto("nomeTextBox"));
+			Preenche("Bruno Lima", "111.444.777-35");
+			Ok();
+
+			Funcionario[] brunos = RadarDados.Le<Funcionario>("0001", "funcionarios").Where(f => f.Nome == "Bruno Lima").ToArray();
+			Assert.Equal(2, brunos.Length);
+			Assert.NotEqual(brunos[0].Codigo, brunos[1].Codigo);
+		}
+
 		// Regras
 
 		[Fact]
