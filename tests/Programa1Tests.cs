@@ -416,6 +416,21 @@ namespace Radar.Tests
 		}
 
 		[Fact]
+		public void EnderecoComercial_GravadoEMostradoComoComercial()
+		{
+			Abre();
+			EscolheLinha("Carlos Pereira");
+			Preenche("Carlos Pereira", "111.444.777-35");
+			Campo<RadioButton>(form, "endComercialRadioButton").Checked = true;
+			Ok();
+
+			Assert.Equal(TipoEndereco.Comercial, Gravado("Carlos Pereira").Endereco.TipoEndereco);
+			EscolheLinha("Ana Souza");
+			EscolheLinha("Carlos Pereira");
+			Assert.True(Campo<RadioButton>(form, "endComercialRadioButton").Checked);
+		}
+
+		[Fact]
 		public void Permissoes_OsIndicesLiteraisSaoOsDasPastas()
 		{
 			// As telas leem a mesma lista de permissões pelos nomes e por números: os números são os das pastas.

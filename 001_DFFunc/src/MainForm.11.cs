@@ -179,10 +179,10 @@ namespace DFFunc
                 // A returned count of zero skips the check entirely.
                 if (qtdadeAcessada > 0)
                 {
-                    // The difference is taken as the number of records still allowed. For example,
-                    // 105 and 100 give 5, which shows "Restam 5 ...". A difference of zero or less
-                    // shows no message.
-                    long restamCadastrar = qtdadeAcessada - qtdadePermitida;
+                    // The difference is the number of records still allowed. For example, 95
+                    // registered of 100 allowed give 5, which shows "Restam 5 ...". A difference of
+                    // zero or less shows no message.
+                    long restamCadastrar = qtdadePermitida - qtdadeAcessada;
                     if (restamCadastrar > 0)
                     {
                         // The warning appears only when 1 to 10 records remain. Larger margins

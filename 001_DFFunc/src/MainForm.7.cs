@@ -143,7 +143,7 @@ namespace DFFunc
 			}
 
 			funcionario.Endereco.CEPFormatado = cepTextBox.Text;
-			funcionario.Endereco.TipoEndereco = endResidencialRadioButton.Checked ? TipoEndereco.Residencial : TipoEndereco.Extrangeiro;
+			funcionario.Endereco.TipoEndereco = endResidencialRadioButton.Checked ? TipoEndereco.Residencial : TipoEndereco.Comercial;
 			funcionario.Endereco.CaixaPostalNumero = caixaPostalNumeroTextBox.Text;
 			funcionario.Endereco.CaixaPostalCEP = Conversao.ParaUint(StringHelper.OnlyNumbers(caixaPostalCEPTextBox.Text));
 			funcionario.FiliacaoMae = maeTextBox.Text;
