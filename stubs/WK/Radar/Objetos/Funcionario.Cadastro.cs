@@ -287,15 +287,12 @@ namespace WK.Radar.Objetos
 
 		/// <summary>
 		/// O histórico que vale na data; null se não há histórico até ela. Um cadastro ainda sem
-		/// históricos tem um só, o dos seus dados atuais, a partir da admissão.
+		/// históricos tem um só, o dos seus dados atuais, que vale em qualquer data.
 		/// </summary>
 		public HistoricoFuncionario GetHistorico(DateTime data)
 		{
 			if (historicos.Count == 0)
-			{
-				DateTime inicio = HistoricoInicial != DateTime.MinValue ? HistoricoInicial : DataAdmissao;
-				return inicio <= data ? new HistoricoFuncionario(this) { Inicio = inicio } : null;
-			}
+				return new HistoricoFuncionario(this) { Inicio = HistoricoInicial };
 			HistoricoFuncionario atual = null;
 			foreach (KeyValuePair<DateTime, HistoricoFuncionario> par in historicos)
 				if (par.Key <= data)

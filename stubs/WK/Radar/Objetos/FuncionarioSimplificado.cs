@@ -6,6 +6,18 @@ namespace WK.Radar.Objetos
 	[Serializable]
 	public class FuncionarioSimplificado
 	{
+		/// <summary>O mesmo funcionário (mesmo Id).</summary>
+		public override bool Equals(object obj)
+		{
+			FuncionarioSimplificado outro = obj as FuncionarioSimplificado;
+			return outro != null && outro.Id == Id;
+		}
+
+		public override int GetHashCode()
+		{
+			return Id.GetHashCode();
+		}
+
 		public FuncionarioSimplificado()
 		{
 		}
