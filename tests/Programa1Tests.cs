@@ -399,6 +399,22 @@ namespace Radar.Tests
 			Assert.NotEqual(brunos[0].Codigo, brunos[1].Codigo);
 		}
 
+		[Fact]
+		public void Propriedades_GravaAFormaDeAcessoDoCadastro()
+		{
+			Abre();
+			FuncionarioBiz biz = ((FuncionarioRegistroEditor)form.Editor).Biz;
+			using (PropriedadesForm propriedades = new PropriedadesForm { BizFuncionario = biz })
+			{
+				propriedades.Show();
+				propriedades.FormaAcesso = TipoFormaAcesso.Manual;
+				propriedades.okButton_Click(propriedades, EventArgs.Empty);
+			}
+
+			Assert.Equal(TipoFormaAcesso.Manual, biz.LePropriedadesCadastro().FormaAcesso);
+			Assert.Equal(TipoFormaAcesso.Automatica, new AutonomoBiz(RadarInstance.EmpresaAtual).LePropriedadesCadastro().FormaAcesso);
+		}
+
 		// Regras
 
 		[Fact]
