@@ -61,7 +61,7 @@ namespace WK.Radar.Folha.Windows
 			Items.Clear();
 			foreach (TipoFolha tipo in Enum.GetValues(typeof(TipoFolha)).Cast<TipoFolha>().Distinct())
 			{
-				if (tipo == TipoFolha.Integrada || tipo == TipoFolha.Calculo || tipo == TipoFolha.Todas)
+				if (tipo == TipoFolha.Calculo || tipo == TipoFolha.Todas)
 					continue;
 				if (exibirApenasDefiniveis && (tipo == TipoFolha.Ferias || tipo == TipoFolha.Rescisao))
 					continue;
