@@ -415,6 +415,20 @@ namespace Radar.Tests
 			Assert.Equal(TipoFormaAcesso.Automatica, new AutonomoBiz(RadarInstance.EmpresaAtual).LePropriedadesCadastro().FormaAcesso);
 		}
 
+		[Fact]
+		public void Observacoes_AdicionadaEGravadaComOEmpregado()
+		{
+			Abre();
+			EscolheLinha("Ana Souza");
+			Preenche("Ana Souza", "111.444.777-35");
+			Campo<Control>(form, "observacaoTextBox").Text = "Primeira observação";
+
+			Campo<ItensEditor>(form, "observacaoItensEditor").Adiciona();
+			Ok();
+
+			Assert.Equal(new[] { "Primeira observação" }, Gravado("Ana Souza").Observacoes.Select(o => o.Observacao));
+		}
+
 		// Regras
 
 		[Fact]

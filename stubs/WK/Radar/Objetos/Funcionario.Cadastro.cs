@@ -286,14 +286,15 @@ namespace WK.Radar.Objetos
 		}
 
 		/// <summary>
-		/// O histórico que vale na data; null se não há histórico até ela. Um cadastro ainda sem
-		/// históricos tem um só, o dos seus dados atuais, que vale em qualquer data.
+		/// O histórico que vale na data. Um cadastro ainda sem históricos tem um só, o dos seus dados
+		/// atuais, que vale em qualquer data.
 		/// </summary>
 		public HistoricoFuncionario GetHistorico(DateTime data)
 		{
 			if (historicos.Count == 0)
 				return new HistoricoFuncionario(this) { Inicio = HistoricoInicial };
-			HistoricoFuncionario atual = null;
+			// Antes do primeiro histórico vale o primeiro (os dados do cadastro desde a admissão).
+			HistoricoFuncionario atual = historicos.Values[0];
 			foreach (KeyValuePair<DateTime, HistoricoFuncionario> par in historicos)
 				if (par.Key <= data)
 					atual = par.Value;
