@@ -16,6 +16,7 @@ using WK.Radar.Folha.Objetos;
 using WK.Radar.Objetos;
 using WK.Radar.Windows;
 using Xunit;
+using static Radar.Tests.Armazem;
 
 namespace Radar.Tests
 {
@@ -47,31 +48,6 @@ namespace Radar.Tests
 			foreach (Form aberto in Application.OpenForms.Cast<Form>().ToArray())
 				aberto.Dispose();
 			Directory.Delete(pasta, true);
-		}
-
-		private static string PastaTestes([CallerFilePath] string arquivo = "")
-		{
-			return Path.GetDirectoryName(arquivo);
-		}
-
-		private static void Copia(string origem, string destino)
-		{
-			Directory.CreateDirectory(destino);
-			foreach (string arquivo in Directory.GetFiles(origem))
-				File.Copy(arquivo, Path.Combine(destino, Path.GetFileName(arquivo)));
-			foreach (string sub in Directory.GetDirectories(origem))
-				Copia(sub, Path.Combine(destino, Path.GetFileName(sub)));
-		}
-
-		private static T Campo<T>(object alvo, string nome)
-		{
-			for (Type tipo = alvo.GetType(); tipo != null; tipo = tipo.BaseType)
-			{
-				FieldInfo campo = tipo.GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-				if (campo != null)
-					return (T)campo.GetValue(alvo);
-			}
-			throw new MissingFieldException(alvo.GetType().Name, nome);
 		}
 
 		private MainForm Abre()
