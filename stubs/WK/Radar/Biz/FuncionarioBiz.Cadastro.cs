@@ -120,11 +120,11 @@ namespace WK.Radar.Biz
 			return codigo;
 		}
 
-		/// <summary>Quantos registros há e quantos a instalação permite (sem limite de licença: o máximo).</summary>
+		/// <summary>Quantos registros há e quantos a licença permite; não há servidor de licenças aqui, e nenhuma quantidade é concedida.</summary>
 		public void VerificaQuantidadeFuncionarios(out long quantidadeAcessada, out long quantidadePermitida)
 		{
 			quantidadeAcessada = LeTodos().Count(f => !f.Excluido);
-			quantidadePermitida = long.MaxValue;
+			quantidadePermitida = 0;
 		}
 
 		public PropriedadesCadastroFuncionario LePropriedadesCadastro()
