@@ -50,9 +50,12 @@ namespace WK.Radar
 
 		public ushort[] FiliaisAtivas { get; set; } = new ushort[0];
 
+		/// <summary>Módulos com que a empresa trabalha (do seu cadastro).</summary>
+		public Modulo[] Modulos { get; set; } = new Modulo[0];
+
 		public bool PossuiModulo(Modulo modulo)
 		{
-			return true;
+			return Array.IndexOf(Modulos, modulo) >= 0;
 		}
 
 		public override string ToString()

@@ -32,6 +32,7 @@ namespace WK.Radar
 			AbreEmpresaResult empresa = new AbreEmpresaResult(dados.Codigo, 1, 1, false);
 			empresa.Nome = dados.Nome;
 			empresa.FiliaisAtivas = dados.Filiais ?? new ushort[0];
+			empresa.Modulos = dados.Modulos ?? new Modulo[0];
 			EmpresaAtual = empresa;
 
 			EmpresaEventArgs e = new EmpresaEventArgs(empresa);

@@ -12,6 +12,9 @@ namespace WK.Radar.Data
 
 		public ushort[] Filiais { get; set; }
 
+		/// <summary>Módulos com que a empresa trabalha.</summary>
+		public Modulo[] Modulos { get; set; }
+
 		public override string ToString()
 		{
 			return Codigo + " - " + Nome;
