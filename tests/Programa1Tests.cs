@@ -429,6 +429,83 @@ namespace Radar.Tests
 			Assert.Equal(new[] { "Primeira observação" }, Gravado("Ana Souza").Observacoes.Select(o => o.Observacao));
 		}
 
+		/// <summary>Faz o que abre a janela modal T; ela recebe a ação quando aparece e é fechada (se a ação não a fechou).</summary>
+		private T Atende<T>(Action abre, Action<T> acao) where T : Form
+		{
+			T janela = null;
+			EventHandler atende = null;
+			atende = delegate
+			{
+				T aberta = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f != form);
+				if (aberta == null || janela != null)
+					return;
+				janela = aberta;
+				Application.Idle -= atende;
+				try
+				{
+					acao(aberta);
+				}
+				finally
+				{
+					if (aberta.Visible)
+						aberta.Close();
+				}
+			};
+			Application.Idle += atende;
+			try
+			{
+				abre();
+				Application.DoEvents();
+			}
+			finally
+			{
+				Application.Idle -= atende;
+			}
+			return janela;
+		}
+
+		/// <summary>Grava no empregado o histórico da admissão e outro, na data, com outro departamento.</summary>
+		private static void NovoHistorico(string nome, DateTime inicio, uint departamento)
+		{
+			FuncionarioBiz biz = new FuncionarioBiz(RadarInstance.EmpresaAtual);
+			Funcionario funcionario = biz.Busca(false).First(f => f.Nome == nome);
+			funcionario.AdicionaHistorico(new HistoricoFuncionario(funcionario) { Inicio = funcionario.DataAdmissao });
+			funcionario.AdicionaHistorico(new HistoricoFuncionario(funcionario) { Inicio = inicio, IdDepartamento = departamento });
+			biz.Grava(ref funcionario);
+		}
+
+		[Fact]
+		public void HistoricoDoDepartamento_ListaOsDepartamentosPorData()
+		{
+			Abre();
+			NovoHistorico("Ana Souza", new DateTime(2025, 3, 1), 2);
+			EscolheLinha("Bruno Lima");
+			EscolheLinha("Ana Souza");
+			string[] linhas = null;
+
+			Atende<DepartamentoHistoricoForm>(() => Chama("historicoDepartamentobutton_Click"), janela => linhas = janela.Linhas);
+
+			Assert.True(Campo<DepartamentoTextBox>(form, "departamentoTextBox").BotaoHistorico.Enabled);
+			Assert.Equal(2, linhas.Length);
+			Assert.StartsWith("01/03/2025 2 - Produção", linhas[1]);
+		}
+
+		[Fact]
+		public void ListaDeHistoricos_ExcluiOHistoricoEscolhido()
+		{
+			Abre();
+			NovoHistorico("Ana Souza", new DateTime(2025, 3, 1), 2);
+			Funcionario ana = Gravado("Ana Souza");
+
+			using (ListaHistoricoFuncionarioForm lista = new ListaHistoricoFuncionarioForm(ModoListaHistorico.Todos, ana, null, new Modulo[0], ((FuncionarioRegistroEditor)form.Editor).Biz))
+			{
+				Assert.Equal(2, lista.GetHistoricos().Length);
+				lista.Exclui();
+
+				Assert.Equal(new[] { ana.DataAdmissao }, lista.GetHistoricos().Select(h => h.Inicio));
+			}
+		}
+
 		// Regras
 
 		[Fact]

@@ -237,10 +237,11 @@ namespace WK.Radar.Objetos
 		}
 
 		/// <summary>Os históricos, na forma que o armazém grava.</summary>
+		/// <remarks>Vetor: o XmlSerializer acrescentaria os lidos a uma lista devolvida pelo get, que aqui é uma cópia.</remarks>
 		[XmlArray("Historicos")]
-		public List<HistoricoFuncionario> ListaHistoricos
+		public HistoricoFuncionario[] ListaHistoricos
 		{
-			get { return historicos.Values.ToList(); }
+			get { return historicos.Values.ToArray(); }
 			set
 			{
 				historicos = new SortedList<DateTime, HistoricoFuncionario>();
@@ -318,6 +319,30 @@ namespace WK.Radar.Objetos
 			historicos[historico.Inicio] = historico;
 			if (HistoricoInicial == DateTime.MinValue || historico.Inicio < HistoricoInicial)
 				HistoricoInicial = historico.Inicio;
+			RegistraDados(historico);
+		}
+
+		/// <summary>Põe no histórico de cada dado o valor do histórico, quando muda desde a data dele.</summary>
+		private void RegistraDados(HistoricoFuncionario historico)
+		{
+			DateTime data = historico.Inicio;
+			Registra(Departamentos, data, historico.IdDepartamento);
+			Registra(CentrosCusto, data, historico.IdCentroCusto);
+			Registra(Lotacoes, data, historico.IdLotacao);
+			Registra(Escalas, data, historico.IdEscala);
+			Registra(Cargos, data, historico.IdCargo);
+			Registra(Vinculos, data, historico.CodigoVinculo);
+			Registra(Categorias, data, historico.CodigoCategoria);
+			Registra(Ocorrencias, data, (uint)historico.CodigoOcorrencia);
+			Registra(Sindicatos, data, historico.IdSindicato);
+		}
+
+		private static void Registra<T>(Historicos<T> dados, DateTime data, uint id) where T : HistoricoId, new()
+		{
+			T vigente = dados.GetHistorico(data);
+			if (id == 0 || (vigente != null && vigente.Id == id))
+				return;
+			dados.Adiciona(new[] { new T { Id = (ushort)id, DataRegistro = data } });
 		}
 
 		public void LimpaHistoricos()

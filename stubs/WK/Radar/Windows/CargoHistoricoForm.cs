@@ -1,16 +1,21 @@
-// Stand-in do framework WK: CargoHistoricoForm (classe).
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
+// Stand-in do framework WK: janela do histórico de cargos de um empregado.
+using System.Linq;
+using WK.Radar.Data;
 using WK.Radar.Objetos;
 
 namespace WK.Radar.Windows
 {
-	public class CargoHistoricoForm : Form
+	public class CargoHistoricoForm : HistoricoCampoForm
 	{
-		public CargoHistoricoForm(WK.Radar.Objetos.Funcionario p0, bool p1) { }
+		public CargoHistoricoForm(Funcionario funcionario, bool somenteLeitura) : base(funcionario, "Histórico de Cargos") { }
 		public CargoHistoricoForm() { }
-		public object Historicos { get; set; }
+
+		protected override string Descricao(ushort id)
+		{
+			if (EmpresaAberta == null)
+				return null;
+			Cargo registro = RadarDados.Le<Cargo>(EmpresaAberta, "cargos").FirstOrDefault(r => r.Id == id);
+			return registro == null ? null : registro.Descricao;
+		}
 	}
 }

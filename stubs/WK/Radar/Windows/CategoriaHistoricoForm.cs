@@ -1,16 +1,21 @@
-// Stand-in do framework WK: CategoriaHistoricoForm (classe).
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
+// Stand-in do framework WK: janela do histórico de categorias de um empregado.
+using System.Linq;
+using WK.Radar.Data;
 using WK.Radar.Objetos;
 
 namespace WK.Radar.Windows
 {
-	public class CategoriaHistoricoForm : Form
+	public class CategoriaHistoricoForm : HistoricoCampoForm
 	{
-		public CategoriaHistoricoForm(WK.Radar.Objetos.Funcionario p0, bool p1) { }
+		public CategoriaHistoricoForm(Funcionario funcionario, bool somenteLeitura) : base(funcionario, "Histórico de Categorias") { }
 		public CategoriaHistoricoForm() { }
-		public object Historicos { get; set; }
+
+		protected override string Descricao(ushort id)
+		{
+			if (EmpresaAberta == null)
+				return null;
+			Categoria registro = RadarDados.Le<Categoria>(EmpresaAberta, "categorias").FirstOrDefault(r => r.Codigo == id);
+			return registro == null ? null : registro.Descricao;
+		}
 	}
 }

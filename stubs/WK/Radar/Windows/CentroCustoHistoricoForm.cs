@@ -1,16 +1,21 @@
-// Stand-in do framework WK: CentroCustoHistoricoForm (classe).
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
+// Stand-in do framework WK: janela do histórico de centros de custo de um empregado.
+using System.Linq;
+using WK.Radar.Data;
 using WK.Radar.Objetos;
 
 namespace WK.Radar.Windows
 {
-	public class CentroCustoHistoricoForm : Form
+	public class CentroCustoHistoricoForm : HistoricoCampoForm
 	{
-		public CentroCustoHistoricoForm(WK.Radar.Objetos.Funcionario p0, bool p1) { }
+		public CentroCustoHistoricoForm(Funcionario funcionario, bool somenteLeitura) : base(funcionario, "Histórico de Centros de Custo") { }
 		public CentroCustoHistoricoForm() { }
-		public object Historicos { get; set; }
+
+		protected override string Descricao(ushort id)
+		{
+			if (EmpresaAberta == null)
+				return null;
+			CentroCusto registro = RadarDados.Le<CentroCusto>(EmpresaAberta, "centroscusto").FirstOrDefault(r => r.Id == id);
+			return registro == null ? null : registro.Descricao;
+		}
 	}
 }

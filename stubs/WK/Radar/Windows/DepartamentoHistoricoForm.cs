@@ -1,16 +1,21 @@
-// Stand-in do framework WK: DepartamentoHistoricoForm (classe).
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
+// Stand-in do framework WK: janela do histórico de departamentos de um empregado.
+using System.Linq;
+using WK.Radar.Data;
 using WK.Radar.Objetos;
 
 namespace WK.Radar.Windows
 {
-	public class DepartamentoHistoricoForm : Form
+	public class DepartamentoHistoricoForm : HistoricoCampoForm
 	{
-		public DepartamentoHistoricoForm(WK.Radar.Objetos.Funcionario p0, bool p1) { }
+		public DepartamentoHistoricoForm(Funcionario funcionario, bool somenteLeitura) : base(funcionario, "Histórico de Departamentos") { }
 		public DepartamentoHistoricoForm() { }
-		public object Historicos { get; set; }
+
+		protected override string Descricao(ushort id)
+		{
+			if (EmpresaAberta == null)
+				return null;
+			Departamento registro = RadarDados.Le<Departamento>(EmpresaAberta, "departamentos").FirstOrDefault(r => r.Id == id);
+			return registro == null ? null : registro.Nome;
+		}
 	}
 }

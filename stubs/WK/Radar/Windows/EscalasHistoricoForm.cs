@@ -1,16 +1,21 @@
-// Stand-in do framework WK: EscalasHistoricoForm (classe).
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
+// Stand-in do framework WK: janela do histórico de escalas de um empregado.
+using System.Linq;
+using WK.Radar.Data;
 using WK.Radar.Objetos;
 
 namespace WK.Radar.Windows
 {
-	public class EscalasHistoricoForm : Form
+	public class EscalasHistoricoForm : HistoricoCampoForm
 	{
-		public EscalasHistoricoForm(WK.Radar.Objetos.Funcionario p0, bool p1, bool p2) { }
+		public EscalasHistoricoForm(Funcionario funcionario, bool somenteLeitura, bool comTurma) : base(funcionario, "Histórico de Escalas") { }
 		public EscalasHistoricoForm() { }
-		public object Historicos { get; set; }
+
+		protected override string Descricao(ushort id)
+		{
+			if (EmpresaAberta == null)
+				return null;
+			Escala registro = RadarDados.Le<Escala>(EmpresaAberta, "escalas").FirstOrDefault(r => r.Id == id);
+			return registro == null ? null : registro.Descricao;
+		}
 	}
 }

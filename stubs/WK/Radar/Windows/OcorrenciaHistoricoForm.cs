@@ -1,16 +1,21 @@
-// Stand-in do framework WK: OcorrenciaHistoricoForm (classe).
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
+// Stand-in do framework WK: janela do histórico de ocorrências de um empregado.
+using System.Linq;
+using WK.Radar.Data;
 using WK.Radar.Objetos;
 
 namespace WK.Radar.Windows
 {
-	public class OcorrenciaHistoricoForm : Form
+	public class OcorrenciaHistoricoForm : HistoricoCampoForm
 	{
-		public OcorrenciaHistoricoForm(WK.Radar.Objetos.Funcionario p0, bool p1) { }
+		public OcorrenciaHistoricoForm(Funcionario funcionario, bool somenteLeitura) : base(funcionario, "Histórico de Ocorrências") { }
 		public OcorrenciaHistoricoForm() { }
-		public object Historicos { get; set; }
+
+		protected override string Descricao(ushort id)
+		{
+			if (EmpresaAberta == null)
+				return null;
+			Ocorrencia registro = RadarDados.Le<Ocorrencia>(EmpresaAberta, "ocorrencias").FirstOrDefault(r => r.Codigo == id);
+			return registro == null ? null : registro.Descricao;
+		}
 	}
 }

@@ -1,16 +1,21 @@
-// Stand-in do framework WK: SindicatoHistoricoForm (classe).
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
+// Stand-in do framework WK: janela do histórico de sindicatos de um empregado.
+using System.Linq;
+using WK.Radar.Data;
 using WK.Radar.Objetos;
 
 namespace WK.Radar.Windows
 {
-	public class SindicatoHistoricoForm : Form
+	public class SindicatoHistoricoForm : HistoricoCampoForm
 	{
-		public SindicatoHistoricoForm(WK.Radar.Objetos.Funcionario p0, bool p1) { }
+		public SindicatoHistoricoForm(Funcionario funcionario, bool somenteLeitura) : base(funcionario, "Histórico de Sindicatos") { }
 		public SindicatoHistoricoForm() { }
-		public object Historicos { get; set; }
+
+		protected override string Descricao(ushort id)
+		{
+			if (EmpresaAberta == null)
+				return null;
+			WK.Radar.Folha.Objetos.SindicatoEmpregados registro = RadarDados.Le<WK.Radar.Folha.Objetos.SindicatoEmpregados>(EmpresaAberta, "sindicatos").FirstOrDefault(r => r.Id == id);
+			return registro == null ? null : registro.Nome;
+		}
 	}
 }

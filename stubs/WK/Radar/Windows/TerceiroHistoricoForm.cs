@@ -1,16 +1,21 @@
-// Stand-in do framework WK: TerceiroHistoricoForm (classe).
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
+// Stand-in do framework WK: janela do histórico de lotações (terceiros) de um empregado.
+using System.Linq;
+using WK.Radar.Data;
 using WK.Radar.Objetos;
 
 namespace WK.Radar.Windows
 {
-	public class TerceiroHistoricoForm : Form
+	public class TerceiroHistoricoForm : HistoricoCampoForm
 	{
-		public TerceiroHistoricoForm(WK.Radar.Objetos.Funcionario p0, string p1, TerceiroFiltro p2, bool p3) { }
+		public TerceiroHistoricoForm(Funcionario funcionario, string titulo, TerceiroFiltro filtro, bool somenteLeitura) : base(funcionario, titulo) { }
 		public TerceiroHistoricoForm() { }
-		public object Historicos { get; set; }
+
+		protected override string Descricao(ushort id)
+		{
+			if (EmpresaAberta == null)
+				return null;
+			ContribuinteIndividual registro = RadarDados.Le<ContribuinteIndividual>(EmpresaAberta, "terceiros").FirstOrDefault(r => r.Id == id);
+			return registro == null ? null : registro.Nome;
+		}
 	}
 }

@@ -1,16 +1,21 @@
-// Stand-in do framework WK: VinculoHistoricoForm (classe).
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
+// Stand-in do framework WK: janela do histórico de vínculos de um empregado.
+using System.Linq;
+using WK.Radar.Data;
 using WK.Radar.Objetos;
 
 namespace WK.Radar.Windows
 {
-	public class VinculoHistoricoForm : Form
+	public class VinculoHistoricoForm : HistoricoCampoForm
 	{
-		public VinculoHistoricoForm(WK.Radar.Objetos.Funcionario p0, bool p1) { }
+		public VinculoHistoricoForm(Funcionario funcionario, bool somenteLeitura) : base(funcionario, "Histórico de Vínculos") { }
 		public VinculoHistoricoForm() { }
-		public object Historicos { get; set; }
+
+		protected override string Descricao(ushort id)
+		{
+			if (EmpresaAberta == null)
+				return null;
+			Vinculo registro = RadarDados.Le<Vinculo>(EmpresaAberta, "vinculos").FirstOrDefault(r => r.Codigo == id);
+			return registro == null ? null : registro.Descricao;
+		}
 	}
 }
