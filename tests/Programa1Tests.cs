@@ -506,21 +506,43 @@ namespace Radar.Tests
 			}
 		}
 
-		// Regras
-
 		[Fact]
-		public void Cadastros_TrocaOCadastroEALista()
+		public void CadastrosPeloMenu_TrocamOCadastroEALista()
 		{
-			new TerceiroProcTrabBiz(new AbreEmpresaResult("0001", 1, 1, false)).Grava(ref Autonomo("Rui Reclamante"));
+			new AutonomoBiz(new AbreEmpresaResult("0001", 1, 1, false)).Grava(ref Autonomo("Davi Autônomo"));
 			Abre();
 
-			form.TipoCadastroEmpregado = TipoCadastroEmpregado.Terceiro;
-			Assert.Equal(new[] { "Rui Reclamante" }, Nomes());
-			Assert.IsType<TerceiroProcTrabBiz>(((FuncionarioRegistroEditor)form.Editor).Biz);
+			Executa(Campo<MenuItem>(form, "cadastroAutonomosMenuItem"));
+			Assert.Equal(new[] { "Davi Autônomo" }, Nomes());
+			Assert.IsType<AutonomoBiz>(((FuncionarioRegistroEditor)form.Editor).Biz);
+			Assert.Equal("Autônomos", WinApp.Current.Titulo);
 
-			form.TipoCadastroEmpregado = TipoCadastroEmpregado.Empregado;
+			Executa(Campo<MenuItem>(form, "cadastroEmpregadosMenuItem"));
 			Assert.Equal(3, Nomes().Length);
+			Assert.Equal(TipoCategoria.Empregado, Campo<CategoriaTextBox>(form, "categoriaTextBox").TipoCategoria);
 		}
+
+		[Fact]
+		public void CarregarAutonomo_CriaOAutonomoDoTerceiroEGravaO()
+		{
+			RadarDados.Grava("0001", "terceiros", new System.Collections.Generic.List<ContribuinteIndividual> {
+				new ContribuinteIndividual { Id = 5, Nome = "Tina Terceira", CodigoCategoria = 13, TipoTerceiro = TipoTerceiro.Autonomo } });
+			Abre();
+			Executa(Campo<MenuItem>(form, "cadastroAutonomosMenuItem"));
+
+			Atende<ConversaoTerceiroAutonomoForm>(() => Executa(Campo<MenuItem>(form, "carregarAutonomoMnuItem")), janela =>
+			{
+				Campo<TerceiroTextBox>(janela, "terceiroTextBox").Text = "5";
+				janela.GetType().GetMethod("criarButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(janela, new object[] { janela, EventArgs.Empty });
+			});
+			Assert.Equal("Tina Terceira", Texto("nomeTextBox"));
+			Preenche("Tina Terceira", "529.982.247-25");
+			Ok();
+
+			Assert.Contains("Tina Terceira", new AutonomoBiz(RadarInstance.EmpresaAtual).Busca(false).Select(f => f.Nome));
+		}
+
+		// Regras
 
 		[Fact]
 		public void EnderecoComercial_GravadoEMostradoComoComercial()

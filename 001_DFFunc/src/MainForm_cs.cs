@@ -588,9 +588,7 @@ namespace DFFunc
 			this.exportacaoEmpregadoCommand.Description = "Exportar " + Funcionario.DescricaoTelaPlural;
 			importacaoEmpregadoMenuItem.Text = "&" + Funcionario.DescricaoTelaPluralUpper + "...";
 			exportacaoEmpregadoMenuItem.Text = "&" + Funcionario.DescricaoTelaPluralUpper + "...";
-			// The employee register sets category type Terceiro as well, the same as the claimant
-			// register.
-			this.categoriaTextBox.TipoCategoria = TipoCategoria.Terceiro;
+			this.categoriaTextBox.TipoCategoria = TipoCategoria.Empregado;
 
 			this.VerificaCadastroFuncionarioIncompleto();
 		}
