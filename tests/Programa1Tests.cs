@@ -382,6 +382,49 @@ namespace Radar.Tests
 			}
 		}
 
+		/// <summary>Executa o item; a caixa de mensagem que ele abrir recebe a resposta.</summary>
+		private void Responde(MenuItem item, DialogResult resposta)
+		{
+			Atende<Form>(() => Executa(item), caixa => caixa.DialogResult = resposta);
+		}
+
+		[Fact]
+		public void Rascunho_OferecidoNaInclusaoEExcluidoQuandoRecusado()
+		{
+			Abre();
+			Preenche("Rascunho Oferecido", "529.982.247-25");
+			FuncionarioSerialization rascunho = new FuncionarioSerialization(RadarInstance.EmpresaAtual);
+			try
+			{
+				Chama("aplicarButton_Click");
+				Campo<Control>(form, "nomeTextBox").Text = "";
+
+				Responde(Campo<MenuItem>(form, "cadastroEmpregadosMenuItem"), DialogResult.Yes);
+				Assert.Equal("Rascunho Oferecido", Texto("nomeTextBox"));
+
+				Responde(Campo<MenuItem>(form, "cadastroEmpregadosMenuItem"), DialogResult.No);
+				Assert.False(rascunho.ExisteFuncionarioIncompleto);
+				Assert.Equal("", Texto("nomeTextBox"));
+			}
+			finally
+			{
+				rascunho.ExcluiFuncionarioSerializado(RadarInstance.EmpresaAtual);
+				rascunho.ExcluiFotoFuncionarioSerializado(RadarInstance.EmpresaAtual);
+			}
+		}
+
+		[Fact]
+		public void Excluir_ConfirmadoTiraOEmpregado()
+		{
+			Abre();
+			EscolheLinha("Carlos Pereira");
+
+			Responde(Campo<MenuItem>(form, "editarExcluirMenuItem"), DialogResult.Yes);
+
+			Assert.Null(Gravado("Carlos Pereira"));
+			Assert.DoesNotContain("Carlos Pereira", Nomes());
+		}
+
 		[Fact]
 		public void CopiarCadastroCompleto_IncluiACopiaComOutroCodigo()
 		{

@@ -223,7 +223,10 @@ namespace WK.Windows.Forms
 			GravacaoAbortada = true;
 		}
 
-		/// <summary>Exclui os registros selecionados: ExcluiRegistros, depois RegistrosExcluidos.</summary>
+		/// <summary>
+		/// Exclui os registros selecionados: ExcluiRegistros, depois RegistrosExcluidos; excluído algum, a tela
+		/// passa à inclusão (o registro mostrado não existe mais).
+		/// </summary>
 		public virtual bool Exclui()
 		{
 			if (EmInclusao || selecionados.Count == 0)
@@ -231,6 +234,8 @@ namespace WK.Windows.Forms
 			RegistroEventArgs e = new RegistroEventArgs(selecionados, null);
 			Dispara(ExcluiRegistros, e);
 			Dispara(RegistrosExcluidos, e);
+			if (e.Registros.Count > 0)
+				OnInclusao();
 			return true;
 		}
 
