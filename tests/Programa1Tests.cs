@@ -585,6 +585,24 @@ namespace Radar.Tests
 			Assert.Contains("Tina Terceira", new AutonomoBiz(RadarInstance.EmpresaAtual).Busca(false).Select(f => f.Nome));
 		}
 
+		[Fact]
+		public void AdmissaoPreliminar_PreencheOCadastroNovo()
+		{
+			RadarDados.Grava("0001", AdmissaoPreliminarBiz.Arquivo, new System.Collections.Generic.List<AdmissaoPreliminar> {
+				new AdmissaoPreliminar { Id = 7, IdFilial = 1, Nome = "Paula Prévia", DataNascimento = new DateTime(1995, 2, 3), DataAdmissao = new DateTime(2025, 6, 2), CPF = "529.982.247-25", Cargo = 1 } });
+			Abre();
+
+			Atende<Form>(() => Chama("admissaoPreliminarButton_Click"), consulta =>
+			{
+				consulta.Controls.OfType<ListBox>().Single().SelectedIndex = 0;
+				consulta.DialogResult = DialogResult.OK;
+			});
+
+			Assert.Equal("Paula Prévia", Texto("nomeTextBox"));
+			Assert.Equal("02/06/2025", Texto("dataAdmissaoTextBox"));
+			Assert.Equal("03/02/1995", Texto("nascimentoTextBox"));
+		}
+
 		// Regras
 
 		[Fact]

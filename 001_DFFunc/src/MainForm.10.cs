@@ -280,9 +280,9 @@ namespace DFFunc
                 if (!possuiPermissao[(int)TipoInfoFuncionario.Estrangeiros])
                     return;
 
-                // The command and the foreign-worker fields follow the nationality choice. When
-                // the command is disabled, the foreign-worker fields are also emptied.
-                bool enabled = nacionalidadeComboBox.TipoNacionalidadeSelecionado != TipoNacionalidade.Estrangeira;
+                // The command and the foreign-worker fields are enabled for a foreign nationality.
+                // When the command is disabled, the foreign-worker fields are also emptied.
+                bool enabled = nacionalidadeComboBox.TipoNacionalidadeSelecionado == TipoNacionalidade.Estrangeira;
                 e.Enabled = enabled;
                 dadosEstrangeiroUserControl.HabilitaCampos(enabled);
                 if (!enabled)
@@ -301,10 +301,10 @@ namespace DFFunc
 
                 TipoSexo sexo = sexoComboBox.TipoSexoSelecionado;
 
-                // The reservist certificate is disabled for women and for men whose nationality is
-                // not Estrangeira. It is enabled only in the remaining cases, such as foreign men.
+                // The reservist certificate is disabled for women and for foreign men. It is
+                // enabled in the remaining cases, such as Brazilian men.
                 if (sexo == TipoSexo.Feminino || (sexo == TipoSexo.Masculino &&
-                        nacionalidadeComboBox.TipoNacionalidadeSelecionado != TipoNacionalidade.Estrangeira))
+                        nacionalidadeComboBox.TipoNacionalidadeSelecionado == TipoNacionalidade.Estrangeira))
                 {
                     e.Enabled = false;
                     documentosUserControl.HabilitaRenovacaoTextBox(false);
