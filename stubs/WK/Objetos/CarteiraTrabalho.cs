@@ -1,4 +1,4 @@
-// Stand-in do framework WK: CarteiraTrabalho (classe).
+// Stand-in do framework WK: carteira de trabalho (CTPS) do trabalhador, item de histórico.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

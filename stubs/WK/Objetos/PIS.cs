@@ -1,4 +1,4 @@
-// Stand-in do framework WK: PIS (classe).
+// Stand-in do framework WK: PIS/PASEP do trabalhador (número e emissão), item de histórico.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

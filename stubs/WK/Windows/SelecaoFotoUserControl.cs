@@ -1,4 +1,4 @@
-// Stand-in do framework WK: SelecaoFotoUserControl (classe).
+// Stand-in do framework WK: controle da foto do empregado.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in do framework WK: LogDFBiz (classe).
+// Stand-in do framework WK: mensagens do log de alterações do cadastro de empregados.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

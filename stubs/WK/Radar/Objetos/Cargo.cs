@@ -1,4 +1,4 @@
-// Stand-in do framework WK: Cargo (classe).
+// Stand-in do framework WK: cargo do cadastro de cargos da empresa.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in do framework WK: Escala (classe).
+// Stand-in do framework WK: escala de trabalho do cadastro de escalas da empresa.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

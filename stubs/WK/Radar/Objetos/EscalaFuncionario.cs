@@ -1,4 +1,4 @@
-// Stand-in do framework WK: EscalaFuncionario (classe).
+// Stand-in do framework WK: item do histórico de escalas de um empregado (com a turma).
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in do framework WK: Funcionalidades (enumeração).
+// Stand-in do framework WK: funcionalidades do sistema de que se registra o uso.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

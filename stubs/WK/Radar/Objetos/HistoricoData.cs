@@ -1,4 +1,4 @@
-// Stand-in do framework WK: HistoricoData (classe).
+// Stand-in do framework WK: item de histórico de uma data (admissão, nascimento) a partir de uma data de registro.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in do framework WK: HistoricoId (classe).
+// Stand-in do framework WK: item de histórico de um código (cargo, departamento, vínculo...) a partir de uma data.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in do framework WK: HistoricoObservacao (classe).
+// Stand-in do framework WK: item de histórico de um código com observação (cargos).
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in do framework WK: HistoricoValor (classe).
+// Stand-in do framework WK: item de histórico de um texto (nome) a partir de uma data.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

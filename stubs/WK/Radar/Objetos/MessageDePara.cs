@@ -1,4 +1,4 @@
-// Stand-in do framework WK: MessageDePara (classe).
+// Stand-in do framework WK: mensagem "de / para" do log de uma alteração.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

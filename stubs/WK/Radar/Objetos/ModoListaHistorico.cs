@@ -1,4 +1,4 @@
-// Stand-in do framework WK: ModoListaHistorico (enumeração).
+// Stand-in do framework WK: modo da lista de históricos (todos, ou só para escolher o excluído).
 using System;
 using System.Collections.Generic;
 using System.Drawing;

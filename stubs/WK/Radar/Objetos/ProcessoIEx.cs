@@ -1,4 +1,4 @@
-// Stand-in do framework WK: ProcessoIEx (enumeração).
+// Stand-in do framework WK: processos que têm campos extras (personalizados).
 using System;
 using System.Collections.Generic;
 using System.Drawing;

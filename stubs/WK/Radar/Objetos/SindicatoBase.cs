@@ -1,4 +1,4 @@
-// Stand-in do framework WK: SindicatoBase (classe).
+// Stand-in do framework WK: sindicato do cadastro de sindicatos.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

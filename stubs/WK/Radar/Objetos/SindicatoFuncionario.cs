@@ -1,4 +1,4 @@
-// Stand-in do framework WK: SindicatoFuncionario (classe).
+// Stand-in do framework WK: item do histórico de sindicatos de um empregado.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in do framework WK: SugestaoEventArgs (classe).
+// Stand-in do framework WK: dados do evento de sugestão de uma caixa de código (se deve consultar).
 using System;
 using System.Collections.Generic;
 using System.Drawing;

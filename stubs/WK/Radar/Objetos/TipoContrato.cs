@@ -1,4 +1,4 @@
-// Stand-in do framework WK: TipoContrato (enumeração).
+// Stand-in do framework WK: tipos de contrato de trabalho.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in do framework WK: TipoEstadoCivil (enumeração).
+// Stand-in do framework WK: estados civis.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in do framework WK: TipoHistorico (enumeração).
+// Stand-in do framework WK: tipo de histórico que uma lista de históricos mostra.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

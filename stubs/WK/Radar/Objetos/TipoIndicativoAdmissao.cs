@@ -1,4 +1,4 @@
-// Stand-in do framework WK: TipoIndicativoAdmissao (enumeração).
+// Stand-in do framework WK: indicativo da admissão (normal, decorrente de ação fiscal...).
 using System;
 using System.Collections.Generic;
 using System.Drawing;

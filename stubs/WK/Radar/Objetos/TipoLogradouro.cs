@@ -1,4 +1,4 @@
-// Stand-in do framework WK: TipoLogradouro (enumeração).
+// Stand-in do framework WK: tipos de logradouro do endereço.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

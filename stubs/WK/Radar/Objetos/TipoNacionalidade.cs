@@ -1,4 +1,4 @@
-// Stand-in do framework WK: TipoNacionalidade (enumeração).
+// Stand-in do framework WK: nacionalidade do trabalhador (brasileiro, estrangeiro).
 using System;
 using System.Collections.Generic;
 using System.Drawing;

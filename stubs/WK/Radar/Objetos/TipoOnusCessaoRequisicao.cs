@@ -1,4 +1,4 @@
-// Stand-in do framework WK: TipoOnusCessaoRequisicao (enumeração).
+// Stand-in do framework WK: ônus da cessão ou requisição de um servidor cedido.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

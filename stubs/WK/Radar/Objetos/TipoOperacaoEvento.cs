@@ -1,4 +1,4 @@
-// Stand-in do framework WK: TipoOperacaoEvento (enumeração).
+// Stand-in do framework WK: operação de um evento do eSocial (inclusão, retificação, exclusão).
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in do framework WK: TipoPermissaoEmpresarialRH (enumeração).
+// Stand-in do framework WK: permissões empresariais do RH.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

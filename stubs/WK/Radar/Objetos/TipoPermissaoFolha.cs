@@ -1,4 +1,4 @@
-// Stand-in do framework WK: TipoPermissaoFolha (enumeração).
+// Stand-in do framework WK: permissões do módulo de folha.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in do framework WK: TipoPermissaoRH (enumeração).
+// Stand-in do framework WK: permissões do RH.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

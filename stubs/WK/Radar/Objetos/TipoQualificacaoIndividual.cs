@@ -1,4 +1,4 @@
-// Stand-in do framework WK: TipoQualificacaoIndividual (enumeração).
+// Stand-in do framework WK: quem passa pela qualificação cadastral (trabalhador, funcionário).
 using System;
 using System.Collections.Generic;
 using System.Drawing;

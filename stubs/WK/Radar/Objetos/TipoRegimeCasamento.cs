@@ -1,4 +1,4 @@
-// Stand-in do framework WK: TipoRegimeCasamento (enumeração).
+// Stand-in do framework WK: regimes de casamento.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

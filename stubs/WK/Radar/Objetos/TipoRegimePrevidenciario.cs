@@ -1,4 +1,4 @@
-// Stand-in do framework WK: TipoRegimePrevidenciario (enumeração).
+// Stand-in do framework WK: regimes previdenciários.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

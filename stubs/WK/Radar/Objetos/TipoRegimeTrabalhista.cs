@@ -1,4 +1,4 @@
-// Stand-in do framework WK: TipoRegimeTrabalhista (enumeração).
+// Stand-in do framework WK: regimes trabalhistas (CLT...).
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in do framework WK: TipoSexo (enumeração).
+// Stand-in do framework WK: sexo do trabalhador.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

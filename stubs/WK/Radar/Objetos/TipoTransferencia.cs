@@ -1,4 +1,4 @@
-// Stand-in do framework WK: TipoTransferencia (enumeração).
+// Stand-in do framework WK: tipos de transferência do empregado (sucessão de vínculo).
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in do framework WK: VinculoIEx (classe).
+// Stand-in do framework WK: vínculo dos campos extras ao registro gravado.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

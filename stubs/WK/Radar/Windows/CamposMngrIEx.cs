@@ -1,4 +1,4 @@
-// Stand-in do framework WK: CamposMngrIEx (classe).
+// Stand-in do framework WK: campos extras (personalizados) do cadastro, lidos e gravados com o registro.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in do framework WK: TabelasFeriadosComboBox (classe).
+// Stand-in do framework WK: lista das tabelas de feriados para escolher uma.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in do framework WK: IVerificardorInconsistenciaseSocialForm (interface).
+// Stand-in do framework WK: janela que verifica as inconsistências de um registro do eSocial.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

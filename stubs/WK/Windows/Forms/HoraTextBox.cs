@@ -1,4 +1,4 @@
-// Stand-in do framework WK: HoraTextBox (classe).
+// Stand-in do framework WK: caixa de digitação de hora (com máscara).
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in do framework WK: WKComplementoTextBox (classe).
+// Stand-in do framework WK: caixa de texto de complemento (descrição e ajuda do campo).
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in do framework WK: WKPanel (classe).
+// Stand-in do framework WK: painel das telas do framework.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
