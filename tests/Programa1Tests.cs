@@ -603,6 +603,19 @@ namespace Radar.Tests
 			Assert.Equal("03/02/1995", Texto("nascimentoTextBox"));
 		}
 
+		[Fact]
+		public void CodigosPorParametro_DepoisDeGravarAbreOProximo()
+		{
+			Inicia("0001", "R=1|2");
+			Assert.Equal("Ana Souza", Texto("nomeTextBox"));
+			Preenche("Ana Souza", "111.444.777-35");
+
+			Ok();
+
+			Assert.Equal("Bruno Lima", Texto("nomeTextBox"));
+			Assert.False(form.Editor.EmInclusao);
+		}
+
 		// Regras
 
 		[Fact]

@@ -252,8 +252,9 @@ namespace DFFunc
             // skips suggesting a code while the flag is set.
             this.estouGravandoFuncionario = false;
 
-            // A new code is suggested only when SetFuncionario returns false.
-            if (!this.SetFuncionario())
+            // A new code is suggested only when SetFuncionario returns false; the record it opens
+            // stays on screen.
+            if (!(abriuProximoCodigo = this.SetFuncionario()))
                 SugereNovoCodigo();
         }
 

@@ -266,14 +266,16 @@ namespace DFFunc
                         // Set before Grava so handlers triggered during saving can tell a save is
                         // in progress.
                         estouGravandoFuncionario = true;
+                        abriuProximoCodigo = false;
                         // Messages are built before Grava, while Selecionados[0].Inicial still
                         // holds the values prior to this save.
                         GerarMensagensCAGED();
                         Editor.Grava(tagGravacao);
 
                         // After a successful save the editor goes back to insertion mode for the
-                        // next record.
-                        Editor.OnInclusao();
+                        // next record, unless the next queued code was opened.
+                        if (!abriuProximoCodigo)
+                            Editor.OnInclusao();
 
                     }
                     finally

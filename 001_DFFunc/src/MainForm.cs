@@ -326,6 +326,7 @@ namespace DFFunc
         private bool carregouTabDependentes;
         private WK.Radar.Objetos.SucessaoVinculo sucessaoVinculo;
         private bool estouGravandoFuncionario;
+        private bool abriuProximoCodigo;
         private bool possuiPermissaoReajusteSalarial;
         private bool[] possuiPermissao;
         private object transferenciaSemOnusBiz;
