@@ -634,6 +634,22 @@ namespace Radar.Tests
 		}
 
 		[Fact]
+		public void DadosDeEstrangeiro_HabilitadosSoParaEstrangeiros()
+		{
+			Abre();
+			TipoNacionalidadeComboBox nacionalidade = Campo<TipoNacionalidadeComboBox>(form, "nacionalidadeComboBox");
+			Control estrangeiro = Campo<DadosEstrangeiroUserControl>(form, "dadosEstrangeiroUserControl").Controls[0];
+
+			nacionalidade.TipoNacionalidadeSelecionado = TipoNacionalidade.Estrangeira;
+			Application.RaiseIdle(EventArgs.Empty);
+			Assert.True(estrangeiro.Enabled);
+
+			nacionalidade.TipoNacionalidadeSelecionado = TipoNacionalidade.Brasileiro;
+			Application.RaiseIdle(EventArgs.Empty);
+			Assert.False(estrangeiro.Enabled);
+		}
+
+		[Fact]
 		public void Permissoes_OsIndicesLiteraisSaoOsDasPastas()
 		{
 			// As telas leem a mesma lista de permissões pelos nomes e por números: os números são os das pastas.
