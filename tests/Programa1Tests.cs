@@ -17,6 +17,7 @@ using WK.Windows;
 using WK.Windows.Filtro;
 using WK.Windows.Forms;
 using Xunit;
+using static Radar.Tests.Armazem;
 
 namespace Radar.Tests
 {
@@ -48,31 +49,6 @@ namespace Radar.Tests
 			foreach (Form aberto in Application.OpenForms.Cast<Form>().ToArray())
 				aberto.Dispose();
 			Directory.Delete(pasta, true);
-		}
-
-		private static string PastaTestes([CallerFilePath] string arquivo = "")
-		{
-			return Path.GetDirectoryName(arquivo);
-		}
-
-		private static void Copia(string origem, string destino)
-		{
-			Directory.CreateDirectory(destino);
-			foreach (string arquivo in Directory.GetFiles(origem))
-				File.Copy(arquivo, Path.Combine(destino, Path.GetFileName(arquivo)));
-			foreach (string sub in Directory.GetDirectories(origem))
-				Copia(sub, Path.Combine(destino, Path.GetFileName(sub)));
-		}
-
-		private static T Campo<T>(object alvo, string nome)
-		{
-			for (Type tipo = alvo.GetType(); tipo != null; tipo = tipo.BaseType)
-			{
-				FieldInfo campo = tipo.GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-				if (campo != null)
-					return (T)campo.GetValue(alvo);
-			}
-			throw new MissingFieldException(alvo.GetType().Name, nome);
 		}
 
 		/// <summary>Inicia o programa como o EntryPoint (com os argumentos dados); empresa: a que a suíte indica.</summary>
@@ -660,16 +636,6 @@ namespace Radar.Tests
 			Assert.Equal(37, PermissoesFuncionario.NovoCedido);
 			Assert.Equal(PermissoesFuncionario.ConsultarCedido, (int)TipoPermissaoFuncionario.AcessarRHCedidoConsultar);
 			Assert.True(Enum.GetNames(typeof(TipoPermissaoFuncionario)).Length > 38);
-		}
-
-		[Fact]
-		public void GetArgumento_LeNomeIgualValorOuBarraNomeDoisPontos()
-		{
-			RadarWinApp.Argumentos = new[] { "DFFunc.exe", "T=TER", "/S:x|5" };
-
-			Assert.Equal("TER", RadarWinApp.GetArgumento("T"));
-			Assert.Equal("x|5", RadarWinApp.GetArgumento("S"));
-			Assert.Null(RadarWinApp.GetArgumento("R"));
 		}
 
 		private static ref Funcionario Autonomo(string nome)
