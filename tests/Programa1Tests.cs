@@ -435,6 +435,18 @@ namespace Radar.Tests
 		}
 
 		[Fact]
+		public void CodigoManual_InclusaoPedeOCodigoNaCaixaHabilitada()
+		{
+			Abre();
+			FuncionarioBiz biz = ((FuncionarioRegistroEditor)form.Editor).Biz;
+			biz.GravaPropriedadesCadastro(new PropriedadesCadastroFuncionario { FormaAcesso = TipoFormaAcesso.Manual });
+			form.Editor.OnInclusao();
+
+			Assert.True(Campo<Control>(form, "codigoTextBox").Enabled);
+			Assert.Equal("0", Campo<Control>(form, "codigoTextBox").Text);
+		}
+
+		[Fact]
 		public void Observacoes_AdicionadaEGravadaComOEmpregado()
 		{
 			Abre();

@@ -561,14 +561,14 @@ namespace DFFunc
 
 		private void HabilitaCamposCodigo()
 		{
-			// In inclusion the code box is editable only when the access form is not Manual, and
+			// In inclusion the code box is editable (in Manual the user types the code), and
 			// only its validator runs. In editing the code is fixed and the new-code box takes
 			// that role under the same rule.
 			var tipoFormaAcesso = Editor.Biz.LePropriedadesCadastro().FormaAcesso;
 
 			if (Editor.EmInclusao)
 			{
-				codigoTextBox.Enabled = tipoFormaAcesso != TipoFormaAcesso.Manual;
+				codigoTextBox.Enabled = true;
 				novoCodigoTextBox.Enabled = false;
 				novoCodigoCustomValidator.Enabled = false;
 				codigoCustomValidator.Enabled = true;
