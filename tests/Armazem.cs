@@ -1,8 +1,10 @@
-// Apoio dos testes: o armazém de exemplo copiado para uma pasta temporária e os campos das telas.
+// Apoio dos testes: o armazém de exemplo copiado para uma pasta temporária, os campos das telas e as janelas modais.
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Windows.Forms;
 
 namespace Radar.Tests
 {
@@ -31,6 +33,41 @@ namespace Radar.Tests
 					return (T)campo.GetValue(alvo);
 			}
 			throw new MissingFieldException(alvo.GetType().Name, nome);
+		}
+
+		/// <summary>Faz o que abre a janela modal T; ela recebe a ação quando aparece e é fechada (se a ação não a fechou).</summary>
+		public static T Atende<T>(Form principal, Action abre, Action<T> acao) where T : Form
+		{
+			T janela = null;
+			EventHandler atende = null;
+			atende = delegate
+			{
+				T aberta = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f != principal);
+				if (aberta == null || janela != null)
+					return;
+				janela = aberta;
+				Application.Idle -= atende;
+				try
+				{
+					acao(aberta);
+				}
+				finally
+				{
+					if (aberta.Visible)
+						aberta.Close();
+				}
+			};
+			Application.Idle += atende;
+			try
+			{
+				abre();
+				Application.DoEvents();
+			}
+			finally
+			{
+				Application.Idle -= atende;
+			}
+			return janela;
 		}
 	}
 }

@@ -460,39 +460,9 @@ namespace Radar.Tests
 			Assert.Equal(new[] { "Primeira observação" }, Gravado("Ana Souza").Observacoes.Select(o => o.Observacao));
 		}
 
-		/// <summary>Faz o que abre a janela modal T; ela recebe a ação quando aparece e é fechada (se a ação não a fechou).</summary>
 		private T Atende<T>(Action abre, Action<T> acao) where T : Form
 		{
-			T janela = null;
-			EventHandler atende = null;
-			atende = delegate
-			{
-				T aberta = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f != form);
-				if (aberta == null || janela != null)
-					return;
-				janela = aberta;
-				Application.Idle -= atende;
-				try
-				{
-					acao(aberta);
-				}
-				finally
-				{
-					if (aberta.Visible)
-						aberta.Close();
-				}
-			};
-			Application.Idle += atende;
-			try
-			{
-				abre();
-				Application.DoEvents();
-			}
-			finally
-			{
-				Application.Idle -= atende;
-			}
-			return janela;
+			return Armazem.Atende(form, abre, acao);
 		}
 
 		/// <summary>Grava no empregado o histórico da admissão e outro, na data, com outro departamento.</summary>
