@@ -146,7 +146,6 @@ namespace DFFunc
             this.radarCommandList.SetCommand(this.arquivoSairMenuItem, null);
             this.arquivoSairMenuItem.Index = 10;
             this.arquivoSairMenuItem.Text = "&Sair";
-            this.arquivoSairMenuItem.Click += new System.EventHandler(this.OnSair);
             this.radarCommandList.SetCommand(this.editarMenuItem, null);
             this.editarMenuItem.Index = 1;
             this.editarMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {

@@ -77,7 +77,7 @@ namespace WK.Radar.Biz
 			return Busca(filtro, false, false).Select(f => new FuncionarioSimplificado(f)).ToArray();
 		}
 
-		/// <summary>Inclui (Id 0: recebe o próximo Id e a data de inclusão) ou substitui o registro.</summary>
+		/// <summary>Inclui (Id 0: recebe, com os seus históricos, o próximo Id, e a data de inclusão) ou substitui o registro.</summary>
 		public void Grava(ref Funcionario funcionario)
 		{
 			if (funcionario.Codigo == 0)
@@ -93,6 +93,8 @@ namespace WK.Radar.Biz
 				if (funcionario.DataInclusao == DateTime.MinValue)
 					funcionario.DataInclusao = DateTime.Now;
 				id = funcionario.Id;
+				foreach (HistoricoFuncionario historico in funcionario.GetHistoricos())
+					historico.Id = id;
 			}
 			funcionario.TipoCadastroEmpregado = TipoCadastro;
 			lista.RemoveAll(f => f.Id == id);

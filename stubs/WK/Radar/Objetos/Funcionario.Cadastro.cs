@@ -16,6 +16,8 @@ namespace WK.Radar.Objetos
 		{
 			Endereco = new Endereco();
 			Telefone = new Telefone();
+			Celular = new Telefone();
+			EnderecoExterior = new EnderecoExterior();
 			DocumentosColaborador = new DocumentosColaborador();
 			DadosBancarios = new DadosBancarios();
 			DadosEstrangeiro = new DadosEstrangeiro();
@@ -60,8 +62,14 @@ namespace WK.Radar.Objetos
 		public TipoEstadoCivil EstadoCivil { get; set; }
 		public TipoNacionalidade TipoNacionalidade { get; set; }
 		public TipoGrauInstrucao GrauInstrucao { get; set; }
+		public string Apelido { get; set; }
+		public string EmailCorporativo { get; set; }
 		public Endereco Endereco { get; set; }
+		public DateTime DataAlteracaoEndereco { get; set; }
+		public EnderecoExterior EnderecoExterior { get; set; }
 		public Telefone Telefone { get; set; }
+		public Telefone Celular { get; set; }
+		public DateTime DataTransferencia { get; set; }
 		public DocumentosColaborador DocumentosColaborador { get; set; }
 		public DadosBancarios DadosBancarios { get; set; }
 		public DadosEstrangeiro DadosEstrangeiro { get; set; }

@@ -1,15 +1,26 @@
 // Stand-in do framework WK: tipos de logradouro do endereço.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
+using System.ComponentModel;
 
 namespace WK.Radar.Objetos
 {
 	public enum TipoLogradouro
 	{
+		[Description("Inválido")]
 		Invalido,
+		[Description("Não informado")]
 		NaoInformado,
-		Vazio
+		[Description("(vazio)")]
+		Vazio,
+		Rua,
+		Avenida,
+		Alameda,
+		Travessa,
+		[Description("Praça")]
+		Praca,
+		Largo,
+		Rodovia,
+		Estrada,
+		Viela,
+		Quadra
 	}
 }

@@ -24,7 +24,7 @@ namespace WK.Radar.Windows
 		public bool PermiteInclusao { get; set; }
 
 		/// <summary>Confere se o código digitado existe ao sair da caixa.</summary>
-		public bool ValidarTexto { get; set; }
+		public bool ValidarTexto { get; set; } = true;
 
 		private static readonly FuncionarioDataService dataService = new FuncionarioDataService();
 		private uint idFuncionario;
@@ -79,6 +79,17 @@ namespace WK.Radar.Windows
 				DescricaoLabel.Text = "";
 		}
 
+		/// <summary>Outro código posto na caixa deixa de ser o do funcionário achado.</summary>
+		protected override void OnTextChanged(EventArgs e)
+		{
+			if (funcionario != null && Text.Trim() != funcionario.Codigo.ToString())
+			{
+				funcionario = null;
+				idFuncionario = 0;
+			}
+			base.OnTextChanged(e);
+		}
+
 		/// <summary>Acha o funcionário pelo código digitado.</summary>
 		protected override void OnValidating(CancelEventArgs e)
 		{
@@ -93,6 +104,17 @@ namespace WK.Radar.Windows
 				FuncionarioFiltro filtro = new FuncionarioFiltro();
 				filtro.IncluirDemitidos = ExibirDemitidos;
 				achado = dataService.Busca(RadarInstance.EmpresaAtual, filtro).FirstOrDefault(f => f.Codigo == valor);
+			}
+			if (achado == null && !ValidarTexto)
+			{
+				// Sem conferir o texto, o código que não existe fica digitado (o da inclusão).
+				idFuncionario = 0;
+				funcionario = null;
+				if (DescricaoLabel != null)
+					DescricaoLabel.Text = "";
+				if (RegistroChanged != null)
+					RegistroChanged(this, EventArgs.Empty);
+				return;
 			}
 			IdFuncionario = achado == null ? 0 : achado.Id;
 		}

@@ -62,7 +62,8 @@ namespace WK.Radar.Windows
 		public Command AjudaDoRadarCommand => Padrao("Ajuda do Radar", OnAjuda, null);
 		public Command ConteudoEIndiceCommand => Padrao("Conteúdo e Índice", OnAjuda, null);
 		public Command SobreCommand => Padrao("Sobre", OnSobre, null);
-		public Command SairCommand => Padrao("Sair", (s, e) => Application.Exit(), null);
+		/// <summary>Fecha a janela principal (pela verificação de fechamento da própria janela).</summary>
+		public Command SairCommand => Padrao("Sair", (s, e) => { if (Form != null && !Form.IsDisposed) Form.Close(); }, null);
 		public Command EmptyCommand => Padrao("", null, null);
 		public Command LocalizarCommand => Padrao("Localizar...", (s, e) => Grid?.Focus(), TemEmpresaAbertaCommandUpdate);
 		public Command FiltroCommand => Padrao("Filtro...", OnFiltro, (s, e) => e.Enabled = RadarInstance.TemEmpresaAberta && FiltroForm != null);
@@ -203,7 +204,7 @@ namespace WK.Radar.Windows
 			get { return (Form as RadarMainForm)?.GetFiltroForm(); }
 		}
 
-		/// <summary>Abre a janela do filtro da lista (ela filtra e se esconde).</summary>
+		/// <summary>Abre a janela do filtro da lista (ela filtra e se fecha).</summary>
 		private void OnFiltro(object sender, EventArgs e)
 		{
 			Form filtro = FiltroForm;

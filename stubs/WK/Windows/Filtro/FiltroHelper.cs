@@ -133,14 +133,13 @@ namespace WK.Windows.Filtro
 			FlowLayoutPanel botoes = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
 			botoes.Controls.Add(filtrar);
 			botoes.Controls.Add(limpar);
-			filtrar.Click += (s, e) => { Filtra(); form.Hide(); };
+			filtrar.Click += (s, e) => { Filtra(); form.DialogResult = DialogResult.OK; };
 			limpar.Click += (s, e) => campos.ForEach(c => c.Limpa());
 			form.AcceptButton = filtrar;
 			form.Controls.Add(tabela);
 			form.Controls.Add(botoes);
 			form.ClientSize = new Size(380, tabela.PreferredSize.Height + botoes.Height + 8);
-			// A janela é reaproveitada: fechar só a esconde, com os valores do usuário.
-			form.FormClosing += (s, e) => { if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; form.Hide(); } };
+			// A janela é reaproveitada: aberta como diálogo, fechá-la só a esconde, com os valores do usuário.
 			return form;
 		}
 

@@ -16,10 +16,9 @@ namespace WK.Windows.Forms
 		Ler = 1,
 		Read = 1,
 		Get = 1,
-		BindLoad = 1,
 		OnLoad = 1,
 
-		/// <summary>Participa da inclusão / da alteração (controles do cadastro de empregados).</summary>
+		/// <summary>Mostrado e gravado de volta na inclusão / na alteração (controles do cadastro de empregados).</summary>
 		Inserir = 2,
 		Atualizar = 4,
 
@@ -27,7 +26,6 @@ namespace WK.Windows.Forms
 		Gravar = 8,
 		Write = 8,
 		Set = 8,
-		BindSave = 8,
 		SaveData = 8,
 
 		Validate = 16,
@@ -36,6 +34,11 @@ namespace WK.Windows.Forms
 		OnCancelEdition = 32,
 
 		GetSet = Ler | Gravar,
+
+		/// <summary>Campos de dados do cadastro (endereço, contatos): mostrados e gravados de volta.</summary>
+		BindLoad = Ler | Gravar,
+		BindSave = Ler | Gravar,
+
 		Default = Ler | Gravar | Validate,
 		All = Ler | Gravar | Validate,
 		Data = Ler | Gravar | Validate

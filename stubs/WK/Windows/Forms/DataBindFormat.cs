@@ -12,7 +12,7 @@ namespace WK.Windows.Forms
 		String = 0,
 		Text = 0,
 
-		/// <summary>Só mostra: Recupera não grava o controle de volta.</summary>
+		/// <summary>O texto do controle vai ao registro como está, sem formato.</summary>
 		OneWay = 1,
 
 		/// <summary>O texto segue a máscara do controle.</summary>

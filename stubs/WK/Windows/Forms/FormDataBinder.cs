@@ -92,7 +92,7 @@ namespace WK.Windows.Forms
 			foreach (Control controle in ordem)
 			{
 				Ligacao ligacao = ligacoes[controle];
-				if (String.IsNullOrEmpty(ligacao.Propriedade) || (ligacao.Actions & DataBindActions.Exibir) == 0)
+				if (String.IsNullOrEmpty(ligacao.Propriedade) || (ligacao.Actions & (DataBindActions.Exibir | DataBindActions.Inserir | DataBindActions.Atualizar)) == 0)
 					continue;
 				object valor = null;
 				Type tipo = null;
@@ -118,7 +118,7 @@ namespace WK.Windows.Forms
 				Recupera(registro.Editado);
 		}
 
-		/// <summary>Grava nas propriedades do registro os valores dos controles que gravam (Gravar, não OneWay).</summary>
+		/// <summary>Grava nas propriedades do registro os valores dos controles que gravam (Gravar, Inserir, Atualizar).</summary>
 		public void Recupera(object registro)
 		{
 			if (registro == null)
@@ -126,7 +126,7 @@ namespace WK.Windows.Forms
 			foreach (Control controle in ordem)
 			{
 				Ligacao ligacao = ligacoes[controle];
-				if (String.IsNullOrEmpty(ligacao.Propriedade) || (ligacao.Actions & DataBindActions.Gravar) == 0 || ligacao.Format == DataBindFormat.OneWay)
+				if (String.IsNullOrEmpty(ligacao.Propriedade) || (ligacao.Actions & (DataBindActions.Gravar | DataBindActions.Inserir | DataBindActions.Atualizar)) == 0)
 					continue;
 				object dono;
 				PropertyInfo info = Propriedade.Info(registro, ligacao.Propriedade, out dono);
@@ -164,6 +164,12 @@ namespace WK.Windows.Forms
 				check.Checked = valor is bool && (bool)valor;
 				return;
 			}
+			BaseEnumComboBox enumCombo = controle as BaseEnumComboBox;
+			if (enumCombo != null && tipo != null && tipo.IsEnum)
+			{
+				enumCombo.SelectedEnumValue = valor;
+				return;
+			}
 			ComboBox combo = controle as ComboBox;
 			if (combo != null)
 			{
@@ -191,6 +197,12 @@ namespace WK.Windows.Forms
 			{
 				valor = check.Checked;
 				return true;
+			}
+			BaseEnumComboBox enumCombo = controle as BaseEnumComboBox;
+			if (enumCombo != null && tipo.IsEnum)
+			{
+				valor = enumCombo.SelectedEnumValue;
+				return valor != null;
 			}
 			ComboBox combo = controle as ComboBox;
 			if (combo != null && combo.SelectedItem != null && tipo.IsInstanceOfType(combo.SelectedItem))

@@ -231,7 +231,10 @@ namespace WK.Windows.Forms
 		{
 			if (EmInclusao || selecionados.Count == 0)
 				return false;
-			RegistroEventArgs e = new RegistroEventArgs(selecionados, null);
+			// Quem trata recebe uma cópia da seleção: os que ele tira dela continuam em edição.
+			RegistroCollection excluidos = new RegistroCollection();
+			excluidos.AddRange(selecionados);
+			RegistroEventArgs e = new RegistroEventArgs(excluidos, null);
 			Dispara(ExcluiRegistros, e);
 			Dispara(RegistrosExcluidos, e);
 			if (e.Registros.Count > 0)
