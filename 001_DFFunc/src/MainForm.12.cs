@@ -485,14 +485,11 @@ namespace DFFunc
                         WinApp.Current.Nome = Funcionario.DescricaoTelaPluralUpper;
                         break;
                     case "AUT":
-                        TipoCadastroEmpregado = TipoCadastroEmpregado.Autonomo;
-                        WinApp.Current.Titulo = "Autônomos";
-                        WinApp.Current.Nome = "Autônomos";
+                        // As Cadastros > Autônomos: the register, its titles and a new inclusion with its own next code.
+                        cadastrarAutonomosCommand_CommandExecute(this, EventArgs.Empty);
                         break;
                     case "TER":
-                        TipoCadastroEmpregado = TipoCadastroEmpregado.Terceiro;
-                        WinApp.Current.Titulo = "Outros Reclamantes";
-                        WinApp.Current.Nome = "Outros Reclamantes";
+                        cadastrarTerceirosCommand_CommandExecute(this, EventArgs.Empty);
                         break;
                     default:
                         {

@@ -185,8 +185,11 @@ namespace WK.Radar.Windows
 			get { return (Form as RadarDataForm)?.Editor; }
 		}
 
+		/// <summary>Os comandos se atualizam na ociosidade, depois que a janela aparece (não durante o Load).</summary>
 		private void OnIdle(object sender, EventArgs e)
 		{
+			if (Form is BaseForm tela && !tela.Exibida)
+				return;
 			AtualizaComandos();
 		}
 

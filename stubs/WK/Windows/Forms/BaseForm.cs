@@ -16,6 +16,15 @@ namespace WK.Windows.Forms
 		{
 			KeyPreview = true;
 		}
+
+		/// <summary>A janela já apareceu (Shown).</summary>
+		public bool Exibida { get; private set; }
+
+		protected override void OnShown(EventArgs e)
+		{
+			Exibida = true;
+			base.OnShown(e);
+		}
 	}
 
 	/// <summary>Mensagens das telas; extensões, para que MessageBox.Show continue valendo dentro delas.</summary>
