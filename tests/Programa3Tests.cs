@@ -236,17 +236,20 @@ namespace Radar.Tests
 		}
 
 		[Fact]
-		public void H_FecharEmpresaEsvaziaAGradeEAArvore()
+		public void H_FecharEmpresaEsvaziaAGradeAArvoreEOCalculoMostrado()
 		{
 			Folha(TipoFolha.Integrada, 3, 2026, 1);
 			Abre();
-			Escolhe(Arvore.Nodes[0]);
+			Seleciona(3, 2026);
 			Assert.Equal(1, Grade.GridControl.Rows.Count);
 
-			RadarInstance.FechaEmpresa();
+			Campo<MenuItem>(form, "arquivoFecharEmpresaMenuItem").PerformClick();
+			Application.DoEvents();
 
 			Assert.Empty(Grade.GridControl.Rows);
 			Assert.Empty(Arvore.Nodes);
+			Assert.Equal("", Campo<MascaraTextBox>(form, "codigoTextBox").Text);
+			Assert.False(Campo<Button>(form, "calcularButton").Enabled);
 		}
 
 		[Fact]
