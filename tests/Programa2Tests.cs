@@ -107,6 +107,7 @@ namespace Radar.Tests
 		[Fact]
 		public void Inicio_MostraEfetuarEOMenuTrocaDeTela()
 		{
+			Calculo marco = Define(TipoFolha.Mensal, 3, new DateTime(2026, 4, 5));
 			Abre();
 			Assert.IsType<EfetuarCalculoUserControl>(Tela);
 			Assert.Same(Tela.Editor, form.Editor);
@@ -114,6 +115,9 @@ namespace Radar.Tests
 			Campo<MenuItem>(form, "definirCalculoMenuItem").PerformClick();
 			Assert.IsType<DefinirCalculoUserControl>(Tela);
 			Assert.Equal("Definir Cálculos", WK.Windows.WinApp.Current.Nome);
+			// A lista mostra logo os cálculos lidos pelo editor, sem esperar um clique na árvore, e a tela fica na inclusão.
+			Assert.Equal(new object[] { marco }, Tela.Grid.GridControl.Rows.Cast<DataGridViewRow>().Select(r => r.Tag).ToArray());
+			Assert.True(Tela.Editor.EmInclusao);
 
 			Campo<MenuItem>(form, "efetuarCalculoMenuItem").PerformClick();
 			Assert.IsType<EfetuarCalculoUserControl>(Tela);

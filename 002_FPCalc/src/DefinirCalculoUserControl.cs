@@ -83,6 +83,7 @@ namespace FPCalc
 
             RadarInstance.InicializouEmpresa += this.OnInicializouEmpresa;
             this.definirCalculoGrid.Editor = editor;
+            this.definirCalculoGrid.Reload();
 
             CalculoFiltro filtro = new CalculoFiltro();
             filtro.TipoFolha = TipoFolha.Mensal;
