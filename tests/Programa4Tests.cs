@@ -303,7 +303,8 @@ namespace Radar.Tests
 			File.WriteAllLines(arquivo, new[] {
 				"Empregado;Início;Aquisição;Fim;Gozo;Dias;Abono;Pagamento",
 				"2;01/08/2018;01/08/2018;31/07/2019;01/08/2019;20;10;30/07/2019",
-				"2;01/08/2018;01/08/2019;31/07/2020;01/10/2020;15;;29/09/2020" });
+				"2;01/08/2018;01/08/2019;31/07/2020;01/10/2020;15;;29/09/2020",
+				"99;01/08/2018;01/08/2018;31/07/2019;01/08/2019;20;;30/07/2019" });
 
 			Abre();
 			RadarImportacaoForm importacao = new RadarImportacaoForm { Funcao = "FeriasImp", Modulo = Modulo.Folha, Controle = form };
@@ -311,6 +312,7 @@ namespace Radar.Tests
 			Assert.Equal(1, importacao.Importa(arquivo));
 
 			Assert.True(importacao.ImportouRegistros);
+			Assert.Contains("Registro da linha 4: empregado 99 não cadastrado.", importacao.Resultado);
 			List<Ferias> periodos = Periodos(Bruno).OrderBy(f => f.InicioAquisicao).ToList();
 			Assert.Equal(2, periodos.Count);
 			CalculoFerias primeiro = periodos[0].CalculosFerias.Single();

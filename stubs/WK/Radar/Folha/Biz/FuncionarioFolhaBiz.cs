@@ -21,10 +21,13 @@ namespace WK.Radar.Folha.Biz
 
 		public AbreEmpresaResult Empresa { get; set; }
 
-		/// <summary>O funcionário do id; null se não há.</summary>
+		/// <summary>O funcionário do id; o que não está cadastrado é recusado.</summary>
 		public Funcionario Le(uint id)
 		{
-			return dataService.Le(Empresa, id);
+			Funcionario funcionario = dataService.Le(Empresa, id);
+			if (funcionario == null)
+				throw new WKBizException(Funcionario.DescricaoTela + " " + id + " não cadastrado.");
+			return funcionario;
 		}
 
 		public void Grava(ref Funcionario funcionario)
@@ -34,7 +37,7 @@ namespace WK.Radar.Folha.Biz
 
 		public FuncionarioSimplificado LeSimplificado(uint id)
 		{
-			Funcionario funcionario = Le(id);
+			Funcionario funcionario = dataService.Le(Empresa, id);
 			return funcionario == null ? null : new FuncionarioSimplificado(funcionario);
 		}
 
@@ -48,7 +51,7 @@ namespace WK.Radar.Folha.Biz
 		{
 			if (data.DayOfWeek == DayOfWeek.Saturday || data.DayOfWeek == DayOfWeek.Sunday)
 				return false;
-			Funcionario funcionario = Le(idFuncionario);
+			Funcionario funcionario = dataService.Le(Empresa, idFuncionario);
 			if (funcionario == null)
 				return true;
 			return data.Date >= funcionario.DataAdmissao.Date && (!funcionario.EstaDemitido() || data.Date <= funcionario.DataDemissao.Date);
