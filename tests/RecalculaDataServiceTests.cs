@@ -142,14 +142,15 @@ namespace Radar.Tests
 		}
 
 		[Fact]
-		public void ConsisteValoresRais_EscreveAsDiferencasAoLadoDoCaminho()
+		public void ConsisteValoresRais_LeOArquivoEscolhidoEEscreveAsDiferencasAoLado()
 		{
 			GravaCalculo(TipoFolhaGerada.BancoDados, Folha(1, Ev(1, 1, 3000m), Ev(1, 2, 100m)), Folha(2, Ev(1, 1, 5000m)));
 			RaisFuncionario rais = new RaisFuncionario { Ano = 2026, IdFuncionario = 1 };
 			rais.Remuneracoes.Add(new RaisRemuneracao { Mes = 3, Valor = 2900m });
-			RadarDados.Grava(empresa.Empresa, "rais", new[] { rais });
-			string caminho = Path.Combine(pasta, "rais", "rais2026.txt");
+			string caminho = Path.Combine(pasta, "rais", "rais2026.xml");
 			Directory.CreateDirectory(Path.GetDirectoryName(caminho));
+			using (StreamWriter w = new StreamWriter(caminho))
+				new XmlSerializer(typeof(List<RaisFuncionario>)).Serialize(w, new List<RaisFuncionario> { rais });
 
 			service.ConsisteValoresRais(new Rais { Ano = 2026 }, new[] { empresa }, caminho, waitForm);
 

@@ -1,11 +1,13 @@
-// Stand-in do framework WK: consistência da RAIS: compara as remunerações declaradas (rais.xml da empresa)
-// com os proventos das folhas guardadas do ano-base e escreve as diferenças em raisdif.txt.
+// Stand-in do framework WK: consistência da RAIS: compara as remunerações declaradas no arquivo da RAIS escolhido
+// (uma lista de RaisFuncionario, no formato do rais.xml do armazém) com os proventos das folhas guardadas do
+// ano-base e escreve as diferenças em raisdif.txt.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Xml.Serialization;
 using WK.EventHelper;
 using WK.Radar.Data;
 using WK.Radar.Folha.Data;
@@ -17,7 +19,6 @@ namespace WK.Radar.Folha.Biz
 {
 	public class RaisBiz
 	{
-		public const string RaisFuncionarios = "rais";
 		public const string ArquivoDiferencas = "raisdif.txt";
 
 		public RaisBiz(AbreEmpresaResult empresa)
@@ -29,12 +30,13 @@ namespace WK.Radar.Folha.Biz
 
 		/// <summary>
 		/// Para cada empresa, e cada funcionário (<paramref name="funcionarios"/>; null: todos) e mês do ano-base
-		/// (13: 13º salário), compara o valor declarado na RAIS com os proventos das folhas da competência
-		/// (mês 13: das folhas de 13º) e escreve as diferenças em raisdif.txt, na pasta de <paramref name="caminho"/>.
+		/// (13: 13º salário), compara o valor declarado no arquivo da RAIS <paramref name="caminho"/> com os proventos
+		/// das folhas da competência (mês 13: das folhas de 13º) e escreve as diferenças em raisdif.txt, na pasta do arquivo.
 		/// </summary>
 		public void ConsisteValoresRais(Rais rais, AbreEmpresaResult[] empresas, uint[] funcionarios, RemoteEventHandler handler, string caminho)
 		{
 			CultureInfo cultura = CultureInfo.GetCultureInfo("pt-BR");
+			Dictionary<uint, RaisFuncionario> valoresRais = LeArquivoRais(caminho).Where(r => r.Ano == rais.Ano).ToDictionary(r => r.IdFuncionario);
 			List<string> linhas = new List<string>();
 			linhas.Add("Diferenças entre a RAIS " + rais.Ano + " e a folha de pagamento");
 
@@ -44,8 +46,6 @@ namespace WK.Radar.Folha.Biz
 				EventoRemoto.Notifica(handler, this, "Consistindo valores da RAIS: empresa " + empresa.Empresa + "..", i + 1, empresas.Length);
 
 				Dictionary<Tuple<uint, int>, decimal> valoresFolha = ProventosFolha(empresa, rais.Ano);
-				Dictionary<uint, RaisFuncionario> valoresRais = RadarDados.Le<RaisFuncionario>(empresa.Empresa, RaisFuncionarios)
-					.Where(r => r.Ano == rais.Ano).ToDictionary(r => r.IdFuncionario);
 				FuncionarioFiltro filtro = new FuncionarioFiltro { IncluirDemitidos = true, IncluirFiliaisInativas = true };
 				Dictionary<uint, Funcionario> cadastro = new FuncionarioDataService().Busca(empresa, filtro).ToDictionary(f => f.Id);
 
@@ -72,6 +72,15 @@ namespace WK.Radar.Folha.Biz
 
 			File.WriteAllLines(Path.Combine(Directory.GetParent(caminho).FullName, ArquivoDiferencas), linhas.ToArray(), Encoding.UTF8);
 			EventoRemoto.Termina(handler, this, "Consistência da RAIS concluída.");
+		}
+
+		// As remunerações declaradas no arquivo da RAIS.
+		private static List<RaisFuncionario> LeArquivoRais(string caminho)
+		{
+			if (!File.Exists(caminho))
+				throw new WKBizException("Arquivo da RAIS " + caminho + " não encontrado.");
+			using (StreamReader reader = new StreamReader(caminho))
+				return (List<RaisFuncionario>)new XmlSerializer(typeof(List<RaisFuncionario>)).Deserialize(reader);
 		}
 
 		// Proventos das folhas do ano por funcionário e mês (13: folhas de 13º salário).

@@ -12,7 +12,8 @@
 //   provisoes.xml         ProvisaoFuncionario; provisoescc.xml: as partes por centro de custo
 //   eventos.xml           Evento: tabela de eventos (natureza, regra, acumuladores)
 //   funcionarios.xml, filiais.xml, departamentos.xml, centroscusto.xml: cadastros (WK.Radar.Data)
-//   rais.xml              RaisFuncionario: remunerações declaradas na RAIS
+//   rais.xml              RaisFuncionario: remunerações declaradas na RAIS (um arquivo da RAIS como o que a
+//                         consistência lê do caminho escolhido)
 using System;
 using WK.Radar.Folha.Objetos;
 
