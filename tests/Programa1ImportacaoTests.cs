@@ -144,6 +144,8 @@ namespace Radar.Tests
 
 			// De volta: mudado o nome no arquivo e excluído um empregado, a importação atualiza um e inclui o outro.
 			File.WriteAllLines(arquivo, linhas.Select(l => l.Replace("Ana Souza", "Ana Souza Reis")));
+			// Sem o cálculo de exemplo, os empregados que ele calculou podem ser importados de novo.
+			File.Delete(Path.Combine(pasta, "0001", "calculos.xml"));
 			Funcionario bruno = Empregados().Single(f => f.Codigo == 2);
 			new FuncionarioBiz(empresa).Exclui(ref bruno);
 			RadarImportacaoForm importacao = Executa<RadarImportacaoForm>("importacaoEmpregadoMenuItem", f =>

@@ -85,9 +85,10 @@ namespace Radar.Tests
 			return calculo;
 		}
 
+		/// <summary>Os cálculos definidos pelos testes (o de 12/2024 do armazém de exemplo fica de fora).</summary>
 		private Calculo[] Calculos()
 		{
-			return new CalculoBiz(empresa).Busca(new CalculoFiltro());
+			return new CalculoBiz(empresa).Busca(new CalculoFiltro { CompetenciaInicial = new Competencia(1, 2025) });
 		}
 
 		/// <summary>Efetua o cálculo na tela Efetuar para os funcionários dados, pelo botão OK.</summary>
@@ -199,7 +200,7 @@ namespace Radar.Tests
 			Assert.True(tela.Editor.Exclui());
 
 			Assert.Empty(Calculos());
-			Assert.Equal(0, tela.Grid.GridControl.Rows.Count);
+			Assert.DoesNotContain(mensal, tela.Grid.GridControl.Rows.Cast<DataGridViewRow>().Select(r => r.Tag));
 		}
 
 		[Fact]
