@@ -249,6 +249,8 @@ namespace Radar.Tests
 			Assert.Empty(Grade.GridControl.Rows);
 			Assert.Empty(Arvore.Nodes);
 			Assert.Equal("", Campo<MascaraTextBox>(form, "codigoTextBox").Text);
+			Assert.Equal("", Campo<Label>(form, "statusLabel").Text);
+			Assert.Empty(Campo<SelecaoFuncionariosControl>(form, "selecaoFuncionariosControl").Controls.OfType<ListView>().Single().Items);
 			Assert.False(Campo<Button>(form, "calcularButton").Enabled);
 		}
 

@@ -1224,15 +1224,18 @@ namespace FPCalcProv
 
 		private void OnFechouEmpresa(object sender, WK.Radar.EmpresaEventArgs e)
 		{
-			// Closing the company empties the grid and the tree, and the record shown gives way to an
-			// empty inclusion with Calcular and the selection disabled, so nothing runs without a
-			// company; HashCalculos is cleared the next time a company opens.
+			// Closing the company empties the grid and the tree, and the record shown (its heading and
+			// employee list too) gives way to an empty inclusion with Calcular and the selection
+			// disabled, so nothing runs without a company; HashCalculos is cleared the next time a
+			// company opens.
 			this.Editor.ClearGrid();
 			calculosGrid.Reload();
 			competenciaTreeView.Nodes.Clear();
 			Editor.OnInclusao();
 			calcularButton.Enabled = false;
 			this.selecaoFuncionariosControl.Enabled = false;
+			this.selecaoFuncionariosControl.Mostra(null);
+			this.statusLabel.Text = "";
 		}
 
 		private void OnGravaCalculos(CalculoProvisaoTag calculoTag)
