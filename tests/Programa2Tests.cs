@@ -85,9 +85,10 @@ namespace Radar.Tests
 			return calculo;
 		}
 
+		/// <summary>Os cálculos definidos pelos testes (o de 12/2024 do armazém de exemplo fica de fora).</summary>
 		private Calculo[] Calculos()
 		{
-			return new CalculoBiz(empresa).Busca(new CalculoFiltro());
+			return new CalculoBiz(empresa).Busca(new CalculoFiltro { CompetenciaInicial = new Competencia(1, 2025) });
 		}
 
 		/// <summary>Efetua o cálculo na tela Efetuar para os funcionários dados, pelo botão OK.</summary>
@@ -107,6 +108,7 @@ namespace Radar.Tests
 		[Fact]
 		public void Inicio_MostraEfetuarEOMenuTrocaDeTela()
 		{
+			Calculo marco = Define(TipoFolha.Mensal, 3, new DateTime(2026, 4, 5));
 			Abre();
 			Assert.IsType<EfetuarCalculoUserControl>(Tela);
 			Assert.Same(Tela.Editor, form.Editor);
@@ -114,6 +116,9 @@ namespace Radar.Tests
 			Campo<MenuItem>(form, "definirCalculoMenuItem").PerformClick();
 			Assert.IsType<DefinirCalculoUserControl>(Tela);
 			Assert.Equal("Definir Cálculos", WK.Windows.WinApp.Current.Nome);
+			// A lista mostra logo os cálculos lidos pelo editor, sem esperar um clique na árvore, e a tela fica na inclusão.
+			Assert.Equal(new object[] { marco }, Tela.Grid.GridControl.Rows.Cast<DataGridViewRow>().Select(r => r.Tag).ToArray());
+			Assert.True(Tela.Editor.EmInclusao);
 
 			Campo<MenuItem>(form, "efetuarCalculoMenuItem").PerformClick();
 			Assert.IsType<EfetuarCalculoUserControl>(Tela);
@@ -195,7 +200,7 @@ namespace Radar.Tests
 			Assert.True(tela.Editor.Exclui());
 
 			Assert.Empty(Calculos());
-			Assert.Equal(0, tela.Grid.GridControl.Rows.Count);
+			Assert.DoesNotContain(mensal, tela.Grid.GridControl.Rows.Cast<DataGridViewRow>().Select(r => r.Tag));
 		}
 
 		[Fact]
