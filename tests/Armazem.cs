@@ -35,10 +35,22 @@ namespace Radar.Tests
 			throw new MissingFieldException(alvo.GetType().Name, nome);
 		}
 
-		/// <summary>Faz o que abre a janela modal T; ela recebe a ação quando aparece e é fechada (se a ação não a fechou).</summary>
+		/// <summary>
+		/// Faz o que abre a janela modal T; ela recebe a ação quando aparece e é fechada (se a ação não a fechou).
+		/// Outra janela modal T que apareça depois é fechada, e o teste falha.
+		/// </summary>
 		public static T Atende<T>(Form principal, Action abre, Action<T> acao) where T : Form
 		{
 			T janela = null;
+			string inesperada = null;
+			EventHandler fecha = delegate
+			{
+				T outra = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal && f != principal && f != janela);
+				if (outra == null)
+					return;
+				inesperada = inesperada ?? String.Join(" ", outra.Controls.Cast<Control>().Select(c => c.Text));
+				outra.Close();
+			};
 			EventHandler atende = null;
 			atende = delegate
 			{
@@ -56,6 +68,7 @@ namespace Radar.Tests
 					if (aberta.Visible)
 						aberta.Close();
 				}
+				Application.Idle += fecha;
 			};
 			Application.Idle += atende;
 			try
@@ -66,7 +79,10 @@ namespace Radar.Tests
 			finally
 			{
 				Application.Idle -= atende;
+				Application.Idle -= fecha;
 			}
+			if (inesperada != null)
+				throw new InvalidOperationException("Outra janela modal apareceu: " + inesperada);
 			return janela;
 		}
 	}

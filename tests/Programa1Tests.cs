@@ -8,9 +8,11 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DFFunc;
+using WK.Objetos;
 using WK.Radar;
 using WK.Radar.Biz;
 using WK.Radar.Data;
+using WK.Radar.Integracao.Radar.RadarLog;
 using WK.Radar.Objetos;
 using WK.Radar.Windows;
 using WK.Windows;
@@ -51,8 +53,8 @@ namespace Radar.Tests
 			Directory.Delete(pasta, true);
 		}
 
-		/// <summary>Inicia o programa como o EntryPoint (com os argumentos dados); empresa: a que a suíte indica.</summary>
-		private MainForm Inicia(string empresa, params string[] argumentos)
+		/// <summary>Cria a janela como o EntryPoint (com os argumentos dados); empresa: a que a suíte indica.</summary>
+		private MainForm Cria(string empresa, params string[] argumentos)
 		{
 			RadarWinApp app = new RadarWinApp();
 			app.Nome = "Empregados";
@@ -60,7 +62,13 @@ namespace Radar.Tests
 			RadarWinApp.Argumentos = argumentos;
 			Environment.SetEnvironmentVariable("RADAR_EMPRESA", empresa);
 			form = (MainForm)app.CriaMainForm(typeof(MainForm));
-			form.Show();
+			return form;
+		}
+
+		/// <summary>Inicia o programa: a janela criada e mostrada.</summary>
+		private MainForm Inicia(string empresa, params string[] argumentos)
+		{
+			Cria(empresa, argumentos).Show();
 			Application.DoEvents();
 			return form;
 		}
@@ -123,6 +131,28 @@ namespace Radar.Tests
 			Assert.Equal(TipoCadastroEmpregado.Autonomo, form.TipoCadastroEmpregado);
 			Assert.Equal("Autônomos", WinApp.Current.Titulo);
 			Assert.Equal(new[] { "Davi Autônomo" }, Nomes());
+			Assert.True(form.Editor.EmInclusao);
+			Assert.Equal("2", Texto("codigoTextBox"));
+		}
+
+		[Fact]
+		public void Inicia_ComEmpresaERascunhoPendente_OfereceORascunho()
+		{
+			FuncionarioSerialization rascunho = new FuncionarioSerialization(new AbreEmpresaResult("0001", 1, 1, false));
+			rascunho.SerializaFuncionario(new Funcionario { Nome = "Rascunho Pendente" });
+			try
+			{
+				Cria("0001");
+				Atende<Form>(() => { form.Show(); Application.DoEvents(); }, pergunta => pergunta.DialogResult = DialogResult.Yes);
+				Campo<RadarCommandList>(form, "radarCommandList").AtualizaComandos();
+
+				Assert.Equal("Rascunho Pendente", Texto("nomeTextBox"));
+			}
+			finally
+			{
+				rascunho.ExcluiFuncionarioSerializado(RadarInstance.EmpresaAtual);
+				rascunho.ExcluiFotoFuncionarioSerializado(RadarInstance.EmpresaAtual);
+			}
 		}
 
 		[Fact]
@@ -162,17 +192,20 @@ namespace Radar.Tests
 		}
 
 		[Fact]
-		public void Filtro_FiltraALista()
+		public void Filtro_FiltraAListaEAJanelaContinuaUtilizavel()
 		{
 			Abre();
-			Form filtro = form.GetFiltroForm();
-			filtro.Controls.Find("emp_nome", true)[0].Text = "lima";
 
-			Campo<FiltroHelper<FuncionarioSimplificado>>(form, "filtroHelper").Filtra();
-			Application.DoEvents();
+			Atende<Form>(() => Executa(Campo<MenuItem>(form, "filtrarMenuItem")), filtro =>
+			{
+				filtro.Controls.Find("emp_nome", true)[0].Text = "lima";
+				((Button)filtro.Controls.Find("filtrarButton", true)[0]).PerformClick();
+			});
 
 			Assert.Equal(new[] { "Bruno Lima" }, Nomes());
 			Assert.True(Campo<RadarStatusBar>(form, "radarStatusBar").ExibirFiltro);
+			Assert.True(form.Enabled);
+			Assert.False(form.GetFiltroForm().Visible);
 		}
 
 		[Fact]
@@ -254,14 +287,51 @@ namespace Radar.Tests
 		}
 
 		[Fact]
-		public void Sair_FechaAJanela()
+		public void Sair_ComRascunhoPerguntaUmaVezECancelarMantemAJanela()
 		{
 			Abre();
+			FuncionarioSerialization rascunho = new FuncionarioSerialization(RadarInstance.EmpresaAtual);
+			rascunho.SerializaFuncionario(new Funcionario { Nome = "Rascunho Sair" });
+			MenuItem sair = Campo<MenuItem>(form, "arquivoSairMenuItem");
+			try
+			{
+				Atende<Form>(() => { sair.PerformClick(); Application.DoEvents(); }, pergunta => pergunta.DialogResult = DialogResult.Cancel);
+				Assert.True(form.Visible);
+			}
+			finally
+			{
+				rascunho.ExcluiFuncionarioSerializado(RadarInstance.EmpresaAtual);
+				rascunho.ExcluiFotoFuncionarioSerializado(RadarInstance.EmpresaAtual);
+			}
 
-			form.GetType().GetMethod("OnSair", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+			sair.PerformClick();
 			Application.DoEvents();
 
 			Assert.True(form.IsDisposed || !form.Visible);
+		}
+
+		/// <summary>Como o usuário: a pasta da caixa à frente, o foco nela, o valor, e o foco sai (Tab), o que a valida.</summary>
+		private void Digita(Control caixa, Action poeValor)
+		{
+			for (Control pai = caixa.Parent; pai != null; pai = pai.Parent)
+				if (pai is TabPage pasta)
+					((TabControl)pasta.Parent).SelectedTab = pasta;
+			caixa.Focus();
+			poeValor();
+			form.SelectNextControl(caixa, true, true, true, true);
+			Application.DoEvents();
+		}
+
+		private void Digita(string caixa, string texto)
+		{
+			Control controle = Campo<Control>(form, caixa);
+			Digita(controle, () => controle.Text = texto);
+		}
+
+		private void Escolhe(string caixa, int indice)
+		{
+			ComboBox combo = Campo<ComboBox>(form, caixa);
+			Digita(combo, () => combo.SelectedIndex = indice);
 		}
 
 		/// <summary>Preenche os campos obrigatórios da inclusão.</summary>
@@ -270,15 +340,16 @@ namespace Radar.Tests
 			foreach (var campo in new[] { Tuple.Create("nomeTextBox", nome), Tuple.Create("filialTextBox", "1"), Tuple.Create("nascimentoTextBox", "10/10/1990"),
 				Tuple.Create("departamentoTextBox", "1"), Tuple.Create("cargoTextBox", "1"), Tuple.Create("vinculoTextBox", "10"), Tuple.Create("categoriaTextBox", "1"),
 				Tuple.Create("escalaTextBox", "1"), Tuple.Create("ocorrenciaTextBox", "1"), Tuple.Create("sindicatoTextBox", "1") })
-				Campo<Control>(form, campo.Item1).Text = campo.Item2;
-			Campo<ComboBox>(form, "tipoLogradouroComboBox").SelectedIndex = 1;
-			Campo<ComboBox>(form, "tipoRegimeJornadaComboBox").SelectedIndex = 1;
-			Campo<DocumentosUserControl>(form, "documentosUserControl").SetCPFText(cpf);
+				Digita(campo.Item1, campo.Item2);
+			Escolhe("tipoLogradouroComboBox", 1);
+			Escolhe("tipoRegimeJornadaComboBox", 1);
+			Control cpfTextBox = Campo<DocumentosUserControl>(form, "documentosUserControl").Controls.Find("cpfTextBox", true)[0];
+			Digita(cpfTextBox, () => cpfTextBox.Text = cpf);
 		}
 
 		private void Ok()
 		{
-			form.GetType().GetMethod("okButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+			Campo<Button>(form, "okButton").PerformClick();
 			Application.DoEvents();
 		}
 
@@ -314,6 +385,30 @@ namespace Radar.Tests
 			Ok();
 
 			Assert.Null(Gravado("Sem Sindicato"));
+		}
+
+		[Fact]
+		public void Incluir_ComCodigoDigitado_GravaEAsAlteracoesSeguintesVaoAoLog()
+		{
+			Abre();
+			Digita("codigoTextBox", "19");
+			Assert.Equal("19", Texto("codigoTextBox"));
+			Preenche("Eva Teste", "529.982.247-25");
+			Ok();
+			Assert.Equal(19u, Gravado("Eva Teste").Codigo);
+
+			foreach (string apelido in new[] { "Evinha", "Eva" })
+			{
+				Digita("codigoTextBox", "19");
+				Assert.False(form.Editor.EmInclusao);
+				Digita("apelidoTextBox", apelido);
+				Atende<Form>(Ok, pergunta => pergunta.DialogResult = DialogResult.Yes);
+			}
+
+			Assert.Equal("Eva", Gravado("Eva Teste").Apelido);
+			RegistroLog[] log = RadarDados.Le<RegistroLog>("0001", "log").ToArray();
+			Assert.Contains(log, l => l.Operacao == "Alteração (para)" && l.Texto.StartsWith("(4) 19 - Eva Teste") && l.Texto.Contains("Apelido: Evinha"));
+			Assert.Contains(log, l => l.Operacao == "Alteração (de)" && l.Texto.Contains("Apelido: Evinha"));
 		}
 
 		[Fact]
@@ -390,10 +485,15 @@ namespace Radar.Tests
 		}
 
 		[Fact]
-		public void Excluir_ConfirmadoTiraOEmpregado()
+		public void Excluir_RecusadoMantemEConfirmadoTiraOEmpregado()
 		{
 			Abre();
 			EscolheLinha("Carlos Pereira");
+
+			Responde(Campo<MenuItem>(form, "editarExcluirMenuItem"), DialogResult.No);
+			Campo<RadarCommandList>(form, "radarCommandList").AtualizaComandos();
+			Assert.NotNull(Gravado("Carlos Pereira"));
+			Assert.Equal("Carlos Pereira", Texto("nomeTextBox"));
 
 			Responde(Campo<MenuItem>(form, "editarExcluirMenuItem"), DialogResult.Yes);
 
@@ -577,18 +677,25 @@ namespace Radar.Tests
 		// Regras
 
 		[Fact]
-		public void EnderecoComercial_GravadoEMostradoComoComercial()
+		public void Endereco_GravadoEMostradoDeNovo()
 		{
 			Abre();
 			EscolheLinha("Carlos Pereira");
 			Preenche("Carlos Pereira", "111.444.777-35");
 			Campo<RadioButton>(form, "endComercialRadioButton").Checked = true;
+			BaseEnumComboBox tipo = Campo<BaseEnumComboBox>(form, "tipoLogradouroComboBox");
+			Digita(tipo, () => tipo.SelectedEnumValue = TipoLogradouro.Avenida);
+			Digita("enderecoTextBox", "Brasil");
+			Digita("nroTextBox", "1500");
 			Ok();
 
-			Assert.Equal(TipoEndereco.Comercial, Gravado("Carlos Pereira").Endereco.TipoEndereco);
+			Endereco endereco = Gravado("Carlos Pereira").Endereco;
+			Assert.Equal(new object[] { TipoEndereco.Comercial, TipoLogradouro.Avenida, "Brasil", "1500" }, new object[] { endereco.TipoEndereco, endereco.TipoLogradouro, endereco.Logradouro, endereco.Numero });
 			EscolheLinha("Ana Souza");
 			EscolheLinha("Carlos Pereira");
 			Assert.True(Campo<RadioButton>(form, "endComercialRadioButton").Checked);
+			Assert.Equal(TipoLogradouro.Avenida, tipo.SelectedEnumValue);
+			Assert.Equal("Brasil", Texto("enderecoTextBox"));
 		}
 
 		[Fact]
