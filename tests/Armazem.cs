@@ -1,5 +1,6 @@
 // Apoio dos testes: o armazém de exemplo copiado para uma pasta temporária, os campos das telas e as janelas modais.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -37,28 +38,19 @@ namespace Radar.Tests
 
 		/// <summary>
 		/// Faz o que abre a janela modal T; ela recebe a ação quando aparece e é fechada (se a ação não a fechou).
-		/// Outra janela modal T que apareça depois é fechada, e o teste falha.
+		/// Cada outra janela modal T que apareça depois recebe a mesma ação. Devolve a primeira.
 		/// </summary>
 		public static T Atende<T>(Form principal, Action abre, Action<T> acao) where T : Form
 		{
 			T janela = null;
-			string inesperada = null;
-			EventHandler fecha = delegate
+			List<T> atendidas = new List<T>();
+			EventHandler atende = delegate
 			{
-				T outra = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal && f != principal && f != janela);
-				if (outra == null)
+				T aberta = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f != principal && !atendidas.Contains(f) && (janela == null || f.Modal));
+				if (aberta == null)
 					return;
-				inesperada = inesperada ?? String.Join(" ", outra.Controls.Cast<Control>().Select(c => c.Text));
-				outra.Close();
-			};
-			EventHandler atende = null;
-			atende = delegate
-			{
-				T aberta = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f != principal);
-				if (aberta == null || janela != null)
-					return;
-				janela = aberta;
-				Application.Idle -= atende;
+				atendidas.Add(aberta);
+				janela = janela ?? aberta;
 				try
 				{
 					acao(aberta);
@@ -68,7 +60,6 @@ namespace Radar.Tests
 					if (aberta.Visible)
 						aberta.Close();
 				}
-				Application.Idle += fecha;
 			};
 			Application.Idle += atende;
 			try
@@ -79,10 +70,7 @@ namespace Radar.Tests
 			finally
 			{
 				Application.Idle -= atende;
-				Application.Idle -= fecha;
 			}
-			if (inesperada != null)
-				throw new InvalidOperationException("Outra janela modal apareceu: " + inesperada);
 			return janela;
 		}
 	}

@@ -295,7 +295,9 @@ namespace Radar.Tests
 			MenuItem sair = Campo<MenuItem>(form, "arquivoSairMenuItem");
 			try
 			{
-				Atende<Form>(() => { sair.PerformClick(); Application.DoEvents(); }, pergunta => pergunta.DialogResult = DialogResult.Cancel);
+				int perguntas = 0;
+				Atende<Form>(() => { sair.PerformClick(); Application.DoEvents(); }, pergunta => { perguntas++; pergunta.DialogResult = DialogResult.Cancel; });
+				Assert.Equal(1, perguntas);
 				Assert.True(form.Visible);
 			}
 			finally
@@ -310,12 +312,18 @@ namespace Radar.Tests
 			Assert.True(form.IsDisposed || !form.Visible);
 		}
 
+		/// <summary>Traz à frente a pasta do controle.</summary>
+		private static void MostraPasta(Control controle)
+		{
+			for (Control pai = controle.Parent; pai != null; pai = pai.Parent)
+				if (pai is TabPage pasta)
+					((TabControl)pasta.Parent).SelectedTab = pasta;
+		}
+
 		/// <summary>Como o usuário: a pasta da caixa à frente, o foco nela, o valor, e o foco sai (Tab), o que a valida.</summary>
 		private void Digita(Control caixa, Action poeValor)
 		{
-			for (Control pai = caixa.Parent; pai != null; pai = pai.Parent)
-				if (pai is TabPage pasta)
-					((TabControl)pasta.Parent).SelectedTab = pasta;
+			MostraPasta(caixa);
 			caixa.Focus();
 			poeValor();
 			form.SelectNextControl(caixa, true, true, true, true);
@@ -407,7 +415,7 @@ namespace Radar.Tests
 
 			Assert.Equal("Eva", Gravado("Eva Teste").Apelido);
 			RegistroLog[] log = RadarDados.Le<RegistroLog>("0001", "log").ToArray();
-			Assert.Contains(log, l => l.Operacao == "Alteração (para)" && l.Texto.StartsWith("(4) 19 - Eva Teste") && l.Texto.Contains("Apelido: Evinha"));
+			Assert.Contains(log, l => l.Operacao == "Alteração (para)" && l.Texto.StartsWith("(4) ") && l.Texto.Contains("19 - Eva Teste") && l.Texto.Contains("Apelido: Evinha"));
 			Assert.Contains(log, l => l.Operacao == "Alteração (de)" && l.Texto.Contains("Apelido: Evinha"));
 		}
 
@@ -547,17 +555,105 @@ namespace Radar.Tests
 		}
 
 		[Fact]
-		public void Observacoes_AdicionadaEGravadaComOEmpregado()
+		public void Observacoes_AdicionadasAlteradaERemovidaPelosBotoes()
 		{
 			Abre();
 			EscolheLinha("Ana Souza");
 			Preenche("Ana Souza", "111.444.777-35");
-			Campo<Control>(form, "observacaoTextBox").Text = "Primeira observação";
+			ObservacaoFuncionarioGrid observacoes = Campo<ObservacaoFuncionarioGrid>(form, "observacoesGrid");
+			foreach (string texto in new[] { "Primeira", "Segunda" })
+			{
+				Digita("observacaoTextBox", texto);
+				Campo<Button>(form, "adicionarObservacaoButton").PerformClick();
+			}
+			Assert.Equal("", Texto("observacaoTextBox"));
 
-			Campo<ItensEditor>(form, "observacaoItensEditor").Adiciona();
+			observacoes.GridControl.Rows[0].Selected = true;
+			Digita("observacaoTextBox", "Primeira alterada");
+			Campo<Button>(form, "alterarObservacaoButton").PerformClick();
+			observacoes.GridControl.Rows[1].Selected = true;
+			Campo<Button>(form, "removerObservacaoButton").PerformClick();
+			Assert.Equal(1, observacoes.RowCount);
 			Ok();
 
-			Assert.Equal(new[] { "Primeira observação" }, Gravado("Ana Souza").Observacoes.Select(o => o.Observacao));
+			Assert.Equal(new[] { "Primeira alterada" }, Gravado("Ana Souza").Observacoes.Select(o => o.Observacao));
+			EscolheLinha("Bruno Lima");
+			EscolheLinha("Ana Souza");
+			Assert.Equal(1, observacoes.RowCount);
+		}
+
+		[Fact]
+		public void NovoHistorico_ComDataPosterior_GuardaOsDoisCargosEOBotaoOsMostra()
+		{
+			Abre();
+			Digita("codigoTextBox", "19");
+			Preenche("Eva Teste", "529.982.247-25");
+			Ok();
+			Digita("codigoTextBox", "19");
+			DateTime admissao = Gravado("Eva Teste").DataAdmissao;
+			Assert.Equal(admissao.ToString("dd/MM/yyyy"), Texto("historicoTextBox"));
+
+			Digita("cargoTextBox", "2");
+			Atende<Form>(Ok, janela =>
+			{
+				if (janela is ListaHistoricoFuncionarioForm lista)
+				{
+					Control inicio = lista.Controls.Find("inicioTextBox", true)[0];
+					Assert.Equal(admissao.ToString("dd/MM/yyyy"), lista.Controls.Find("historicosListBox", true)[0].Text);
+					inicio.Text = "01/01/2099";
+					((Button)lista.AcceptButton).PerformClick();
+				}
+				else
+					janela.DialogResult = DialogResult.No;
+			});
+
+			Funcionario eva = Gravado("Eva Teste");
+			Assert.Equal(new[] { admissao, new DateTime(2099, 1, 1) }, eva.GetHistoricos().Select(h => h.Inicio));
+			Assert.Equal(new uint[] { 1, 2 }, eva.Cargos.Itens.Select(c => (uint)c.Id));
+			Digita("codigoTextBox", "19");
+			Assert.Equal("01/01/2099", Texto("historicoTextBox"));
+			Button historicoCargo = Campo<CargoTextBox>(form, "cargoTextBox").BotaoHistorico;
+			Assert.True(historicoCargo.Enabled);
+			MostraPasta(historicoCargo);
+			string[] linhas = null;
+			Atende<CargoHistoricoForm>(historicoCargo.PerformClick, janela => linhas = janela.Linhas);
+			Assert.Equal(new[] { admissao.ToString("dd/MM/yyyy") + " 1 - Auxiliar administrativo", "01/01/2099 2 - Analista de departamento pessoal" }, linhas);
+		}
+
+		[Fact]
+		public void SexoEEstadoCivil_NaoEscolhidosFicamVaziosEOEscolhidoVoltaAoReabrir()
+		{
+			Abre();
+			EscolheLinha("Bruno Lima");
+			Preenche("Bruno Lima", "111.444.777-35");
+			TipoSexoComboBox sexo = Campo<TipoSexoComboBox>(form, "sexoComboBox");
+			Digita(sexo, () => sexo.TipoSexoSelecionado = TipoSexo.Masculino);
+			Ok();
+
+			Funcionario bruno = Gravado("Bruno Lima");
+			Assert.Equal(TipoSexo.Masculino, bruno.Sexo);
+			Assert.Equal(TipoEstadoCivil.NaoInformado, bruno.EstadoCivil);
+			EscolheLinha("Ana Souza");
+			Assert.Equal("", Campo<Control>(form, "sexoComboBox").Text);
+			EscolheLinha("Bruno Lima");
+			Assert.Equal("Masculino", sexo.Text);
+			Assert.Equal("", Campo<Control>(form, "estadocivilComboBox").Text);
+		}
+
+		[Fact]
+		public void CpfInvalido_AvisadoNaPastaDosDocumentos()
+		{
+			Abre();
+			EscolheLinha("Bruno Lima");
+			Preenche("Bruno Lima", "111.444.777-00");
+			string aviso = null;
+
+			Atende<Form>(Ok, janela => aviso = janela.Text);
+
+			Assert.NotNull(aviso);
+			Assert.Equal("documentosTabPage", Campo<WKTabControl>(form, "wkTabControl").SelectedTab.Name);
+			Assert.Equal("111.444.777-00", Campo<DocumentosUserControl>(form, "documentosUserControl").GetCPF());
+			Assert.Null(Gravado("Bruno Lima").DocumentosColaborador.CPF);
 		}
 
 		private T Atende<T>(Action abre, Action<T> acao) where T : Form

@@ -162,9 +162,10 @@ namespace WK.Radar.Objetos
 			return DataDemissao != DateTime.MinValue && DataDemissao < data;
 		}
 
+		/// <summary>As observações do cadastro; as removidas (Excluido) saem.</summary>
 		public void AdicionaObservacao(List<ObservacaoFuncionario> observacoes)
 		{
-			Observacoes = observacoes ?? new List<ObservacaoFuncionario>();
+			Observacoes = (observacoes ?? new List<ObservacaoFuncionario>()).Where(o => !o.Excluido).ToList();
 		}
 
 		public bool EhVerdeAmarelo()
@@ -321,9 +322,11 @@ namespace WK.Radar.Objetos
 			return historicos.Values.Where(x => !x.Excluido).ToArray();
 		}
 
-		/// <summary>Acrescenta o histórico (um histórico da mesma data o substitui).</summary>
+		/// <summary>Acrescenta o histórico (um histórico da mesma data o substitui); o que vem sem data (o da inclusão) começa na admissão.</summary>
 		public void AdicionaHistorico(HistoricoFuncionario historico)
 		{
+			if (historico.Inicio == DateTime.MinValue)
+				historico.Inicio = historico.DataAdmissao;
 			historicos[historico.Inicio] = historico;
 			if (HistoricoInicial == DateTime.MinValue || historico.Inicio < HistoricoInicial)
 				HistoricoInicial = historico.Inicio;

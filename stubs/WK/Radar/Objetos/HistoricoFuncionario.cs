@@ -39,11 +39,12 @@ namespace WK.Radar.Objetos
 			return Inicio.ToString("dd/MM/yyyy") + (String.IsNullOrEmpty(Observacao) ? "" : " - " + Observacao);
 		}
 
-		/// <summary>Copia os dados do cadastro (as propriedades de Funcionario), sem os históricos.</summary>
+		/// <summary>Copia os dados do cadastro (as propriedades de Funcionario), sem os históricos (os datados e os de cada dado, que são do cadastro).</summary>
 		public static void CopiaDados(Funcionario origem, Funcionario destino)
 		{
 			foreach (PropertyInfo propriedade in typeof(Funcionario).GetProperties(BindingFlags.Public | BindingFlags.Instance))
-				if (propriedade.CanRead && propriedade.CanWrite && propriedade.GetIndexParameters().Length == 0 && propriedade.Name != "Historicos" && propriedade.Name != "ListaHistoricos" && propriedade.Name != "Excluidos" && propriedade.Name != "HistoricoInicial")
+				if (propriedade.CanRead && propriedade.CanWrite && propriedade.GetIndexParameters().Length == 0 && propriedade.Name != "Historicos" && propriedade.Name != "ListaHistoricos" && propriedade.Name != "Excluidos" && propriedade.Name != "HistoricoInicial"
+					&& !(propriedade.PropertyType.IsGenericType && propriedade.PropertyType.GetGenericTypeDefinition() == typeof(WK.Objetos.Historicos<>)))
 					propriedade.SetValue(destino, propriedade.GetValue(origem, null), null);
 		}
 	}

@@ -1,16 +1,21 @@
-// Stand-in do framework WK: estados civis.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
+// Stand-in do framework WK: estados civis (NaoInformado: nenhum escolhido).
+using System.ComponentModel;
 
 namespace WK.Radar.Objetos
 {
 	public enum TipoEstadoCivil
 	{
+		[Description("")]
+		NaoInformado,
+		Solteiro,
 		Casado,
+		[Description("União estável")]
 		UniaoEstavel,
 		Separado,
+		Divorciado,
+		[Description("Viúvo")]
+		Viuvo,
+		[Description("Não se aplica")]
 		NaoSeAplica
 	}
 }

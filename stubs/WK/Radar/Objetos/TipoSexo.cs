@@ -1,13 +1,12 @@
-// Stand-in do framework WK: sexo do trabalhador.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
+// Stand-in do framework WK: sexo do trabalhador (NaoInformado: nenhum escolhido).
+using System.ComponentModel;
 
 namespace WK.Radar.Objetos
 {
 	public enum TipoSexo
 	{
+		[Description("")]
+		NaoInformado,
 		Feminino,
 		Masculino
 	}

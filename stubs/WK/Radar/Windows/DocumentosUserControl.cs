@@ -74,10 +74,21 @@ namespace WK.Radar.Windows
 			documentos = documentos.Clone();
 		}
 
-		/// <summary>CPF vazio ou com os dígitos verificadores certos.</summary>
+		/// <summary>CPF vazio ou com os dígitos verificadores certos; senão a pasta dos documentos vem à frente e o usuário é avisado.</summary>
 		public bool EhValido()
 		{
-			string cpf = StringHelper.OnlyNumbers(cpfTextBox.Text);
+			if (CPFValido(StringHelper.OnlyNumbers(cpfTextBox.Text)))
+				return true;
+			for (Control pai = Parent; pai != null; pai = pai.Parent)
+				if (pai is TabPage pasta && pasta.Parent is TabControl pastas)
+					pastas.SelectedTab = pasta;
+			cpfTextBox.Focus();
+			MessageBox.Show(FindForm(), "CPF inválido.", FindForm()?.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			return false;
+		}
+
+		private static bool CPFValido(string cpf)
+		{
 			if (cpf.Length == 0)
 				return true;
 			if (cpf.Length != 11 || cpf.Distinct().Count() == 1)

@@ -1,4 +1,5 @@
-// Stand-in do framework WK: janela da lista de históricos de um registro (ver, excluir, escolher um).
+// Stand-in do framework WK: janela da lista de históricos de um registro (ver, excluir, escolher um; no modo
+// Exclusao, o histórico em que o novo se baseia e a data em que ele começa).
 using System;
 using WK.Windows.Forms;
 using System.Collections.Generic;
@@ -25,6 +26,8 @@ namespace WK.Radar.Windows
 		private readonly Button cancelarButton = new Button();
 		private readonly Button excluirButton = new Button();
 		private readonly Button gerarPendenciaButton = new Button();
+		private readonly DataTextBox inicioTextBox = new DataTextBox { Name = "inicioTextBox" };
+		private T novo;
 
 		public ListaHistoricoDataForm()
 		{
@@ -61,6 +64,16 @@ namespace WK.Radar.Windows
 			if (historicos != null)
 				this.historicos.AddRange(historicos);
 			excluirButton.Visible = modo == ModoListaHistorico.Todos;
+			if (modo == ModoListaHistorico.Exclusao)
+			{
+				Panel inicio = new Panel { Dock = DockStyle.Top, Height = 32 };
+				inicio.Controls.Add(new Label { Text = "Início do novo histórico:", Location = new System.Drawing.Point(8, 9), AutoSize = true });
+				inicioTextBox.Location = new System.Drawing.Point(160, 6);
+				inicio.Controls.Add(inicioTextBox);
+				Controls.Add(inicio);
+				okButton.DialogResult = DialogResult.None;
+				okButton.Click += (s, e) => CriaNovo();
+			}
 			Mostra();
 		}
 
@@ -74,10 +87,29 @@ namespace WK.Radar.Windows
 		public LimitesCalculosFuncionario Limites { get; private set; }
 		public Modulo[] Modulos { get; private set; }
 
-		/// <summary>O histórico escolhido na lista.</summary>
+		/// <summary>O histórico escolhido na lista (no modo Exclusao, depois do OK, o novo).</summary>
 		public T Selecionado
 		{
-			get { return lista.SelectedItem as T; }
+			get { return novo ?? lista.SelectedItem as T; }
+		}
+
+		/// <summary>O novo histórico: cópia do escolhido, começando na data informada, depois do início dele.</summary>
+		private void CriaNovo()
+		{
+			T escolhido = lista.SelectedItem as T;
+			if (escolhido == null)
+				return;
+			System.Reflection.PropertyInfo inicio = typeof(T).GetProperty("Inicio");
+			DateTime inicioEscolhido = (DateTime)inicio.GetValue(escolhido, null);
+			if (inicioTextBox.Data <= inicioEscolhido)
+			{
+				MessageBox("O início do novo histórico deve ser posterior a " + inicioEscolhido.ToString("dd/MM/yyyy") + ".");
+				inicioTextBox.Focus();
+				return;
+			}
+			novo = (T)Activator.CreateInstance(typeof(T), escolhido);
+			inicio.SetValue(novo, inicioTextBox.Data, null);
+			DialogResult = DialogResult.OK;
 		}
 
 		public T GetSelecionado()

@@ -1,17 +1,19 @@
-// Stand-in do framework WK: grade das observações do funcionário.
+// Stand-in do framework WK: grade das observações do funcionário (as colunas vêm da tela).
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using WK.Radar.Objetos;
 using WK.Windows.Forms;
 
 namespace WK.Radar.Windows
 {
 	public class ObservacaoFuncionarioGrid : WKGrid
 	{
-		public ObservacaoFuncionarioGrid()
+		/// <summary>As observações removidas (Excluido) não aparecem.</summary>
+		protected override bool MostraRegistro(object registro)
 		{
-			Columns.Add(new WKGridColumn("Observação", 400, "Observacao"));
-			Columns.Add(new WKGridColumn("eSocial", 60, "eSocial"));
+			ObservacaoFuncionario observacao = registro as ObservacaoFuncionario;
+			return observacao == null || !observacao.Excluido;
 		}
 
 		/// <summary>Os itens da lista da grade, do tipo dado.</summary>

@@ -21,7 +21,7 @@ namespace WK.Windows.Forms
 		{
 			if (BotaoHistorico == null)
 			{
-				BotaoHistorico = new Button { Text = "...", Width = 22, Height = Height, Name = Name + "HistoricoButton", TabStop = false };
+				BotaoHistorico = new Button { Text = "...", Width = 22, Font = new Font(Control.DefaultFont.FontFamily, 7f), Height = Height, Name = Name + "HistoricoButton", TabStop = false };
 				PosicionaBotao();
 				LocationChanged += (s, e) => PosicionaBotao();
 				ParentChanged += (s, e) => PosicionaBotao();

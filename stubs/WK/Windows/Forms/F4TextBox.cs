@@ -18,7 +18,8 @@ namespace WK.Windows.Forms
 		/// <summary>Só aceita dígitos.</summary>
 		public bool Numerico { get; set; }
 
-		private readonly Button botaoHistorico = new Button { Text = "...", Width = 22, TabStop = false, Visible = false };
+		/// <summary>O botão do histórico, estreito, com a fonte menor para que "..." caiba (e se veja quando desabilitado).</summary>
+		private readonly Button botaoHistorico = new Button { Text = "...", Width = 22, Font = new Font(Control.DefaultFont.FontFamily, 7f), TabStop = false, Visible = false };
 
 		/// <summary>Botão que abre o histórico (aparece com AtivaExibicaoHistorico).</summary>
 		public Button BotaoHistorico

@@ -2,6 +2,7 @@
 // Remover: a escolha de uma linha mostra o item (Cancel); Adicionar pede a tela num item novo (Selected) e o
 // acrescenta (Append); Alterar faz o mesmo numa cópia do escolhido (Save); Remover pede a remoção (Delete).
 using System;
+using System.Collections;
 using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
@@ -81,7 +82,7 @@ namespace WK.Windows.Forms
 			}
 		}
 
-		/// <summary>Volta à inclusão de um item novo: nenhuma linha escolhida.</summary>
+		/// <summary>Volta à inclusão de um item novo: nenhuma linha escolhida, a tela limpa (Cancel com um item novo).</summary>
 		public void OnInclusao()
 		{
 			EmInclusao = true;
@@ -89,6 +90,8 @@ namespace WK.Windows.Forms
 			if (grid != null)
 				grid.Selections.Clear();
 			AtualizaBotoes();
+			if (TipoDadoEdicao != null)
+				Dispara(TipoAcaoItensEditor.Cancel, Activator.CreateInstance(TipoDadoEdicao));
 		}
 
 		public void Adiciona()
@@ -168,7 +171,14 @@ namespace WK.Windows.Forms
 		private void Dispara(TipoAcaoItensEditor acao, object item)
 		{
 			if (Acao != null)
-				Acao(this, new ItensEditorEventArgs(acao, item, EmInclusao) { ItemIndex = EmInclusao ? -1 : linhaSelecionada - 1 });
+				Acao(this, new ItensEditorEventArgs(acao, item, EmInclusao) { ItemIndex = EmInclusao ? -1 : Indice() });
+		}
+
+		/// <summary>Posição do item escolhido na lista da grade (a grade pode não mostrar todos os itens).</summary>
+		private int Indice()
+		{
+			IList lista = grid == null ? null : grid.DataSource as IList;
+			return lista == null ? linhaSelecionada - 1 : lista.IndexOf(itemSelecionado);
 		}
 
 		private void AtualizaBotoes()

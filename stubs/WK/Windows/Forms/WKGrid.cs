@@ -110,7 +110,7 @@ namespace WK.Windows.Forms
 				IEnumerable lista = (dataSource ?? (editor == null ? null : editor.DataSource)) as IEnumerable;
 				if (lista != null && visiveis.Count > 0)
 				{
-					foreach (object registro in lista.Cast<object>().ToList())
+					foreach (object registro in lista.Cast<object>().Where(MostraRegistro).ToList())
 					{
 						int linha = gridControl.Rows.Add();
 						DataGridViewRow row = gridControl.Rows[linha];
@@ -144,6 +144,12 @@ namespace WK.Windows.Forms
 				gridControl.EndUpdate();
 				carregando = false;
 			}
+		}
+
+		/// <summary>O registro da lista tem linha na grade (as grades de cada registro escondem os que não se mostram).</summary>
+		protected virtual bool MostraRegistro(object registro)
+		{
+			return true;
 		}
 
 		/// <summary>Linhas selecionadas (1 é a primeira linha de registros).</summary>
