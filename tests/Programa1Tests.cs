@@ -331,6 +331,25 @@ namespace Radar.Tests
 			Assert.Equal(3, RadarDados.Le<Funcionario>("0001", "funcionarios").Count);
 		}
 
+		[Fact]
+		public void CodigoeSocial_ODoEmpregadoMostradoEMantidoNoOk()
+		{
+			FuncionarioBiz biz = new FuncionarioBiz(new AbreEmpresaResult("0001", 1, 1, false));
+			Funcionario bruno = biz.Le(2);
+			bruno.CodigoeSocialUsuario = "MAT-0002";
+			biz.Grava(ref bruno);
+			Abre();
+
+			EscolheLinha("Ana Souza");
+			Assert.Equal("11222333000181.000001", Texto("codigoeSocialTextBox"));
+			EscolheLinha("Bruno Lima");
+			Assert.Equal("MAT-0002", Texto("codigoeSocialTextBox"));
+			Preenche("Bruno Lima", "111.444.777-35");
+			Ok();
+
+			Assert.Equal("MAT-0002", Gravado("Bruno Lima").CodigoeSocialUsuario);
+		}
+
 		private void Chama(string metodo)
 		{
 			form.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
