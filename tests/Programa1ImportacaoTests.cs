@@ -158,6 +158,32 @@ namespace Radar.Tests
 		}
 
 		[Fact]
+		public void ImportarPis_MostradoNosDocumentosENaQualificacaoCadastral()
+		{
+			// Ana com um histórico (como a tela grava) e sem o cálculo de exemplo, que a prende.
+			FuncionarioBiz biz = new FuncionarioBiz(empresa);
+			Funcionario ana = biz.Le(1);
+			ana.AdicionaHistorico(new HistoricoFuncionario(ana) { Inicio = DateTime.MinValue });
+			biz.Grava(ref ana);
+			File.Delete(Path.Combine(pasta, "0001", "calculos.xml"));
+			string arquivo = Arquivo("pis.txt", "Código;Admissão;Nome;Nascimento;CPF;Filial;Departamento;Centro de custo;Salário;PIS;Inclusão",
+				"1;02/03/2020;Ana Souza;12/05/1990;529.982.247-25;1;1;1;3000;12056412545;");
+			Abre();
+			Executa<RadarImportacaoForm>("importacaoEmpregadoMenuItem", f =>
+			{
+				f.AtualizarCadastro = true;
+				f.Importa(arquivo);
+			});
+
+			EscolheLinha("Ana Souza");
+			string[] resultado = null;
+			Executa<QualificacaoCadastralForm>("exibirQualificacaoCadastralMenuItem", f => resultado = f.Consulta());
+
+			Assert.Equal("12056412545", Campo<TextBox>(Campo<DocumentosUserControl>(form, "documentosUserControl"), "pisTextBox").Text);
+			Assert.Equal(new[] { "Dados aptos para a qualificação cadastral." }, resultado);
+		}
+
+		[Fact]
 		public void ImportarCodigoeSocial_AtualizaOsCadastradosERecusaOsOutros()
 		{
 			string arquivo = Arquivo("esocial.txt", "Código;Código eSocial", "1;MAT-0001", "99;MAT-0099");

@@ -147,7 +147,7 @@ namespace WK.Radar.Objetos
 		[XmlIgnore]
 		public PIS Pis
 		{
-			get { return PisPaseps.Atual ?? new PIS(); }
+			get { return PisPaseps.Atual ?? (DocumentosColaborador == null ? null : DocumentosColaborador.Pis) ?? new PIS(); }
 		}
 
 		[XmlIgnore]
@@ -343,6 +343,20 @@ namespace WK.Radar.Objetos
 			Registra(Categorias, data, historico.CodigoCategoria);
 			Registra(Ocorrencias, data, (uint)historico.CodigoOcorrencia);
 			Registra(Sindicatos, data, historico.IdSindicato);
+			RegistraPis(historico);
+		}
+
+		/// <summary>O PIS dos documentos do histórico vai ao histórico do PIS (o do primeiro histórico, desde a admissão).</summary>
+		private void RegistraPis(HistoricoFuncionario historico)
+		{
+			PIS pis = historico.DocumentosColaborador == null ? null : historico.DocumentosColaborador.Pis;
+			DateTime data = historico.Inicio == DateTime.MinValue ? historico.DataAdmissao : historico.Inicio;
+			PIS vigente = PisPaseps.GetHistorico(data);
+			if (pis == null || String.IsNullOrEmpty(pis.Valor) || (vigente != null && vigente.Valor == pis.Valor))
+				return;
+			PIS novo = (PIS)pis.Clone();
+			novo.DataRegistro = data;
+			PisPaseps.Adiciona(new[] { novo });
 		}
 
 		private static void Registra<T>(Historicos<T> dados, DateTime data, uint id) where T : HistoricoId, new()
@@ -397,7 +411,7 @@ namespace WK.Radar.Objetos
 		public void SetNomes(HistoricoValor[] itens) { Nomes.Define(itens); Nome = Nomes.Atual.Valor; }
 		public void SetDatasAdmissao(HistoricoData[] itens) { DatasAdmissao.Define(itens); DataAdmissao = DatasAdmissao.Atual.Data; }
 		public void SetDatasNascimento(HistoricoData[] itens) { DatasNascimento.Define(itens); DataNascimento = DatasNascimento.Atual.Data; }
-		public void SetPisPasep(PIS[] itens) { PisPaseps.Define(itens); }
+		public void SetPisPasep(PIS[] itens) { PisPaseps.Define(itens); DocumentosColaborador.Pis = PisPaseps.Atual; }
 		public void SetCTPS(CarteiraTrabalho[] itens) { CarteirasTrabalho.Define(itens); }
 		public void SetFiliais(HistoricoId[] itens) { Filiais.Define(itens); IdFilial = Filiais.Atual.Id; }
 		public void SetCargos(HistoricoObservacao[] itens) { Cargos.Define(itens); IdCargo = Cargos.Atual.Id; }
