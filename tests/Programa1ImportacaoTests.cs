@@ -297,12 +297,12 @@ namespace Radar.Tests
 		}
 
 		[Fact]
-		public void VerificarS2200_ListaAsInconsistenciasDoEmpregado()
+		public void VerificarS2200_PelaJanelaDosEventoseSocialListaAsInconsistenciasDoEmpregado()
 		{
 			Abre();
 			EscolheLinha("Carlos Pereira");
 
-			Campo<RadarCommandList>(form, "radarCommandList").Executa(Campo<MenuItem>(form, "registroS2200menuItem"));
+			Executa<EventoseSocialForm>("exibirEventoseSocialMenuItem", f => ((Button)f.Controls.Find("verificarr2200", true).Single()).PerformClick());
 			Application.DoEvents();
 
 			OcorrenciaForm ocorrencias = Application.OpenForms.OfType<OcorrenciaForm>().Single();

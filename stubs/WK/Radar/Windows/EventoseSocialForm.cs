@@ -1,9 +1,12 @@
-// Stand-in do framework WK: janela dos eventos do eSocial de um trabalhador (os eventos gravados do seu vínculo).
+// Stand-in do framework WK: janela dos eventos do eSocial de um trabalhador (os eventos gravados do seu vínculo), com as
+// verificações de inconsistências que a janela que a abriu oferece.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using WK.Radar.Data;
 using WK.Radar.Objetos;
+using WK.Radar.eSocial;
 
 namespace WK.Radar.Windows
 {
@@ -26,6 +29,24 @@ namespace WK.Radar.Windows
 		}
 
 		public bool TemEnvioAutomatico { get; private set; }
+
+		/// <summary>Um botão por verificação que a janela dona oferece (para o trabalhador que ela mostra).</summary>
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			IVerificardorInconsistenciaseSocialForm verificador = Owner as IVerificardorInconsistenciaseSocialForm;
+			if (verificador == null)
+				return;
+			FlowLayoutPanel botoes = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, Name = "verificacoesPanel" };
+			foreach (KeyValuePair<TipoRegistroeSocial, EventHandler> verificacao in verificador.GetRegistrosValidacao())
+			{
+				Button botao = new Button { Text = "Verificar S-" + verificacao.Key.ToString().Substring(1), AutoSize = true, Name = "verificar" + verificacao.Key };
+				EventHandler verifica = verificacao.Value;
+				botao.Click += delegate { verifica(this, EventArgs.Empty); };
+				botoes.Controls.Add(botao);
+			}
+			Controls.Add(botoes);
+		}
 
 		/// <summary>A lista abre sozinha depois de gravar quando as propriedades de RH pedem e algum registro é enviado automaticamente.</summary>
 		public static bool DeveDemonstrarRelacaoEventos(PropriedadesRH propriedades, TipoRegistroeSocial[] tipos)

@@ -1,12 +1,14 @@
-// Stand-in do framework WK: janela que verifica as inconsistências de um registro do eSocial.
+// Stand-in do framework WK: janela que oferece verificações das inconsistências dos registros do eSocial (a janela
+// dos eventos do eSocial as oferece para o trabalhador mostrado).
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
+using WK.Radar.Objetos;
 
 namespace WK.Radar.eSocial
 {
 	public interface IVerificardorInconsistenciaseSocialForm
 	{
+		/// <summary>As verificações que a janela faz, por tipo de registro.</summary>
+		Dictionary<TipoRegistroeSocial, EventHandler> GetRegistrosValidacao();
 	}
 }
