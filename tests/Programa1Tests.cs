@@ -479,6 +479,24 @@ namespace Radar.Tests
 			Assert.Equal(new[] { "Primeira observação" }, Gravado("Ana Souza").Observacoes.Select(o => o.Observacao));
 		}
 
+		[Fact]
+		public void Imprimir_GravaEMostraAListaOuOEmpregadoMostrado()
+		{
+			Abre();
+			MenuItem imprimir = Campo<MenuItem>(form, "arquivoImprimirMenuItem");
+
+			Executa(imprimir);
+			string lista = WK.Radar.Relatorio.GravadorDocumento.UltimoArquivo;
+			EscolheLinha("Bruno Lima");
+			Executa(imprimir);
+			string registro = WK.Radar.Relatorio.GravadorDocumento.UltimoArquivo;
+
+			Assert.Equal(Path.Combine(pasta, "0001", "relatorios"), Path.GetDirectoryName(lista));
+			Assert.Contains(File.ReadAllLines(lista), l => l.StartsWith("3") && l.Contains("Carlos Pereira"));
+			Assert.Contains("Nome:  Bruno Lima", File.ReadAllLines(registro));
+			Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.Text.EndsWith(registro));
+		}
+
 		private T Atende<T>(Action abre, Action<T> acao) where T : Form
 		{
 			return Armazem.Atende(form, abre, acao);

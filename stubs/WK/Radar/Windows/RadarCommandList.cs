@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -269,17 +268,67 @@ namespace WK.Radar.Windows
 			MessageBox.Show(Form, texto, "Sobre " + nome, MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 
+		/// <summary>
+		/// Grava como texto (na pasta relatorios da empresa) e mostra o documento da tela: o registro mostrado, pelos
+		/// rótulos e valores visíveis linha a linha; em inclusão, a lista da grade.
+		/// </summary>
 		private void OnImprimir(object sender, EventArgs e)
 		{
 			Form form = Form;
-			Bitmap imagem = new Bitmap(form.Width, form.Height);
-			form.DrawToBitmap(imagem, new Rectangle(0, 0, form.Width, form.Height));
-			PrintDocument documento = new PrintDocument { DocumentName = form.Text };
-			documento.PrintPage += (s, p) => p.Graphics.DrawImage(imagem, p.MarginBounds.Location);
-			using (PrintPreviewDialog dialogo = new PrintPreviewDialog { Document = documento })
-				dialogo.ShowDialog(form);
+			StringBuilder documento = new StringBuilder(form.Text).AppendLine().AppendLine(DateTime.Now.ToString("dd/MM/yyyy HH:mm")).AppendLine();
+			if (Editor != null && !Editor.EmInclusao && Editor.Selecionados.Count > 0)
+				EscreveRegistro(documento, (form as RadarDataForm)?.DataControlsParent ?? form);
+			else if (Grid != null)
+				EscreveLista(documento, Grid.GridControl);
+			WK.Radar.Relatorio.GravadorDocumento.Grava(RadarInstance.Modulo, "Imprimir", form.Text, documento.ToString(), ".txt");
 		}
 
+		private static void EscreveLista(StringBuilder documento, DataGridView grade)
+		{
+			DataGridViewColumn[] colunas = grade.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToArray();
+			List<string[]> linhas = new List<string[]> { colunas.Select(c => c.HeaderText).ToArray() };
+			foreach (DataGridViewRow linha in grade.Rows)
+				linhas.Add(colunas.Select(c => Convert.ToString(linha.Cells[c.Index].FormattedValue)).ToArray());
+			int[] larguras = colunas.Select((c, i) => linhas.Max(l => l[i].Length)).ToArray();
+			foreach (string[] linha in linhas)
+				documento.AppendLine(String.Join("  ", linha.Select((texto, i) => texto.PadRight(larguras[i]))).TrimEnd());
+		}
+
+		/// <summary>Os textos visíveis dos controles (rótulos, caixas, marcas, linhas de grades), na ordem da tela: uma linha por altura (o meio de cada controle), da esquerda para a direita.</summary>
+		private static void EscreveRegistro(StringBuilder documento, Control pai)
+		{
+			List<KeyValuePair<Point, string>> textos = new List<KeyValuePair<Point, string>>();
+			JuntaTextos(pai, Point.Empty, textos);
+			List<List<KeyValuePair<Point, string>>> linhas = new List<List<KeyValuePair<Point, string>>>();
+			foreach (KeyValuePair<Point, string> texto in textos.OrderBy(t => t.Key.Y))
+				if (linhas.Count > 0 && texto.Key.Y - linhas[linhas.Count - 1][0].Key.Y <= 10)
+					linhas[linhas.Count - 1].Add(texto);
+				else
+					linhas.Add(new List<KeyValuePair<Point, string>> { texto });
+			foreach (List<KeyValuePair<Point, string>> linha in linhas)
+				documento.AppendLine(String.Join("  ", linha.OrderBy(t => t.Key.X).Select(t => t.Value)));
+		}
+
+		private static void JuntaTextos(Control pai, Point origem, List<KeyValuePair<Point, string>> textos)
+		{
+			foreach (Control controle in pai.Controls)
+			{
+				if (!controle.Visible || controle is ButtonBase && !(controle is CheckBox || controle is RadioButton))
+					continue;
+				Point posicao = new Point(origem.X + controle.Left, origem.Y + controle.Top);
+				string texto = controle is CheckBox marca ? (marca.Checked ? "[x] " : "[ ] ") + marca.Text.Replace("&", "")
+					: controle is RadioButton opcao ? (opcao.Checked ? "(x) " : "( ) ") + opcao.Text.Replace("&", "")
+					: controle is Label || controle is GroupBox || controle is TabPage ? controle.Text.Replace("&", "")
+					: controle is TextBoxBase || controle is ComboBox ? controle.Text : null;
+				if (!String.IsNullOrWhiteSpace(texto))
+					textos.Add(new KeyValuePair<Point, string>(posicao + new Size(0, controle is GroupBox || controle is TabPage ? 0 : controle.Height / 2), texto.Trim()));
+				if (controle is DataGridView grade)
+					foreach (DataGridViewRow linha in grade.Rows)
+						textos.Add(new KeyValuePair<Point, string>(posicao + new Size(0, 20 * (linha.Index + 1)), String.Join("  ", linha.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue))));
+				else if (!(controle is TextBoxBase || controle is ComboBox))
+					JuntaTextos(controle, posicao + new Size(controle.DisplayRectangle.Location), textos);
+			}
+		}
 
 		protected override void Dispose(bool disposing)
 		{
