@@ -497,6 +497,41 @@ namespace Radar.Tests
 			Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.Text.EndsWith(registro));
 		}
 
+		private Control NaPasta(string pasta, string controle)
+		{
+			Campo<WKTabControl>(form, "wkTabControl").SelectedTab = Campo<TabPage>(form, pasta);
+			Application.DoEvents();
+			return Campo<TabPage>(form, pasta).Controls.Find(controle, true)[0];
+		}
+
+		[Fact]
+		public void DependenteContratoEPonto_GravadosPelasPastasEOContratoMudadoPorAtualizarContratos()
+		{
+			Abre();
+			EscolheLinha("Ana Souza");
+			foreach (var campo in new[] { Tuple.Create("nomeTextBox", "Lia Souza"), Tuple.Create("nascimentoTextBox", "05/06/2015"), Tuple.Create("parentescoTextBox", "Filha") })
+				NaPasta("dependentesTabPage", campo.Item1).Text = campo.Item2;
+			((Button)NaPasta("dependentesTabPage", "incluirButton")).PerformClick();
+			NaPasta("contratoTabPage", "diasTextBox").Text = "90";
+			NaPasta("contratoTabPage", "terminoTextBox").Text = "30/05/2020";
+			((CheckBox)NaPasta("pontoTabPage", "marcaPontoCheckBox")).Checked = false;
+			Preenche("Ana Souza", "111.444.777-35");
+			Ok();
+
+			Executa(Campo<MenuItem>(form, "exibirAtualizarMenuItem"));
+			EscolheLinha("Ana Souza");
+			Assert.Equal("Lia Souza", ((DataGridView)NaPasta("dependentesTabPage", "dependentesGrid")).Rows[0].Cells[0].Value);
+			Assert.Equal("30/05/2020", NaPasta("contratoTabPage", "terminoTextBox").Text);
+			Assert.False(((CheckBox)NaPasta("pontoTabPage", "marcaPontoCheckBox")).Checked);
+
+			Atende<WK.Radar.Folha.Windows.AlteraContratoForm>(() => Executa(Campo<MenuItem>(form, "alterarContratosMenuItem")),
+				janela => janela.Controls.OfType<Button>().First(b => b.Text == "&Atualizar").PerformClick());
+			EscolheLinha("Bruno Lima");
+			EscolheLinha("Ana Souza");
+			Assert.Equal("", NaPasta("contratoTabPage", "diasTextBox").Text);
+			Assert.Equal("Lia Souza", Gravado("Ana Souza").InformacaoFolha.Dependentes.Single().Nome);
+		}
+
 		private T Atende<T>(Action abre, Action<T> acao) where T : Form
 		{
 			return Armazem.Atende(form, abre, acao);

@@ -87,6 +87,9 @@ namespace WK.Radar.Folha.Windows
 			{
 				Funcionario funcionario = biz.Le(marcado.Id);
 				((FuncionarioFolhaInformacaoAdicional)funcionario.GetInformacaoAdicional(Modulo.Folha)).Contrato = null;
+				// O histórico em vigor (o que a tela mostra) passa também a prazo indeterminado.
+				if (funcionario.TemHistoricos() && funcionario.GetHistorico(DateTime.MaxValue).GetInformacaoAdicional(Modulo.Folha) is FuncionarioFolhaInformacaoAdicional vigente)
+					vigente.Contrato = null;
 				biz.Grava(ref funcionario);
 				quantidade++;
 			}
