@@ -434,6 +434,25 @@ namespace Radar.Tests
 			Assert.Equal(3, RadarDados.Le<Funcionario>("0001", "funcionarios").Count);
 		}
 
+		[Fact]
+		public void CodigoeSocial_ODoEmpregadoMostradoEMantidoNoOk()
+		{
+			FuncionarioBiz biz = new FuncionarioBiz(new AbreEmpresaResult("0001", 1, 1, false));
+			Funcionario bruno = biz.Le(2);
+			bruno.CodigoeSocialUsuario = "MAT-0002";
+			biz.Grava(ref bruno);
+			Abre();
+
+			EscolheLinha("Ana Souza");
+			Assert.Equal("11222333000181.000001", Texto("codigoeSocialTextBox"));
+			EscolheLinha("Bruno Lima");
+			Assert.Equal("MAT-0002", Texto("codigoeSocialTextBox"));
+			Preenche("Bruno Lima", "111.444.777-35");
+			Ok();
+
+			Assert.Equal("MAT-0002", Gravado("Bruno Lima").CodigoeSocialUsuario);
+		}
+
 		private void Chama(string metodo)
 		{
 			form.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
@@ -654,6 +673,59 @@ namespace Radar.Tests
 			Assert.Equal("documentosTabPage", Campo<WKTabControl>(form, "wkTabControl").SelectedTab.Name);
 			Assert.Equal("111.444.777-00", Campo<DocumentosUserControl>(form, "documentosUserControl").GetCPF());
 			Assert.Null(Gravado("Bruno Lima").DocumentosColaborador.CPF);
+		}
+
+		[Fact]
+		public void Imprimir_GravaEMostraAListaOuOEmpregadoMostrado()
+		{
+			Abre();
+			MenuItem imprimir = Campo<MenuItem>(form, "arquivoImprimirMenuItem");
+
+			Executa(imprimir);
+			string lista = WK.Radar.Relatorio.GravadorDocumento.UltimoArquivo;
+			EscolheLinha("Bruno Lima");
+			Executa(imprimir);
+			string registro = WK.Radar.Relatorio.GravadorDocumento.UltimoArquivo;
+
+			Assert.Equal(Path.Combine(pasta, "0001", "relatorios"), Path.GetDirectoryName(lista));
+			Assert.Contains(File.ReadAllLines(lista), l => l.StartsWith("3") && l.Contains("Carlos Pereira"));
+			Assert.Contains("Nome:  Bruno Lima", File.ReadAllLines(registro));
+			Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.Text.EndsWith(registro));
+		}
+
+		private Control NaPasta(string pasta, string controle)
+		{
+			Campo<WKTabControl>(form, "wkTabControl").SelectedTab = Campo<TabPage>(form, pasta);
+			Application.DoEvents();
+			return Campo<TabPage>(form, pasta).Controls.Find(controle, true)[0];
+		}
+
+		[Fact]
+		public void DependenteContratoEPonto_GravadosPelasPastasEOContratoMudadoPorAtualizarContratos()
+		{
+			Abre();
+			EscolheLinha("Ana Souza");
+			foreach (var campo in new[] { Tuple.Create("nomeTextBox", "Lia Souza"), Tuple.Create("nascimentoTextBox", "05/06/2015"), Tuple.Create("parentescoTextBox", "Filha") })
+				NaPasta("dependentesTabPage", campo.Item1).Text = campo.Item2;
+			((Button)NaPasta("dependentesTabPage", "incluirButton")).PerformClick();
+			NaPasta("contratoTabPage", "diasTextBox").Text = "90";
+			NaPasta("contratoTabPage", "terminoTextBox").Text = "30/05/2020";
+			((CheckBox)NaPasta("pontoTabPage", "marcaPontoCheckBox")).Checked = false;
+			Preenche("Ana Souza", "111.444.777-35");
+			Ok();
+
+			Executa(Campo<MenuItem>(form, "exibirAtualizarMenuItem"));
+			EscolheLinha("Ana Souza");
+			Assert.Equal("Lia Souza", ((DataGridView)NaPasta("dependentesTabPage", "dependentesGrid")).Rows[0].Cells[0].Value);
+			Assert.Equal("30/05/2020", NaPasta("contratoTabPage", "terminoTextBox").Text);
+			Assert.False(((CheckBox)NaPasta("pontoTabPage", "marcaPontoCheckBox")).Checked);
+
+			Atende<WK.Radar.Folha.Windows.AlteraContratoForm>(() => Executa(Campo<MenuItem>(form, "alterarContratosMenuItem")),
+				janela => janela.Controls.OfType<Button>().First(b => b.Text == "&Atualizar").PerformClick());
+			EscolheLinha("Bruno Lima");
+			EscolheLinha("Ana Souza");
+			Assert.Equal("", NaPasta("contratoTabPage", "diasTextBox").Text);
+			Assert.Equal("Lia Souza", Gravado("Ana Souza").InformacaoFolha.Dependentes.Single().Nome);
 		}
 
 		private T Atende<T>(Action abre, Action<T> acao) where T : Form
