@@ -1,5 +1,6 @@
-// Apoio dos testes: o armazém de exemplo copiado para uma pasta temporária, os campos das telas e as janelas modais.
+// Apoio dos testes: o armazém de exemplo copiado para uma pasta temporária, os campos das telas, o alcance dos controles e as janelas modais.
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -33,6 +34,19 @@ namespace Radar.Tests
 					return (T)campo.GetValue(alvo);
 			}
 			throw new MissingFieldException(alvo.GetType().Name, nome);
+		}
+
+		/// <summary>O usuário alcança o controle: cada um cabe no pai, na área que ele mostra ou, se rola, na que deixa rolar.</summary>
+		public static bool AoAlcance(Control controle)
+		{
+			for (; controle.Parent != null; controle = controle.Parent)
+			{
+				ScrollableControl painel = controle.Parent as ScrollableControl;
+				Rectangle area = painel != null && painel.AutoScroll ? painel.DisplayRectangle : controle.Parent.ClientRectangle;
+				if (!area.Contains(controle.Bounds))
+					return false;
+			}
+			return true;
 		}
 
 		/// <summary>Faz o que abre a janela modal T; ela recebe a ação quando aparece e é fechada (se a ação não a fechou).</summary>

@@ -110,6 +110,7 @@ namespace Radar.Tests
 			Abre();
 			Assert.IsType<EfetuarCalculoUserControl>(Tela);
 			Assert.Same(Tela.Editor, form.Editor);
+			Assert.True(AoAlcance(Tela.AcceptButton));
 
 			Campo<MenuItem>(form, "definirCalculoMenuItem").PerformClick();
 			Assert.IsType<DefinirCalculoUserControl>(Tela);

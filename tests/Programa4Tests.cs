@@ -125,6 +125,9 @@ namespace Radar.Tests
 			Abre();
 			Assert.IsType<FeriasIndividualUserControl>(Tela);
 			Assert.False(Campo<MenuItem>(form, "editarExcluirMenuItem").Visible);
+			TabPage calculo = Campo<TabPage>(Tela, "calculoTabPage");
+			((TabControl)calculo.Parent).SelectedTab = calculo;
+			Assert.True(AoAlcance(Campo<Button>(Tela, "removerButton")));
 			RadarCommandList comandos = Campo<RadarCommandList>(form, "radarCommandList");
 
 			comandos.Executa(Campo<MenuItem>(form, "cadastroColetivaMenuItem"));

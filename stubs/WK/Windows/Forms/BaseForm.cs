@@ -1,5 +1,6 @@
 // Stand-in do framework WK: janela base das telas do framework, com as mensagens ao usuário.
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace WK.Windows.Forms
@@ -15,6 +16,23 @@ namespace WK.Windows.Forms
 		public BaseForm()
 		{
 			KeyPreview = true;
+			// A tela que o construtor monta é disposta ao carregar a janela, já no tamanho com que ela aparece.
+			SuspendLayout();
+		}
+
+		protected override void OnLoad(EventArgs e)
+		{
+			ResumeLayout(true);
+			base.OnLoad(e);
+		}
+
+		/// <summary>
+		/// A escala pela fonte (AutoScaleBaseSize, aplicada pelo Mono ao carregar) aumenta só a janela: as telas
+		/// de dentro se ajustam ao novo tamanho pelo Dock e pelo Anchor, como as que o programa põe depois.
+		/// </summary>
+		protected override void ScaleCore(float dx, float dy)
+		{
+			ClientSize = new Size((int)Math.Round(ClientSize.Width * dx), (int)Math.Round(ClientSize.Height * dy));
 		}
 	}
 
