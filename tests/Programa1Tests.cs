@@ -305,15 +305,18 @@ namespace Radar.Tests
 		}
 
 		[Fact]
-		public void Incluir_SemCampoObrigatorio_NaoGrava()
+		public void Incluir_SemCampoObrigatorio_NaoGravaEMostraAMensagemNaPastaDoCampo()
 		{
 			Abre();
 			Preenche("Sem Sindicato", "529.982.247-25");
 			Campo<Control>(form, "sindicatoTextBox").Text = "";
 
-			Ok();
+			Assert.NotNull(Atende<Form>(Ok, caixa => { }));
 
 			Assert.Null(Gravado("Sem Sindicato"));
+			Assert.Equal("Campo \"Sindicato\" deve ser informado.", Campo<WK.Windows.Forms.Validators.FormValidator>(form, "formValidatorFuncionario").ErrorMessage);
+			TabPage aba = Campo<TabPage>(form, "complementosTabPage");
+			Assert.Same(aba, ((TabControl)aba.Parent).SelectedTab);
 		}
 
 		[Fact]

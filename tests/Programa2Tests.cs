@@ -328,7 +328,7 @@ namespace Radar.Tests
 
 			tela.Editor.EditaRegistros(new object[] { marco }, true);
 			Campo<DataTextBox>(tela, "pagamentoDefinirCalculoTextBox").Data = new DateTime(2026, 4, 6);
-			tela.AcceptButton.PerformClick();
+			Assert.NotNull(Atende<Form>(form, () => tela.AcceptButton.PerformClick(), caixa => { }));
 
 			Assert.Equal(new DateTime(2026, 4, 5), new CalculoBiz(empresa).Le(marco.Id).Pagamento);
 			Assert.Contains("não pode ser alterada", Campo<WK.Windows.Forms.Validators.FormValidator>(tela, "formValidatorDefinirCalculo").ErrorMessage);

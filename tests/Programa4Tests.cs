@@ -203,7 +203,7 @@ namespace Radar.Tests
 			Campo<WKValorTextBox>(periodo, "diasGozoTextBox").Valor = 20;
 			Chama(periodo, "diasGozoTextBox_Validating", null, new CancelEventArgs());
 
-			Campo<ItensEditor>(tela, "calculoItensEditor").Adiciona();
+			Assert.NotNull(Atende<Form>(form, () => Campo<ItensEditor>(tela, "calculoItensEditor").Adiciona(), caixa => { }));
 
 			Assert.Empty(tela.FeriasSelecionada.GetCalculosFerias());
 			Assert.Contains("Mês Inicial", Campo<WK.Windows.Forms.Validators.FormValidator>(periodo, "formValidator").ErrorMessage);

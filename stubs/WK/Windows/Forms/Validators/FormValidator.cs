@@ -1,5 +1,5 @@
-// Stand-in do framework WK: verifica os validadores de uma tela; mostra o erro do primeiro que falha junto
-// ao controle (sem janela modal) e põe o foco nele.
+// Stand-in do framework WK: verifica os validadores de uma tela; mostra a mensagem do primeiro que falha,
+// com a aba do controle escolhida, o ícone de erro junto a ele (até que fique válido) e o foco nele.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -69,16 +69,41 @@ namespace WK.Windows.Forms.Validators
 					Control controle = validador.ControlToValidate;
 					if (controle != null)
 					{
+						// O campo fica à vista: as abas que o contêm são escolhidas.
+						for (Control aba = controle; aba.Parent != null; aba = aba.Parent)
+							if (aba is TabPage && aba.Parent is TabControl)
+								((TabControl)aba.Parent).SelectedTab = (TabPage)aba;
 						// O Mono não põe o ícone de erro numa TabPage (o pai é a TabControl).
 						if (!(controle is TabPage))
+						{
 							errorProvider.SetError(controle, ErrorMessage ?? "");
+							controle.Validated -= ControleValidado;
+							controle.Validated += ControleValidado;
+						}
 						if (controle.CanFocus)
 							controle.Focus();
+					}
+					if (!String.IsNullOrEmpty(ErrorMessage))
+					{
+						Form form = controle != null ? controle.FindForm() : null;
+						MessageBox.Show(form, ErrorMessage, WinApp.Current != null && WinApp.Current.Nome != null ? WinApp.Current.Nome : form != null ? form.Text : "",
+							MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					}
 					return false;
 				}
 				return true;
 			}
+		}
+
+		/// <summary>O ícone de erro sai quando o usuário deixa o campo com um valor válido.</summary>
+		private void ControleValidado(object sender, EventArgs e)
+		{
+			Control controle = (Control)sender;
+			foreach (BaseValidator validador in validators)
+				if (validador.ControlToValidate == controle && !validador.Valida())
+					return;
+			errorProvider.SetError(controle, "");
+			controle.Validated -= ControleValidado;
 		}
 
 		protected override void Dispose(bool disposing)
