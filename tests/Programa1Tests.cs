@@ -519,7 +519,7 @@ namespace Radar.Tests
 			Executa(Campo<MenuItem>(form, "cadastroAutonomosMenuItem"));
 			Assert.Equal(new[] { "Davi Autônomo" }, Nomes());
 			Assert.IsType<AutonomoBiz>(((FuncionarioRegistroEditor)form.Editor).Biz);
-			Assert.Equal("Autônomos", WinApp.Current.Titulo);
+			Assert.Equal("Autônomos - " + RadarInstance.EmpresaAtual, form.Text);
 
 			Executa(Campo<MenuItem>(form, "cadastroEmpregadosMenuItem"));
 			Assert.Equal(3, Nomes().Length);

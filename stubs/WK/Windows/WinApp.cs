@@ -15,11 +15,23 @@ namespace WK.Windows
 
 		public static WinApp Current { get; private set; }
 
-		/// <summary>Título da janela principal.</summary>
-		public string Titulo { get; set; }
+		private string titulo;
+		private string nome;
+		private string complemento;
 
-		/// <summary>Nome da aplicação (Sobre, mensagens).</summary>
-		public string Nome { get; set; }
+		/// <summary>Título da janela principal; a janela o mostra assim que muda, com a empresa aberta.</summary>
+		public string Titulo
+		{
+			get { return titulo; }
+			set { titulo = value; AtualizaTitulo(complemento); }
+		}
+
+		/// <summary>Nome da aplicação (Sobre, mensagens; o título, quando não há um).</summary>
+		public string Nome
+		{
+			get { return nome; }
+			set { nome = value; AtualizaTitulo(complemento); }
+		}
 
 		public Form MainForm { get; private set; }
 
@@ -43,12 +55,14 @@ namespace WK.Windows
 		public Form CriaMainForm(Type tipoMainForm)
 		{
 			MainForm = (Form)Activator.CreateInstance(tipoMainForm);
-			AtualizaTitulo(null);
+			AtualizaTitulo(complemento);
 			return MainForm;
 		}
 
+		/// <summary>Põe o título na janela principal, seguido do complemento (a empresa aberta), que fica guardado.</summary>
 		protected void AtualizaTitulo(string complemento)
 		{
+			this.complemento = complemento;
 			string titulo = Titulo ?? Nome;
 			if (MainForm != null && !String.IsNullOrEmpty(titulo))
 				MainForm.Text = String.IsNullOrEmpty(complemento) ? titulo : titulo + " - " + complemento;
