@@ -170,6 +170,7 @@ namespace Radar.Tests
 			Assert.Equal(mensal.InicioFolha, complementar.InicioFolha);
 			Assert.Equal(new DateTime(2026, 4, 10), complementar.Pagamento);
 			Assert.True(tela.Editor.EmInclusao);
+			Assert.Equal("", Campo<RadarStatusBar>(form, "radarStatusBar").Mensagem);
 		}
 
 		[Fact]

@@ -13,6 +13,13 @@ namespace WK.Radar.Windows
 	{
 		private readonly RadarDataFormRegistroEditor processo = new RadarDataFormRegistroEditor();
 
+		public RadarRegistroEditor()
+		{
+			// A mensagem da gravação sai quando ela termina, gravada ou com erro.
+			RegistrosGravados += (s, e) => LimpaMensagem();
+			ErroNaGravacao += (s, e) => LimpaMensagem();
+		}
+
 		/// <summary>Barra de status da tela; mostra o andamento da gravação.</summary>
 		[Browsable(false)]
 		public RadarStatusBar StatusBar { get; set; }
@@ -69,6 +76,18 @@ namespace WK.Radar.Windows
 			GravacaoAtualEhInclusao = EmInclusao;
 			if (StatusBar != null)
 				StatusBar.Mensagem = "Gravando...";
+		}
+
+		public override void AbortaGravacao()
+		{
+			base.AbortaGravacao();
+			NaTela(LimpaMensagem);
+		}
+
+		private void LimpaMensagem()
+		{
+			if (StatusBar != null && StatusBar.Mensagem == "Gravando...")
+				StatusBar.Mensagem = "";
 		}
 	}
 }
