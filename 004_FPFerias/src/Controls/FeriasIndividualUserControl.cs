@@ -934,7 +934,7 @@ namespace FPFerias.Controls
       this.formDataBinder.SetBindProperty((System.Windows.Forms.Control)(this.historicoAfastamentosButton), null);
       this.historicoAfastamentosButton.Location = new System.Drawing.Point(183, 65);
       this.historicoAfastamentosButton.Name = "historicoEscalasButton";
-      this.historicoAfastamentosButton.Size = new System.Drawing.Size(65, 20);
+      this.historicoAfastamentosButton.Size = new System.Drawing.Size(65, 22);
       this.historicoAfastamentosButton.TabIndex = 5;
       this.historicoAfastamentosButton.Text = "Histórico...";
       this.historicoAfastamentosButton.Click += new System.EventHandler(this.historicoAfastamentoButton_Click);
