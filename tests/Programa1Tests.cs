@@ -309,14 +309,20 @@ namespace Radar.Tests
 		{
 			Abre();
 			Preenche("Sem Sindicato", "529.982.247-25");
-			Campo<Control>(form, "sindicatoTextBox").Text = "";
+			Control sindicato = Campo<Control>(form, "sindicatoTextBox");
+			sindicato.Text = "";
 
 			Assert.NotNull(Atende<Form>(Ok, caixa => { }));
 
 			Assert.Null(Gravado("Sem Sindicato"));
-			Assert.Equal("Campo \"Sindicato\" deve ser informado.", Campo<WK.Windows.Forms.Validators.FormValidator>(form, "formValidatorFuncionario").ErrorMessage);
+			var validador = Campo<WK.Windows.Forms.Validators.FormValidator>(form, "formValidatorFuncionario");
+			Assert.Equal("Campo \"Sindicato\" deve ser informado.", validador.ErrorMessage);
 			TabPage aba = Campo<TabPage>(form, "complementosTabPage");
 			Assert.Same(aba, ((TabControl)aba.Parent).SelectedTab);
+			ErrorProvider icone = Campo<ErrorProvider>(validador, "errorProvider");
+			Assert.NotEqual("", icone.GetError(sindicato));
+			sindicato.Text = "1";
+			Assert.Equal("", icone.GetError(sindicato));
 		}
 
 		[Fact]

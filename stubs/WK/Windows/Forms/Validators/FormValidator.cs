@@ -77,8 +77,10 @@ namespace WK.Windows.Forms.Validators
 						if (!(controle is TabPage))
 						{
 							errorProvider.SetError(controle, ErrorMessage ?? "");
-							controle.Validated -= ControleValidado;
-							controle.Validated += ControleValidado;
+							controle.Validated -= ConfereControle;
+							controle.Validated += ConfereControle;
+							controle.TextChanged -= ConfereControle;
+							controle.TextChanged += ConfereControle;
 						}
 						if (controle.CanFocus)
 							controle.Focus();
@@ -95,15 +97,16 @@ namespace WK.Windows.Forms.Validators
 			}
 		}
 
-		/// <summary>O ícone de erro sai quando o usuário deixa o campo com um valor válido.</summary>
-		private void ControleValidado(object sender, EventArgs e)
+		/// <summary>O ícone de erro sai quando o campo fica válido (o usuário o deixa ou o valor muda).</summary>
+		private void ConfereControle(object sender, EventArgs e)
 		{
 			Control controle = (Control)sender;
 			foreach (BaseValidator validador in validators)
 				if (validador.ControlToValidate == controle && !validador.Valida())
 					return;
 			errorProvider.SetError(controle, "");
-			controle.Validated -= ControleValidado;
+			controle.Validated -= ConfereControle;
+			controle.TextChanged -= ConfereControle;
 		}
 
 		protected override void Dispose(bool disposing)
