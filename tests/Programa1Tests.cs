@@ -384,15 +384,24 @@ namespace Radar.Tests
 		}
 
 		[Fact]
-		public void Incluir_SemCampoObrigatorio_NaoGrava()
+		public void Incluir_SemCampoObrigatorio_NaoGravaEMostraAMensagemNaPastaDoCampo()
 		{
 			Abre();
 			Preenche("Sem Sindicato", "529.982.247-25");
-			Campo<Control>(form, "sindicatoTextBox").Text = "";
+			Control sindicato = Campo<Control>(form, "sindicatoTextBox");
+			sindicato.Text = "";
 
-			Ok();
+			Assert.NotNull(Atende<Form>(Ok, caixa => { }));
 
 			Assert.Null(Gravado("Sem Sindicato"));
+			var validador = Campo<WK.Windows.Forms.Validators.FormValidator>(form, "formValidatorFuncionario");
+			Assert.Equal("Campo \"Sindicato\" deve ser informado.", validador.ErrorMessage);
+			TabPage aba = Campo<TabPage>(form, "complementosTabPage");
+			Assert.Same(aba, ((TabControl)aba.Parent).SelectedTab);
+			ErrorProvider icone = Campo<ErrorProvider>(validador, "errorProvider");
+			Assert.NotEqual("", icone.GetError(sindicato));
+			sindicato.Text = "1";
+			Assert.Equal("", icone.GetError(sindicato));
 		}
 
 		[Fact]
@@ -784,7 +793,7 @@ namespace Radar.Tests
 			Executa(Campo<MenuItem>(form, "cadastroAutonomosMenuItem"));
 			Assert.Equal(new[] { "Davi Autônomo" }, Nomes());
 			Assert.IsType<AutonomoBiz>(((FuncionarioRegistroEditor)form.Editor).Biz);
-			Assert.Equal("Autônomos", WinApp.Current.Titulo);
+			Assert.Equal("Autônomos - " + RadarInstance.EmpresaAtual, form.Text);
 
 			Executa(Campo<MenuItem>(form, "cadastroEmpregadosMenuItem"));
 			Assert.Equal(3, Nomes().Length);

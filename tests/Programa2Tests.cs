@@ -112,6 +112,7 @@ namespace Radar.Tests
 			Abre();
 			Assert.IsType<EfetuarCalculoUserControl>(Tela);
 			Assert.Same(Tela.Editor, form.Editor);
+			Assert.True(AoAlcance(Tela.AcceptButton));
 
 			Campo<MenuItem>(form, "definirCalculoMenuItem").PerformClick();
 			Assert.IsType<DefinirCalculoUserControl>(Tela);
@@ -174,6 +175,7 @@ namespace Radar.Tests
 			Assert.Equal(mensal.InicioFolha, complementar.InicioFolha);
 			Assert.Equal(new DateTime(2026, 4, 10), complementar.Pagamento);
 			Assert.True(tela.Editor.EmInclusao);
+			Assert.Equal("", Campo<RadarStatusBar>(form, "radarStatusBar").Mensagem);
 		}
 
 		[Fact]
@@ -332,7 +334,7 @@ namespace Radar.Tests
 
 			tela.Editor.EditaRegistros(new object[] { marco }, true);
 			Campo<DataTextBox>(tela, "pagamentoDefinirCalculoTextBox").Data = new DateTime(2026, 4, 6);
-			tela.AcceptButton.PerformClick();
+			Assert.NotNull(Atende<Form>(form, () => tela.AcceptButton.PerformClick(), caixa => { }));
 
 			Assert.Equal(new DateTime(2026, 4, 5), new CalculoBiz(empresa).Le(marco.Id).Pagamento);
 			Assert.Contains("não pode ser alterada", Campo<WK.Windows.Forms.Validators.FormValidator>(tela, "formValidatorDefinirCalculo").ErrorMessage);

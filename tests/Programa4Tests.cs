@@ -125,6 +125,9 @@ namespace Radar.Tests
 			Abre();
 			Assert.IsType<FeriasIndividualUserControl>(Tela);
 			Assert.False(Campo<MenuItem>(form, "editarExcluirMenuItem").Visible);
+			TabPage calculo = Campo<TabPage>(Tela, "calculoTabPage");
+			((TabControl)calculo.Parent).SelectedTab = calculo;
+			Assert.True(AoAlcance(Campo<Button>(Tela, "removerButton")));
 			RadarCommandList comandos = Campo<RadarCommandList>(form, "radarCommandList");
 
 			comandos.Executa(Campo<MenuItem>(form, "cadastroColetivaMenuItem"));
@@ -200,7 +203,7 @@ namespace Radar.Tests
 			Campo<WKValorTextBox>(periodo, "diasGozoTextBox").Valor = 20;
 			Chama(periodo, "diasGozoTextBox_Validating", null, new CancelEventArgs());
 
-			Campo<ItensEditor>(tela, "calculoItensEditor").Adiciona();
+			Assert.NotNull(Atende<Form>(form, () => Campo<ItensEditor>(tela, "calculoItensEditor").Adiciona(), caixa => { }));
 
 			Assert.Empty(tela.FeriasSelecionada.GetCalculosFerias());
 			Assert.Contains("Mês Inicial", Campo<WK.Windows.Forms.Validators.FormValidator>(periodo, "formValidator").ErrorMessage);
