@@ -54,6 +54,18 @@ namespace WK.Radar.Folha.Objetos
 		/// <summary>Tem sinais no corpo.</summary>
 		public bool Sinais { get; set; }
 
+		/// <summary>As informações da folha do funcionário; sem elas, novas, já postas nele.</summary>
+		public static FuncionarioFolhaInformacaoAdicional LeOuCria(WK.Radar.Objetos.Funcionario funcionario)
+		{
+			FuncionarioFolhaInformacaoAdicional informacao = funcionario.GetInformacaoAdicional(WK.Radar.Modulo.Folha) as FuncionarioFolhaInformacaoAdicional;
+			if (informacao == null)
+			{
+				informacao = new FuncionarioFolhaInformacaoAdicional(funcionario);
+				funcionario.SetInformacaoAdicional(WK.Radar.Modulo.Folha, informacao);
+			}
+			return informacao;
+		}
+
 		public static void CopiaCaracteristicasFisicas(FuncionarioFolhaInformacaoAdicional origem, FuncionarioFolhaInformacaoAdicional destino)
 		{
 			destino.CorCabelos = origem.CorCabelos;

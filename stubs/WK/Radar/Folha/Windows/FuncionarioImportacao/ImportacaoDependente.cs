@@ -38,12 +38,7 @@ namespace WK.Radar.Folha.Windows.FuncionarioImportacao
 			Funcionario funcionario = ((ISupportChaveImportacao)importacao).Registros().Cast<Funcionario>().FirstOrDefault(f => f.Codigo == codigo);
 			if (funcionario == null)
 				throw new WKBizException(Funcionario.DescricaoTela + " " + codigo + " não cadastrado (dependente " + dependente.Nome + ").");
-			FuncionarioFolhaInformacaoAdicional informacao = funcionario.GetInformacaoAdicional(Modulo.Folha) as FuncionarioFolhaInformacaoAdicional;
-			if (informacao == null)
-			{
-				informacao = new FuncionarioFolhaInformacaoAdicional(funcionario);
-				funcionario.SetInformacaoAdicional(Modulo.Folha, informacao);
-			}
+			FuncionarioFolhaInformacaoAdicional informacao = FuncionarioFolhaInformacaoAdicional.LeOuCria(funcionario);
 			informacao.Dependentes.RemoveAll(d => String.Equals(d.Nome, dependente.Nome, StringComparison.OrdinalIgnoreCase));
 			informacao.Dependentes.Add(dependente);
 			importacao.Grava(funcionario);

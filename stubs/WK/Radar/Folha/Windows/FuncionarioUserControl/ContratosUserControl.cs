@@ -44,12 +44,7 @@ namespace WK.Radar.Folha.Windows.FuncionarioUserControl
 		/// <summary>Dias e término informados: o contrato por prazo determinado; sem eles, prazo indeterminado (sem contrato).</summary>
 		public override void OnRecuperaRegistros(Funcionario funcionario)
 		{
-			FuncionarioFolhaInformacaoAdicional informacao = funcionario.GetInformacaoAdicional(Modulo.Folha) as FuncionarioFolhaInformacaoAdicional;
-			if (informacao == null)
-			{
-				informacao = new FuncionarioFolhaInformacaoAdicional(funcionario);
-				funcionario.SetInformacaoAdicional(Modulo.Folha, informacao);
-			}
+			FuncionarioFolhaInformacaoAdicional informacao = FuncionarioFolhaInformacaoAdicional.LeOuCria(funcionario);
 			int dias = (int)Conversao.ParaUint(diasTextBox.Text);
 			informacao.Contrato = dias <= 0 && terminoTextBox.Data == DateTime.MinValue ? null : new ContratoInfo
 			{

@@ -64,12 +64,7 @@ namespace WK.Radar.Folha.Windows.FuncionarioUserControl
 
 		public override void OnRecuperaRegistros(Funcionario funcionario)
 		{
-			FuncionarioFolhaInformacaoAdicional informacao = funcionario.GetInformacaoAdicional(Modulo.Folha) as FuncionarioFolhaInformacaoAdicional;
-			if (informacao == null)
-			{
-				informacao = new FuncionarioFolhaInformacaoAdicional(funcionario);
-				funcionario.SetInformacaoAdicional(Modulo.Folha, informacao);
-			}
+			FuncionarioFolhaInformacaoAdicional informacao = FuncionarioFolhaInformacaoAdicional.LeOuCria(funcionario);
 			informacao.Dependentes = Dependentes.Select(d => d.Clone()).ToList();
 		}
 
