@@ -69,19 +69,37 @@ namespace WK.Windows.Forms
 			return valor == null ? default(T) : (T)valor;
 		}
 
-		private void Carrega()
+		/// <summary>O valor entra na lista (além do Filtro); as caixas de cada enumeração podem deixar valores de fora.</summary>
+		protected virtual bool Oferece(Enum valor)
+		{
+			return true;
+		}
+
+		/// <summary>A caixa nunca fica sem escolha: um valor que a lista não tem escolhe o primeiro.</summary>
+		protected bool SempreEscolhido { get; set; }
+
+		/// <summary>Escolhe o valor (e, na lista recarregada, o que estava escolhido).</summary>
+		protected void Seleciona(object valor)
+		{
+			SelectedEnumValue = valor;
+			if (SempreEscolhido && SelectedIndex < 0 && Items.Count > 0)
+				SelectedIndex = 0;
+		}
+
+		/// <summary>Refaz a lista com os valores da enumeração oferecidos e fora do Filtro.</summary>
+		protected void Carrega()
 		{
 			object selecionado = SelectedEnumValue;
 			Items.Clear();
 			if (enumType == null)
 				return;
 			IEnumerable<Enum> valores = Enum.GetValues(enumType).Cast<Enum>().Distinct()
-				.Where(v => !filtro.Contains(v.ToString()) && !filtro.Contains(EnumHelper.GetDescricao(v)));
+				.Where(v => Oferece(v) && !filtro.Contains(v.ToString()) && !filtro.Contains(EnumHelper.GetDescricao(v)));
 			if (OrdenacaoAlfabetica)
 				valores = valores.OrderBy(v => EnumHelper.GetDescricao(v));
 			foreach (Enum valor in valores)
 				Items.Add(new Item(valor));
-			SelectedEnumValue = selecionado;
+			Seleciona(selecionado);
 		}
 	}
 }

@@ -1,33 +1,20 @@
 // Stand-in do framework WK: caixa de escolha do tipo de folha de um cálculo (mostra a descrição de cada tipo).
 using System;
 using System.ComponentModel;
-using System.Linq;
-using System.Windows.Forms;
 using WK.Radar.Folha.Objetos;
+using WK.Windows.Forms;
 
 namespace WK.Radar.Folha.Windows
 {
 	[DefaultBindingProperty("TipoFolhaSelecionado")]
-	public class TipoFolhaComboBox : ComboBox
+	public class TipoFolhaComboBox : BaseEnumComboBox
 	{
-		private string[] filtro = new string[0];
 		private bool exibirApenasDefiniveis = true;
 
 		public TipoFolhaComboBox()
 		{
-			DropDownStyle = ComboBoxStyle.DropDownList;
-			Preenche();
-		}
-
-		/// <summary>Descrições dos tipos que não aparecem na lista.</summary>
-		public string[] Filtro
-		{
-			get { return filtro; }
-			set
-			{
-				filtro = value ?? new string[0];
-				Preenche();
-			}
+			SempreEscolhido = true;
+			EnumType = typeof(TipoFolha);
 		}
 
 		/// <summary>Só os tipos que se definem no Definir Cálculos (sem férias e rescisão).</summary>
@@ -38,7 +25,7 @@ namespace WK.Radar.Folha.Windows
 			set
 			{
 				exibirApenasDefiniveis = value;
-				Preenche();
+				Carrega();
 			}
 		}
 
@@ -47,45 +34,15 @@ namespace WK.Radar.Folha.Windows
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public TipoFolha TipoFolhaSelecionado
 		{
-			get { return SelectedItem is Item ? ((Item)SelectedItem).Valor : TipoFolha.Indefinido; }
-			set
-			{
-				int indice = Items.Cast<Item>().ToList().FindIndex(i => i.Valor == value);
-				SelectedIndex = indice >= 0 ? indice : (Items.Count > 0 ? 0 : -1);
-			}
+			get { return Valor<TipoFolha>(); }
+			set { Seleciona(value); }
 		}
 
-		private void Preenche()
+		protected override bool Oferece(Enum valor)
 		{
-			TipoFolha selecionado = TipoFolhaSelecionado;
-			Items.Clear();
-			foreach (TipoFolha tipo in Enum.GetValues(typeof(TipoFolha)).Cast<TipoFolha>().Distinct())
-			{
-				if (tipo == TipoFolha.Calculo || tipo == TipoFolha.Todas)
-					continue;
-				if (exibirApenasDefiniveis && (tipo == TipoFolha.Ferias || tipo == TipoFolha.Rescisao))
-					continue;
-				if (filtro.Contains(EnumHelper.GetDescricao(tipo)))
-					continue;
-				Items.Add(new Item(tipo));
-			}
-			TipoFolhaSelecionado = selecionado;
-		}
-
-		/// <summary>Item da lista: o valor, mostrado pela sua descrição.</summary>
-		private class Item
-		{
-			public Item(TipoFolha valor)
-			{
-				Valor = valor;
-			}
-
-			public TipoFolha Valor { get; private set; }
-
-			public override string ToString()
-			{
-				return EnumHelper.GetDescricao(Valor);
-			}
+			TipoFolha tipo = (TipoFolha)valor;
+			return tipo != TipoFolha.Calculo && tipo != TipoFolha.Todas
+				&& !(exibirApenasDefiniveis && (tipo == TipoFolha.Ferias || tipo == TipoFolha.Rescisao));
 		}
 	}
 }
