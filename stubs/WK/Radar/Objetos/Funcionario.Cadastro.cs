@@ -346,14 +346,13 @@ namespace WK.Radar.Objetos
 			Registra(Categorias, data, historico.CodigoCategoria);
 			Registra(Ocorrencias, data, (uint)historico.CodigoOcorrencia);
 			Registra(Sindicatos, data, historico.IdSindicato);
-			RegistraPis(historico);
+			RegistraPis(historico, data);
 		}
 
 		/// <summary>O PIS dos documentos do histórico vai ao histórico do PIS (o do primeiro histórico, desde a admissão).</summary>
-		private void RegistraPis(HistoricoFuncionario historico)
+		private void RegistraPis(HistoricoFuncionario historico, DateTime data)
 		{
 			PIS pis = historico.DocumentosColaborador == null ? null : historico.DocumentosColaborador.Pis;
-			DateTime data = historico.Inicio == DateTime.MinValue ? historico.DataAdmissao : historico.Inicio;
 			PIS vigente = PisPaseps.GetHistorico(data);
 			if (pis == null || String.IsNullOrEmpty(pis.Valor) || (vigente != null && vigente.Valor == pis.Valor))
 				return;

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using WK.Objetos;
 using WK.Radar.Objetos;
+using WK.Windows.Forms.Validators;
 
 namespace WK.Radar.Windows
 {
@@ -79,9 +80,7 @@ namespace WK.Radar.Windows
 		{
 			if (CPFValido(StringHelper.OnlyNumbers(cpfTextBox.Text)))
 				return true;
-			for (Control pai = Parent; pai != null; pai = pai.Parent)
-				if (pai is TabPage pasta && pasta.Parent is TabControl pastas)
-					pastas.SelectedTab = pasta;
+			FormValidator.MostraCampo(cpfTextBox);
 			cpfTextBox.Focus();
 			MessageBox.Show(FindForm(), "CPF inválido.", FindForm()?.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return false;

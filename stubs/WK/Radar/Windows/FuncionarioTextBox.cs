@@ -35,16 +35,20 @@ namespace WK.Radar.Windows
 		public uint IdFuncionario
 		{
 			get { return idFuncionario; }
-			set
-			{
-				funcionario = value == 0 || RadarInstance.EmpresaAtual == null ? null : dataService.Le(RadarInstance.EmpresaAtual, value);
-				idFuncionario = funcionario == null ? 0 : value;
-				Text = funcionario == null ? "" : funcionario.Codigo.ToString();
-				if (DescricaoLabel != null)
-					DescricaoLabel.Text = funcionario == null ? "" : funcionario.Nome;
-				if (RegistroChanged != null)
-					RegistroChanged(this, EventArgs.Empty);
-			}
+			set { Escolhe(value == 0 || RadarInstance.EmpresaAtual == null ? null : dataService.Le(RadarInstance.EmpresaAtual, value), true); }
+		}
+
+		/// <summary>Passa ao funcionário dado (null: nenhum), mostra o nome e avisa RegistroChanged; poeCodigo: a caixa mostra o código dele.</summary>
+		private void Escolhe(Funcionario escolhido, bool poeCodigo)
+		{
+			funcionario = escolhido;
+			idFuncionario = escolhido == null ? 0 : escolhido.Id;
+			if (poeCodigo)
+				Text = escolhido == null ? "" : escolhido.Codigo.ToString();
+			if (DescricaoLabel != null)
+				DescricaoLabel.Text = escolhido == null ? "" : escolhido.Nome;
+			if (RegistroChanged != null)
+				RegistroChanged(this, EventArgs.Empty);
 		}
 
 		public event EventHandler RegistroChanged;
@@ -105,18 +109,8 @@ namespace WK.Radar.Windows
 				filtro.IncluirDemitidos = ExibirDemitidos;
 				achado = dataService.Busca(RadarInstance.EmpresaAtual, filtro).FirstOrDefault(f => f.Codigo == valor);
 			}
-			if (achado == null && !ValidarTexto)
-			{
-				// Sem conferir o texto, o código que não existe fica digitado (o da inclusão).
-				idFuncionario = 0;
-				funcionario = null;
-				if (DescricaoLabel != null)
-					DescricaoLabel.Text = "";
-				if (RegistroChanged != null)
-					RegistroChanged(this, EventArgs.Empty);
-				return;
-			}
-			IdFuncionario = achado == null ? 0 : achado.Id;
+			// Sem conferir o texto, o código que não existe fica digitado (o da inclusão).
+			Escolhe(achado, achado != null || ValidarTexto);
 		}
 	}
 }

@@ -51,6 +51,14 @@ namespace WK.Windows.Forms.Validators
 		[Browsable(false)]
 		public string ErrorMessage { get; private set; }
 
+		/// <summary>Deixa o campo à vista: as pastas que o contêm são escolhidas.</summary>
+		public static void MostraCampo(Control controle)
+		{
+			for (Control aba = controle; aba.Parent != null; aba = aba.Parent)
+				if (aba is TabPage && aba.Parent is TabControl)
+					((TabControl)aba.Parent).SelectedTab = (TabPage)aba;
+		}
+
 		/// <summary>Verifica os validadores em ordem; falso no primeiro que falha.</summary>
 		[Browsable(false)]
 		public bool IsValid
@@ -69,10 +77,7 @@ namespace WK.Windows.Forms.Validators
 					Control controle = validador.ControlToValidate;
 					if (controle != null)
 					{
-						// O campo fica à vista: as abas que o contêm são escolhidas.
-						for (Control aba = controle; aba.Parent != null; aba = aba.Parent)
-							if (aba is TabPage && aba.Parent is TabControl)
-								((TabControl)aba.Parent).SelectedTab = (TabPage)aba;
+						MostraCampo(controle);
 						// O Mono não põe o ícone de erro numa TabPage (o pai é a TabControl).
 						if (!(controle is TabPage))
 						{
