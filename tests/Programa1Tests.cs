@@ -150,8 +150,8 @@ namespace Radar.Tests
 			}
 			finally
 			{
-				rascunho.ExcluiFuncionarioSerializado(RadarInstance.EmpresaAtual);
-				rascunho.ExcluiFotoFuncionarioSerializado(RadarInstance.EmpresaAtual);
+				rascunho.ExcluiFuncionarioSerializado(rascunho.Empresa);
+				rascunho.ExcluiFotoFuncionarioSerializado(rascunho.Empresa);
 			}
 		}
 
@@ -302,8 +302,8 @@ namespace Radar.Tests
 			}
 			finally
 			{
-				rascunho.ExcluiFuncionarioSerializado(RadarInstance.EmpresaAtual);
-				rascunho.ExcluiFotoFuncionarioSerializado(RadarInstance.EmpresaAtual);
+				rascunho.ExcluiFuncionarioSerializado(rascunho.Empresa);
+				rascunho.ExcluiFotoFuncionarioSerializado(rascunho.Empresa);
 			}
 
 			sair.PerformClick();
@@ -484,8 +484,8 @@ namespace Radar.Tests
 			}
 			finally
 			{
-				rascunho.ExcluiFuncionarioSerializado(RadarInstance.EmpresaAtual);
-				rascunho.ExcluiFotoFuncionarioSerializado(RadarInstance.EmpresaAtual);
+				rascunho.ExcluiFuncionarioSerializado(rascunho.Empresa);
+				rascunho.ExcluiFotoFuncionarioSerializado(rascunho.Empresa);
 			}
 		}
 
@@ -515,8 +515,8 @@ namespace Radar.Tests
 			}
 			finally
 			{
-				rascunho.ExcluiFuncionarioSerializado(RadarInstance.EmpresaAtual);
-				rascunho.ExcluiFotoFuncionarioSerializado(RadarInstance.EmpresaAtual);
+				rascunho.ExcluiFuncionarioSerializado(rascunho.Empresa);
+				rascunho.ExcluiFotoFuncionarioSerializado(rascunho.Empresa);
 			}
 		}
 
