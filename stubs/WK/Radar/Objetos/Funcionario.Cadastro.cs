@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
+using WK;
 using WK.Objetos;
 
 namespace WK.Radar.Objetos
@@ -31,7 +32,7 @@ namespace WK.Radar.Objetos
 
 		public static string DescricaoTelaUpper
 		{
-			get { return DescricaoTela.ToUpper(); }
+			get { return StringHelper.FirstCharToUpper(DescricaoTela); }
 		}
 
 		/// <summary>Identificação do vínculo do funcionário no eSocial (a matrícula pelo Id).</summary>

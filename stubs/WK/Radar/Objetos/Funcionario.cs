@@ -1,5 +1,6 @@
 // Stand-in do framework WK: cadastro do funcionário (empregado), com as informações de cada módulo.
 using System;
+using WK;
 using WK.Radar.Folha.Objetos;
 
 namespace WK.Radar.Objetos
@@ -18,9 +19,10 @@ namespace WK.Radar.Objetos
 			get { return "empregados"; }
 		}
 
+		/// <summary>O plural com a primeira letra maiúscula (títulos e menus).</summary>
 		public static string DescricaoTelaPluralUpper
 		{
-			get { return DescricaoTelaPlural.ToUpper(); }
+			get { return StringHelper.FirstCharToUpper(DescricaoTelaPlural); }
 		}
 
 		public uint Id { get; set; }
