@@ -344,7 +344,7 @@ namespace Radar.Tests
 		public void MotorCalculaSalarioINSSIRRFeFGTSPelasBases()
 		{
 			Calculo calculo = Define(TipoFolha.Mensal, 3, new DateTime(2026, 4, 5));
-			calculo.AdicionaFuncionario(new uint[] { 1 });
+			calculo.AdicionaFuncionario(new uint[] { 1, 3 });
 
 			ResultadoCalculo resultado = new GeradorCalculo().FazCalculo(empresa, new ParametrosCalculo(calculo, null, null));
 
@@ -353,8 +353,12 @@ namespace Radar.Tests
 			Assert.Equal(258.82m, eventos.Single(e => e.IdEvento == 4).ValorCalculado);
 			Assert.Equal(36.15m, eventos.Single(e => e.IdEvento == 5).ValorCalculado);
 			Assert.Equal(240m, eventos.Single(e => e.IdEvento == 6).ValorCalculado);
+			// Carlos (categoria 11): INSS e IRRF, sem base de FGTS e PIS, logo sem FGTS.
+			FolhaFuncionario carlos = resultado.FolhasFuncionario[1];
+			Assert.Equal(new[] { 8000m, 908.86m, 1054.06m }, carlos.GetEventosCalculados().Select(e => e.ValorCalculado).ToArray());
+			Assert.DoesNotContain(carlos.GetTotalizadores(), t => t.TipoAcumulador == TipoAcumulador.FGTS || t.TipoAcumulador == TipoAcumulador.PIS);
 			// Rateio 60/40 da Ana nos centros de custo 1 e 2.
-			Assert.Equal(new[] { 1800m, 1200m }, resultado.FolhasFuncionarioCentroCusto.GetFolhas().Select(f => f.GetEventosCalculados().Single(e => e.IdEvento == 1).ValorCalculado).ToArray());
+			Assert.Equal(new[] { 1800m, 1200m }, resultado.FolhasFuncionarioCentroCusto.GetFolhas().Where(f => f.IdFuncionario == 1).Select(f => f.GetEventosCalculados().Single(e => e.IdEvento == 1).ValorCalculado).ToArray());
 		}
 
 		[Fact]

@@ -19,6 +19,9 @@ namespace WK.Radar.Folha.Biz
 		private static readonly decimal[,] TabelaINSS = { { 1412.00m, 7.5m, 0m }, { 2666.68m, 9m, 0m }, { 4000.03m, 12m, 0m }, { 7786.02m, 14m, 0m } };
 		private static readonly decimal[,] TabelaIRRF = { { 2259.20m, 0m, 0m }, { 2826.65m, 7.5m, 169.44m }, { 3751.05m, 15m, 381.44m }, { 4664.68m, 22.5m, 662.77m }, { decimal.MaxValue, 27.5m, 896.00m } };
 		private const decimal AliquotaFGTS = 8m;
+		// Tipos de acumulador que a categoria 11 não recebe (a regra do recálculo dos acumuladores).
+		private static readonly TipoAcumulador[] SemAcumuloCategoria11 = { TipoAcumulador.FGTS, TipoAcumulador.GPSRetidoPrestador, TipoAcumulador.ImpostoRendaRetidoPrestador,
+			TipoAcumulador.NotaFiscalNaoContabilizada, TipoAcumulador.NotaFiscalContabilizada, TipoAcumulador.ImpostoRendaRetido, TipoAcumulador.PIS };
 
 		/// <summary>Calcula as folhas dos funcionários do cálculo na empresa (não as grava).</summary>
 		public ResultadoCalculo FazCalculo(AbreEmpresaResult empresa, ParametrosCalculo parametros)
@@ -171,6 +174,7 @@ namespace WK.Radar.Folha.Biz
 			folha.Competencia = calculo.Competencia;
 
 			Dictionary<TipoAcumulador, decimal> bases = new Dictionary<TipoAcumulador, decimal>();
+			bool categoria11 = funcionario.InformacaoFolha != null && funcionario.InformacaoFolha.CodigoCategoria == 11;
 			foreach (KeyValuePair<Evento, TipoInformacaoFolha> item in eventos)
 			{
 				Evento evento = item.Key;
@@ -192,6 +196,8 @@ namespace WK.Radar.Folha.Biz
 				folha.AdicionaEventoCalculado(new EventoCalculado(evento.IdTabelaEventos, evento.Id, referencia, valor));
 				foreach (Acumulador acumulador in evento.GetAcumuladores())
 				{
+					if (categoria11 && SemAcumuloCategoria11.Contains(acumulador.Tipo))
+						continue;
 					decimal atual;
 					bases.TryGetValue(acumulador.Tipo, out atual);
 					bases[acumulador.Tipo] = acumulador.Operacao == TipoOperacao.Subtrai ? Math.Max(0, atual - valor) : atual + valor;
