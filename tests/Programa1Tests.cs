@@ -133,6 +133,10 @@ namespace Radar.Tests
 			Assert.Equal(new[] { "Davi Autônomo" }, Nomes());
 			Assert.True(form.Editor.EmInclusao);
 			Assert.Equal("2", Texto("codigoTextBox"));
+
+			Executa(Campo<MenuItem>(form, "cadastroEmpregadosMenuItem"));
+			Assert.Equal("Empregados", WinApp.Current.Titulo);
+			Assert.Equal("&Empregados...", Campo<MenuItem>(form, "importacaoEmpregadoMenuItem").Text);
 		}
 
 		[Fact]
@@ -460,6 +464,45 @@ namespace Radar.Tests
 			Ok();
 
 			Assert.Equal("MAT-0002", Gravado("Bruno Lima").CodigoeSocialUsuario);
+		}
+
+		[Fact]
+		public void DireitosDoDiretor_MarcadosNaListaDoCliqueSoComVinculo80()
+		{
+			Abre();
+			EscolheLinha("Ana Souza");
+			Preenche("Ana Souza", "111.444.777-35");
+			TipoDireitosDiretorCheckableTextBox direitos = Campo<TipoDireitosDiretorCheckableTextBox>(form, "direitosDiretorCheckableTextBox");
+			Assert.False(direitos.Enabled);
+
+			Digita("vinculoTextBox", "80");
+			Marca(direitos, TipoDireitosDiretor.FGTS, TipoDireitosDiretor.Ferias);
+			Ok();
+			EscolheLinha("Bruno Lima");
+			EscolheLinha("Ana Souza");
+			Assert.Equal("FGTS, Ferias", direitos.Text);
+
+			Marca(direitos, TipoDireitosDiretor.Ferias);
+			Ok();
+			Assert.Equal(TipoDireitosDiretor.Ferias, Gravado("Ana Souza").DireitosDiretor.Single());
+		}
+
+		/// <summary>Clica na caixa (as mensagens do mouse que o sistema lhe manda) e deixa marcadas na lista só as opções dadas.</summary>
+		private void Marca(TipoDireitosDiretorCheckableTextBox caixa, params TipoDireitosDiretor[] opcoes)
+		{
+			MostraPasta(caixa);
+			MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+			Atende<Form>(() =>
+			{
+				foreach (int mensagem in new[] { 0x0201, 0x0202 })    // WM_LBUTTONDOWN, WM_LBUTTONUP
+					wndProc.Invoke(caixa, new object[] { Message.Create(caixa.Handle, mensagem, (IntPtr)(mensagem == 0x0201 ? 1 : 0), (IntPtr)0x00050005) });
+			}, lista =>
+			{
+				CheckedListBox itens = lista.Controls.OfType<CheckedListBox>().Single();
+				for (int i = 0; i < itens.Items.Count; i++)
+					itens.SetItemChecked(i, opcoes.Contains((TipoDireitosDiretor)itens.Items[i]));
+				((Button)lista.AcceptButton).PerformClick();
+			});
 		}
 
 		private void Chama(string metodo)

@@ -1,5 +1,5 @@
 // Stand-in do framework WK: caixa de marcar várias opções de uma enumeração, mostradas separadas por vírgula
-// (a base das caixas de cada enumeração).
+// (a base das caixas de cada enumeração); o clique, F4 ou espaço abrem a lista para marcar e desmarcar.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -26,6 +26,39 @@ namespace WK.Windows.Forms
 		public T[] Opcoes
 		{
 			get { return Enum.GetValues(typeof(T)).Cast<T>().Where(v => !Filtro.Contains(v.ToString())).ToArray(); }
+		}
+
+		protected override void OnClick(EventArgs e)
+		{
+			base.OnClick(e);
+			MostraOpcoes();
+		}
+
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			base.OnKeyDown(e);
+			if (e.KeyCode == Keys.F4 || e.KeyCode == Keys.Space)
+			{
+				e.Handled = true;
+				MostraOpcoes();
+			}
+		}
+
+		/// <summary>Lista as opções, com as marcadas; OK guarda o que ficou marcado.</summary>
+		public void MostraOpcoes()
+		{
+			using (Form form = new Form { Width = 260, Height = 220, StartPosition = FormStartPosition.CenterParent, ShowInTaskbar = false, MinimizeBox = false, MaximizeBox = false })
+			{
+				CheckedListBox lista = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
+				foreach (T opcao in Opcoes)
+					lista.Items.Add(opcao, selecionados.Contains(opcao));
+				Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+				form.Controls.Add(lista);
+				form.Controls.Add(ok);
+				form.AcceptButton = ok;
+				if (form.ShowDialog(FindForm()) == DialogResult.OK)
+					Marcadas = lista.CheckedItems.Cast<T>().ToList();
+			}
 		}
 
 		/// <summary>As opções marcadas (só as oferecidas), mostradas separadas por vírgula.</summary>
