@@ -1,5 +1,5 @@
 // Stand-in do framework WK: caixa de marcar várias opções de uma enumeração, mostradas separadas por vírgula
-// (a base das caixas de cada enumeração); o clique, F4 ou espaço abrem a lista para marcar e desmarcar.
+// (a base das caixas de cada enumeração); o clique abre a lista para marcar e desmarcar.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -34,18 +34,8 @@ namespace WK.Windows.Forms
 			MostraOpcoes();
 		}
 
-		protected override void OnKeyDown(KeyEventArgs e)
-		{
-			base.OnKeyDown(e);
-			if (e.KeyCode == Keys.F4 || e.KeyCode == Keys.Space)
-			{
-				e.Handled = true;
-				MostraOpcoes();
-			}
-		}
-
 		/// <summary>Lista as opções, com as marcadas; OK guarda o que ficou marcado.</summary>
-		public void MostraOpcoes()
+		private void MostraOpcoes()
 		{
 			using (Form form = new Form { Width = 260, Height = 220, StartPosition = FormStartPosition.CenterParent, ShowInTaskbar = false, MinimizeBox = false, MaximizeBox = false })
 			{
