@@ -18,6 +18,7 @@ using WK.Radar.Windows;
 using WK.Windows;
 using WK.Windows.Filtro;
 using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 using Xunit;
 using static Radar.Tests.Armazem;
 
@@ -316,18 +317,10 @@ namespace Radar.Tests
 			Assert.True(form.IsDisposed || !form.Visible);
 		}
 
-		/// <summary>Traz à frente a pasta do controle.</summary>
-		private static void MostraPasta(Control controle)
-		{
-			for (Control pai = controle.Parent; pai != null; pai = pai.Parent)
-				if (pai is TabPage pasta)
-					((TabControl)pasta.Parent).SelectedTab = pasta;
-		}
-
 		/// <summary>Como o usuário: a pasta da caixa à frente, o foco nela, o valor, e o foco sai (Tab), o que a valida.</summary>
 		private void Digita(Control caixa, Action poeValor)
 		{
-			MostraPasta(caixa);
+			FormValidator.MostraCampo(caixa);
 			caixa.Focus();
 			poeValor();
 			form.SelectNextControl(caixa, true, true, true, true);
@@ -490,7 +483,7 @@ namespace Radar.Tests
 		/// <summary>Clica na caixa (as mensagens do mouse que o sistema lhe manda) e deixa marcadas na lista só as opções dadas.</summary>
 		private void Marca(TipoDireitosDiretorCheckableTextBox caixa, params TipoDireitosDiretor[] opcoes)
 		{
-			MostraPasta(caixa);
+			FormValidator.MostraCampo(caixa);
 			MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
 			Atende<Form>(() =>
 			{
@@ -685,7 +678,7 @@ namespace Radar.Tests
 			Assert.Equal("01/01/2099", Texto("historicoTextBox"));
 			Button historicoCargo = Campo<CargoTextBox>(form, "cargoTextBox").BotaoHistorico;
 			Assert.True(historicoCargo.Enabled);
-			MostraPasta(historicoCargo);
+			FormValidator.MostraCampo(historicoCargo);
 			string[] linhas = null;
 			Atende<CargoHistoricoForm>(historicoCargo.PerformClick, janela => linhas = janela.Linhas);
 			Assert.Equal(new[] { admissao.ToString("dd/MM/yyyy") + " 1 - Auxiliar administrativo", "01/01/2099 2 - Analista de departamento pessoal" }, linhas);

@@ -1,6 +1,4 @@
 // Stand-in do framework WK: janela do histórico de cargos de um empregado.
-using System.Linq;
-using WK.Radar.Data;
 using WK.Radar.Objetos;
 
 namespace WK.Radar.Windows
@@ -12,10 +10,7 @@ namespace WK.Radar.Windows
 
 		protected override string Descricao(ushort id)
 		{
-			if (EmpresaAberta == null)
-				return null;
-			Cargo registro = RadarDados.Le<Cargo>(EmpresaAberta, "cargos").FirstOrDefault(r => r.Id == id);
-			return registro == null ? null : registro.Descricao;
+			return Descricao<Cargo>("cargos", r => r.Id == id, r => r.Descricao);
 		}
 	}
 }

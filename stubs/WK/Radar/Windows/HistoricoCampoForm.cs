@@ -1,8 +1,10 @@
 // Stand-in do framework WK: janela (só leitura) do histórico de um dado do empregado: os valores e as datas desde que valem.
 using System;
 using System.Collections;
+using System.Linq;
 using System.Windows.Forms;
 using WK.Objetos;
+using WK.Radar.Data;
 using WK.Radar.Objetos;
 
 namespace WK.Radar.Windows
@@ -79,9 +81,11 @@ namespace WK.Radar.Windows
 			return null;
 		}
 
-		protected static string EmpresaAberta
+		/// <summary>A descrição do registro do arquivo (no armazém da empresa aberta) que o código acha; null se não há.</summary>
+		protected static string Descricao<T>(string arquivo, Func<T, bool> achado, Func<T, string> descricao) where T : class
 		{
-			get { return RadarInstance.TemEmpresaAberta ? RadarInstance.EmpresaAtual.Empresa : null; }
+			T registro = RadarInstance.TemEmpresaAberta ? RadarDados.Le<T>(RadarInstance.EmpresaAtual.Empresa, arquivo).FirstOrDefault(achado) : null;
+			return registro == null ? null : descricao(registro);
 		}
 	}
 }

@@ -22,7 +22,7 @@ namespace WK.Radar.Windows
 		protected RadarLeiauteForm(string processo, string acao)
 		{
 			this.processo = processo;
-			Text = Char.ToUpper(processo[0]) + processo.Substring(1);
+			Text = StringHelper.FirstCharToUpper(processo);
 			ClientSize = new Size(520, 400);
 			StartPosition = FormStartPosition.CenterParent;
 			MinimizeBox = MaximizeBox = false;

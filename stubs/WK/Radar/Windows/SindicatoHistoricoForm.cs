@@ -1,6 +1,4 @@
 // Stand-in do framework WK: janela do histórico de sindicatos de um empregado.
-using System.Linq;
-using WK.Radar.Data;
 using WK.Radar.Objetos;
 
 namespace WK.Radar.Windows
@@ -12,10 +10,7 @@ namespace WK.Radar.Windows
 
 		protected override string Descricao(ushort id)
 		{
-			if (EmpresaAberta == null)
-				return null;
-			WK.Radar.Folha.Objetos.SindicatoEmpregados registro = RadarDados.Le<WK.Radar.Folha.Objetos.SindicatoEmpregados>(EmpresaAberta, "sindicatos").FirstOrDefault(r => r.Id == id);
-			return registro == null ? null : registro.Nome;
+			return Descricao<WK.Radar.Folha.Objetos.SindicatoEmpregados>("sindicatos", r => r.Id == id, r => r.Nome);
 		}
 	}
 }

@@ -1,6 +1,4 @@
 // Stand-in do framework WK: janela do histórico de vínculos de um empregado.
-using System.Linq;
-using WK.Radar.Data;
 using WK.Radar.Objetos;
 
 namespace WK.Radar.Windows
@@ -12,10 +10,7 @@ namespace WK.Radar.Windows
 
 		protected override string Descricao(ushort id)
 		{
-			if (EmpresaAberta == null)
-				return null;
-			Vinculo registro = RadarDados.Le<Vinculo>(EmpresaAberta, "vinculos").FirstOrDefault(r => r.Codigo == id);
-			return registro == null ? null : registro.Descricao;
+			return Descricao<Vinculo>("vinculos", r => r.Codigo == id, r => r.Descricao);
 		}
 	}
 }
