@@ -746,6 +746,19 @@ namespace Radar.Tests
 		}
 
 		[Fact]
+		public void ChavePix_SugeridaAoEscolherAPastaSoComCelularInformado()
+		{
+			Abre();
+			EscolheLinha("Ana Souza");
+			Assert.Equal("", NaPasta("dadosBancariosTabPage", "chavePixTextBox").Text);
+
+			Digita("dddcelularTextBox", "11");
+			Digita("celularTextBox", "98765-4321");
+
+			Assert.Equal("+11987654321", NaPasta("dadosBancariosTabPage", "chavePixTextBox").Text);
+		}
+
+		[Fact]
 		public void DependenteContratoEPonto_GravadosPelasPastasEOContratoMudadoPorAtualizarContratos()
 		{
 			Abre();

@@ -1,5 +1,6 @@
 // Stand-in do framework WK: pasta da conta bancária do trabalhador (banco, agência, conta, chave PIX).
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using WK.Radar.Objetos;
@@ -45,8 +46,10 @@ namespace WK.Radar.Windows
 		/// <summary>Sugere a chave PIX (CPF, celular ou e-mail) quando ainda não há uma.</summary>
 		public void SugereChavePix(TipoChavePix tipo, string valor)
 		{
-			if (chavePixTextBox.Text.Trim().Length == 0 && !String.IsNullOrEmpty(valor))
-				chavePixTextBox.Text = tipo == TipoChavePix.CPF ? StringHelper.OnlyNumbers(valor) : valor.Trim();
+			string chave = tipo == TipoChavePix.CPF ? StringHelper.OnlyNumbers(valor) : (valor ?? "").Trim();
+			// Sem letras nem dígitos (o "+" do celular não informado) não é chave.
+			if (chavePixTextBox.Text.Trim().Length == 0 && chave.Any(Char.IsLetterOrDigit))
+				chavePixTextBox.Text = chave;
 		}
 
 		public void SetDadosBancarios(DadosBancarios dados)
