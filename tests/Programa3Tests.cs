@@ -191,15 +191,16 @@ namespace Radar.Tests
 			Abre();
 			Seleciona(3, 2026);
 
-			Calcula(1, 2);
+			Calcula(1, 3);
 
 			ProvisaoFuncionario ana = Biz.Le(calculo.Id, 1);
 			Assert.Equal(250m, ana[TipoProvisao.Suplementar].ValoresMesAtual.ValorProvisao.Vlr);
 			Assert.Equal(83.33m, ana[TipoProvisao.Ferias].ValoresMesAtual.UmTercoProvisao.Vlr);
-			Assert.NotNull(Biz.Le(calculo.Id, 2));
-			Assert.Null(Biz.Le(calculo.Id, 3));
+			// Carlos (categoria 11) sem FGTS.
+			Assert.Equal(0m, Biz.Le(calculo.Id, 3)[TipoProvisao.Ferias].ValoresMesAtual.ProvisaoFGTS.Vlr);
+			Assert.Null(Biz.Le(calculo.Id, 2));
 			CalculoProvisao gravado = Biz.LeCalculo(calculo.Id);
-			Assert.Equal(new uint[] { 1, 2 }, gravado.GetFuncionarios());
+			Assert.Equal(new uint[] { 1, 3 }, gravado.GetFuncionarios());
 			Assert.Equal(SituacaoCalculoProvisao.CalculadoParcialmente, gravado.Situacao);
 			Assert.Equal("Calculado Parcialmente", Campo<Label>(form, "situacaoLabel").Text);
 			VisualizaProvisaoForm detalhe = Application.OpenForms.OfType<VisualizaProvisaoForm>().Single();

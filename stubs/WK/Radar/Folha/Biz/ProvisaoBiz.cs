@@ -61,7 +61,7 @@ namespace WK.Radar.Folha.Biz
 
 		/// <summary>
 		/// Calcula as provisões do mês dos funcionários do cálculo: 1/12 do salário para o 13º e para as férias
-		/// (com mais 1/3 nas férias), INSS e FGTS sobre elas; o saldo anterior é o saldo atual do mês anterior; com
+		/// (com mais 1/3 nas férias), INSS e FGTS (não na categoria 11) sobre elas; o saldo anterior é o saldo atual do mês anterior; com
 		/// ManterValoresAlterados, os ajustes já gravados ficam. Também as partes por centro de custo.
 		/// </summary>
 		public void FazCalculo(ParametrosCalculoProvisao parametros, out ProvisaoCollection provisoes, out ProvisaoCollection centroCustos)
@@ -94,6 +94,8 @@ namespace WK.Radar.Folha.Biz
 				provisao.IdCalculo = calculoProvisao.IdCalculo;
 				provisao.IdFuncionario = funcionario.Id;
 				provisao.Competencia = competencia;
+				// A categoria 11 não tem FGTS (como no cálculo e no recálculo dos acumuladores).
+				bool categoria11 = funcionario.InformacaoFolha != null && funcionario.InformacaoFolha.CodigoCategoria == 11;
 				foreach (TipoProvisao tipo in new[] { TipoProvisao.Suplementar, TipoProvisao.Ferias })
 				{
 					Provisao p = provisao[tipo];
@@ -102,7 +104,7 @@ namespace WK.Radar.Folha.Biz
 					p.ValoresMesAtual.ValorProvisao.Vlr = valor;
 					p.ValoresMesAtual.UmTercoProvisao.Vlr = umTerco;
 					p.ValoresMesAtual.ProvisaoINSS.Vlr = Math.Round((valor + umTerco) * AliquotaINSS, 2);
-					p.ValoresMesAtual.ProvisaoFGTS.Vlr = Math.Round((valor + umTerco) * AliquotaFGTS, 2);
+					p.ValoresMesAtual.ProvisaoFGTS.Vlr = categoria11 ? 0m : Math.Round((valor + umTerco) * AliquotaFGTS, 2);
 					if (doMesAnterior != null)
 						p.ValoresSaldoAnterior = doMesAnterior[tipo].ValoresSaldoAtual;
 					if (parametros.ManterValoresAlterados && gravada != null)
