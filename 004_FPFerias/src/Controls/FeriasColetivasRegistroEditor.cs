@@ -151,13 +151,13 @@ namespace FPFerias.Controls
 
 					RadarInstance.GeAutoBaixar(1004);
 				}
-				else if ( resultado.OcorreuErro )
+				else if ( resultado != null && resultado.OcorreuErro )
 				{
 					// The first failed calculation aborts the loop; records already saved stay
 					// saved.
 					throw ( resultado.CalculoException );
 				}
-				else if ( resultado.Ocorrencias != null && resultado.Ocorrencias.Count > 0 )
+				else if ( resultado != null && resultado.Ocorrencias != null && resultado.Ocorrencias.Count > 0 )
 				{
 					if ( manager != null )
 						manager.Resultado = resultado;
