@@ -22,6 +22,7 @@ using WK.Radar.Relatorio;
 using WK.Radar.Relatorio.Leiaute;
 using WK.Radar.Windows;
 using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 using Xunit;
 using static Radar.Tests.Armazem;
 
@@ -106,17 +107,25 @@ namespace Radar.Tests
 		{
 			Abre();
 			FeriasIndividualUserControl tela = (FeriasIndividualUserControl)Tela;
+			LancaNoPrimeiroPeriodoDaAna(tela, new DateTime(2025, 6, 2), 20);
+			return tela;
+		}
+
+		/// <summary>Escolhe a Ana e o seu primeiro período, lança os dias de gozo a partir do início pelo botão Adicionar e dá OK.</summary>
+		private static void LancaNoPrimeiroPeriodoDaAna(FeriasIndividualUserControl tela, DateTime inicio, decimal dias)
+		{
 			Campo<FuncionarioTextBox>(tela, "funcionarioTextBox").IdFuncionario = Ana;
 			Seleciona(Campo<WKGrid>(tela, "periodoGrid"), 1);
 
 			PeriodoCalculoUserControl periodo = Campo<PeriodoCalculoUserControl>(tela, "periodoCalculoUserControl");
-			Campo<DataTextBox>(periodo, "dataInicioPeriodoTextBox").Data = new DateTime(2025, 6, 2);
-			Campo<WKValorTextBox>(periodo, "diasGozoTextBox").Valor = 20;
+			Campo<DataTextBox>(periodo, "dataInicioPeriodoTextBox").Data = inicio;
+			Campo<WKValorTextBox>(periodo, "diasGozoTextBox").Valor = dias;
 			Chama(periodo, "diasGozoTextBox_Validating", null, new CancelEventArgs());
-			Campo<ItensEditor>(tela, "calculoItensEditor").Adiciona();
+			Button adicionar = Campo<Button>(tela, "adicionarButton");
+			FormValidator.MostraCampo(adicionar);
+			adicionar.PerformClick();
 			Chama(tela, "okButton_Click", null, EventArgs.Empty);
 			Application.DoEvents();
-			return tela;
 		}
 
 		[Fact]
@@ -157,6 +166,10 @@ namespace Radar.Tests
 			Assert.Equal(new[] { 2000m, 666.67m }, Valores(calculo.IdCalculo, Ana));
 			Assert.Equal(10m, gravada.SituacaoFerias.NumeroDiasSaldo);
 			Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is VisualizaResultadoCalculo && ((VisualizaResultadoCalculo)f).FolhasGrid.Rows.Count > 0);
+
+			// O período calculado em parte recebe os 10 dias que restam.
+			LancaNoPrimeiroPeriodoDaAna(tela, new DateTime(2025, 7, 1), 10);
+			Assert.Equal(2, Periodos(Ana).Single().CalculosFerias.Count);
 		}
 
 		[Fact]

@@ -1350,9 +1350,9 @@ namespace FPFerias.Controls
         if (funcionarioAtual != null && !this.funcionarioAtual.EstaDemitido())
         {
           TipoSituacaoFerias situacao = periodoFerias.SituacaoFerias.TipoSituacaoFerias;
-          // Periods that are already calculated, being taken or fully taken are locked for
+          // Periods that are fully calculated, being taken or fully taken are locked for
           // calculation edits.
-          this.calculoItensEditor.ReadOnly = situacao == TipoSituacaoFerias.FeriasCalculadasParcialmente ||
+          this.calculoItensEditor.ReadOnly =
                                                 situacao == TipoSituacaoFerias.FeriasCalculadasTotalmente || situacao == TipoSituacaoFerias.GozandoFerias ||
                                                 situacao == TipoSituacaoFerias.FeriasGozadas;
           adicionarButton.Enabled = !calculoItensEditor.ReadOnly;
