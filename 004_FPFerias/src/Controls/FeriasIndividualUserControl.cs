@@ -1356,6 +1356,7 @@ namespace FPFerias.Controls
                                                 situacao == TipoSituacaoFerias.FeriasCalculadasTotalmente || situacao == TipoSituacaoFerias.GozandoFerias ||
                                                 situacao == TipoSituacaoFerias.FeriasGozadas;
           adicionarButton.Enabled = !calculoItensEditor.ReadOnly;
+          periodoCalculoUserControl.Enabled = !calculoItensEditor.ReadOnly;
         }
       }
       else
