@@ -1138,6 +1138,8 @@ namespace FPFerias.Controls
               ResultadoCalculo[] resultadoCalcs = gravaFeriasHandler.EndInvoke(asyncResult);
               foreach (ResultadoCalculo resultado in resultadoCalcs)
               {
+                if (resultado == null)
+                  continue;
                 if (resultado.Ocorrencias != null && resultado.Ocorrencias.Count > 0)
                 {
                   WKGridColumnCollection cols =
