@@ -10,6 +10,7 @@ using WK.Radar.Folha;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Folha.Biz;
 using WK.Radar.Biz;
+using WK.Radar.Integracao.Radar;
 using WK.Radar.Integracao.Radar.RadarLog;
 
 
@@ -149,7 +150,7 @@ namespace FPFerias.Controls
 					// saved; others are left out of e.Registros.
 					novosRegistros.Add(new Registro(iniciais[i], grav));
 
-					RadarInstance.GeAutoBaixar(1004);
+					RadarInstance.GeAutoBaixar((uint)ModulosSistema.Ferias);
 				}
 				else if ( resultado != null && resultado.OcorreuErro )
 				{
