@@ -1,4 +1,4 @@
-// Programa 1 (Empregados), issue 8: importações, exportações e os demais itens do menu, pelo MainForm, sobre uma cópia do
+// Programa 1 (Empregados): importações, exportações e os demais itens do menu, pelo MainForm, sobre uma cópia do
 // armazém de exemplo (empresa 0001 com três empregados); depois as regras em que eles se apoiam. As janelas modais são
 // atendidas quando aparecem (Application.Idle) e fechadas pelo próprio teste.
 using System;
