@@ -1154,7 +1154,7 @@ namespace FPCalc
             var filtro = new CalculoFiltro();
             filtro.IncluirFerias = false;
             filtro.IncluirRescisao = false;
-            calculos = calculos = editor.BizEmpresaAtual.Busca(filtro);
+            calculos = editor.BizEmpresaAtual.Busca(filtro);
             Array.Sort(calculos, new CalculoCodigoComparer());			
             Array.Reverse(calculos);
 

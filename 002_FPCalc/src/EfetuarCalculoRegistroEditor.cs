@@ -216,7 +216,7 @@ namespace FPCalc
 				
 				if(e.Tag is CalculoEmpresaUnicaTag){
 					CalculoEmpresaUnicaTag eeu = (CalculoEmpresaUnicaTag)e.Tag;
-					pc.ManterValoresAlterados = ((CalculoTag)e.Tag).ManterValoresAlterados;
+					pc.ManterValoresAlterados = eeu.ManterValoresAlterados;
 					ResultadoCalculo res = gc.FazCalculo(RadarInstance.EmpresaAtual, pc);
 					// Payslips are saved only when the run had no error and produced at least one
 					// payslip; the log entry, the record and the task mark-off happen either way.
@@ -300,8 +300,6 @@ namespace FPCalc
 
 			foreach (Registro reg in e.Registros)
 			{
-				Calculo filtroTemp = reg.Inicial as Calculo;
-
 				// IndexOf uses Equals on the stored items, so an item is replaced only when the
 				// initial calculation matches one already listed.
 				int idx = l.IndexOf(reg.Inicial);
@@ -365,8 +363,6 @@ namespace FPCalc
 
 			RadarDataFormRegistroEditor.IncrementaQtdExclusoes();
 
-			ArrayList l = ArrayList.Synchronized(list);
-			
 			Busca();
 		}
 
@@ -391,7 +387,7 @@ namespace FPCalc
 				uint[]							funcionariosAntigos, funcionariosEditados;
 				FolhaFuncionarioCollection		folhasFuncionario;
 				FolhaFuncionarioInfoFiltro		f;
-				FolhaFuncionarioCollection		foldum;
+				FolhaFuncionarioCollection		folhasCentroCusto;
 
 				funcionariosAntigos				= calcAntigo.GetFuncionarios();
 				funcionariosEditados			= calcEditado.GetFuncionarios();
@@ -411,22 +407,22 @@ namespace FPCalc
 
 					// The second read, with true, returns the cost-centre payslips, which may be
 					// null and are then skipped throughout.
-					foldum					= this.FolhaFuncionarioBiz.Busca(calcAntigo, true);
+					folhasCentroCusto					= this.FolhaFuncionarioBiz.Busca(calcAntigo, true);
 
-					if(foldum !=null){
+					if(folhasCentroCusto !=null){
 						f														= new FolhaFuncionarioInfoFiltro();
-						f.AdicionaCalculo(foldum.IdCalculo);
-						f.AdicionaFuncionario(foldum.GetFuncionarios());
+						f.AdicionaCalculo(folhasCentroCusto.IdCalculo);
+						f.AdicionaFuncionario(folhasCentroCusto.GetFuncionarios());
 						f.SomentePorCentroCusto	= true;
-						foldum.AdicionaInformacoesFolhaFuncionario(this.FolhaFuncionarioBiz.BuscaInformacoesFolha(f));
+						folhasCentroCusto.AdicionaInformacoesFolhaFuncionario(this.FolhaFuncionarioBiz.BuscaInformacoesFolha(f));
 					}
 
 					//Remove os funcionarios que nao deveriam estar no calculo editado
 					foreach(uint idFunc in funcionariosEditados){
 						if(folhasFuncionario.ExisteFolhaFuncionario(idFunc)){
 							folhasFuncionario.RemoveFolhaFuncionario(idFunc);
-							if(foldum!=null)
-								foldum.RemoveFolhaFuncionario(idFunc);
+							if(folhasCentroCusto!=null)
+								folhasCentroCusto.RemoveFolhaFuncionario(idFunc);
 
 							calcAntigo.RemoveFuncionario(idFunc);
 						}
@@ -436,7 +432,7 @@ namespace FPCalc
 					if(folhasFuncionario.Count == 0){
 						this.CalculoBiz.DesfazCalculo(calcAntigo.Id);
 					}else{
-						this.FolhaFuncionarioBiz.Grava(ref calcAntigo, ref folhasFuncionario, ref foldum, funcionariosEditados);
+						this.FolhaFuncionarioBiz.Grava(ref calcAntigo, ref folhasFuncionario, ref folhasCentroCusto, funcionariosEditados);
 					}
 				}
 				

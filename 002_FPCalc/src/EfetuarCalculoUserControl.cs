@@ -177,8 +177,8 @@ namespace FPCalc
                 // Employees moved to another branch are kept in the selection filter only when
                 // their dismissal was not a transfer and the competence is not after their
                 // dismissal month.
-                uint[] filiaisOrigem = this.TransferenciaSemOnusBiz.BuscaFuncionariosFilialDestino();
-                foreach (uint idFuncionario in filiaisOrigem)
+                uint[] funcionariosFilialDestino = this.TransferenciaSemOnusBiz.BuscaFuncionariosFilialDestino();
+                foreach (uint idFuncionario in funcionariosFilialDestino)
                 {
                     Funcionario func = FuncionarioBiz.Le(idFuncionario);
                     // Competence and dismissal are compared as month/year, so a dismissal on any
@@ -434,9 +434,8 @@ namespace FPCalc
         /// sheet; the passed array is changed in place and also returned. A company with no
         /// matching result ends with an empty array.
         /// </summary>
-        private AbreEmpresaResult[] GetEmpresasComFiliaisAtivas(AbreEmpresaResult[] empresass, ResultadoCalculo[] resultados)
+        private AbreEmpresaResult[] GetEmpresasComFiliaisAtivas(AbreEmpresaResult[] empresas, ResultadoCalculo[] resultados)
         {
-            AbreEmpresaResult[] empresas = empresass;
 
             for (int i = 0; i < empresas.Length; i++)
             {

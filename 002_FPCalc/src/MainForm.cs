@@ -475,21 +475,21 @@ namespace FPCalc
       var origim = this.radarToolBar.ImageList.Images.Count;
       this.radarToolBar.ImageList.Images.Add(this.imageList.Images[1]);
       this.radarToolBar.ImageList.Images.Add(this.imageList.Images[0]);
-      var origib = 11;
+      var posicao = 11;
       
       // The designer put Efetuar and Definir at the front of the toolbar's buttons; each is
       // removed and reinserted at a fixed position after the standard buttons, so this order of
       // RemoveAt and Insert calls determines their final positions.
       radarToolBar.Buttons.RemoveAt(origim + 1);
-      radarToolBar.Buttons.Insert(origib + 1, ToolBarButtonDefinir);
+      radarToolBar.Buttons.Insert(posicao + 1, ToolBarButtonDefinir);
       radarToolBar.Buttons.RemoveAt(origim + 2);
-      radarToolBar.Buttons.Insert(origib + 2, ToolBarButtonEfetuar);
+      radarToolBar.Buttons.Insert(posicao + 2, ToolBarButtonEfetuar);
 
       var toolBarSeparator = new ToolBarButton();
       toolBarSeparator.Style = ToolBarButtonStyle.Separator;
-      // The separator is inserted at origib + 1 after both buttons are placed, shifting Definir
+      // The separator is inserted at posicao + 1 after both buttons are placed, shifting Definir
       // and Efetuar one position right so the separator sits before them.
-      radarToolBar.Buttons.Insert(origib + 1, toolBarSeparator);
+      radarToolBar.Buttons.Insert(posicao + 1, toolBarSeparator);
 
       // Definir shows imageList image 0, which was appended second; Efetuar shows image 1,
       // appended first. These indexes must stay in step with the Add order above.
