@@ -1355,7 +1355,7 @@ namespace FPCalcProv
 			progressForm.Abortou+= new EventHandler(this.OnAbortouCalculo);
 
 			GravaCalculosEventHandler gravaCalculosEventHandler = new GravaCalculosEventHandler(this.OnGravaCalculos);
-			bool recalcularCalculoManual = false;
+			bool manterValores = false;
 
 			// Only asked when values were edited in the individual review screen. Yes keeps the
 			// user's values, No recalculates them, and Cancel leaves without starting the progress
@@ -1371,28 +1371,28 @@ namespace FPCalcProv
 					case DialogResult.Cancel:
 						return;
 					case DialogResult.Yes:
-						recalcularCalculoManual = true;
+						manterValores = true;
 						break;
 					case DialogResult.No:
 						break;
 				}
 			}
 
-			CalculoProvisaoTag calculoTag = new CalculoProvisaoTag(progressForm.GetRemoteEventHandler(), recalcularCalculoManual);
+			CalculoProvisaoTag calculoTag = new CalculoProvisaoTag(progressForm.GetRemoteEventHandler(), manterValores);
 			calculoTag.CalculoProvisao = calProvisao;
 			// The calculation runs on a thread-pool thread through the delegate's BeginInvoke
 			// while the modal progress dialog blocks here; progress and abort travel through the
 			// remote event handler carried by the tag.
-			IAsyncResult iftAR = gravaCalculosEventHandler.BeginInvoke(calculoTag, null, null);
+			IAsyncResult asyncResult = gravaCalculosEventHandler.BeginInvoke(calculoTag, null, null);
 
 			progressForm.ShowDialog(form);
 
 			// ShowDialog can return before the background save finishes (for example after an
 			// abort), so messages keep pumping until the call completes; EndInvoke then rethrows
 			// an exception thrown by Grava.
-			while (! iftAR.IsCompleted)
+			while (! asyncResult.IsCompleted)
 				Application.DoEvents();
-			gravaCalculosEventHandler.EndInvoke(iftAR);
+			gravaCalculosEventHandler.EndInvoke(asyncResult);
 
 			calculoTabControl.SelectFirstTabPage();
 		}

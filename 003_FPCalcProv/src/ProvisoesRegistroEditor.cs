@@ -158,7 +158,7 @@ namespace FPCalcProv
 			{
 				CalculoProvisao provisaoNovo = editados[i] as CalculoProvisao;
 				CalculoProvisao provisaoInicial = iniciais[i] as CalculoProvisao;
-				CalculoProvisaoTag tag = (CalculoProvisaoTag)e.Tag as CalculoProvisaoTag;
+				CalculoProvisaoTag tag = (CalculoProvisaoTag)e.Tag;
 				
 				RemoteEventListener eventListener = new RemoteEventListener();
 				eventListener.RemoteEvent += tag.RemoteEventHandler;

@@ -96,7 +96,7 @@ namespace FPCalcProv
 				// Only vacation provisions (current or overdue) enable the vacation-bonus third;
 				// every other type disables those controls, which still show whatever values the
 				// binder loaded.
-				bool habilita=(Provisao.TipoProvisao == TipoProvisao.Ferias || Provisao.TipoProvisao == TipoProvisao.FeriasVencidas?(bool)true:(bool)false);
+				bool habilita=(Provisao.TipoProvisao == TipoProvisao.Ferias || Provisao.TipoProvisao == TipoProvisao.FeriasVencidas);
 
 				// Each vacation-bonus label and box are toggled together across all three groups;
 				// a new field of that kind needs a line here too.
