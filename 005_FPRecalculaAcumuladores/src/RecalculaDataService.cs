@@ -209,7 +209,7 @@ namespace FPRecalculaAcumuladores
                                     // The item takes the sheet's TipoFolha before it is stored or
                                     // merged, so the saved record carries the sheet's type rather
                                     // than the rule's.
-                                    folhaInfo.TipoFolha = folhaCompetencia.TipoFolha; // estava errado o tipo de folha
+                                    folhaInfo.TipoFolha = folhaCompetencia.TipoFolha;
                                     
                                     if (tmp == null)
                                         hash.Add(folhaInfo.TipoInformacao, folhaInfo);
