@@ -96,11 +96,11 @@ namespace FPFerias
 						{
 							calculoFerias.TotalDiasAbonoInicioFerias = true;
 							DateTime aux = calculoFerias.DataTermino;
-							// segundosDia equals 1 only when the end date has no time part; then
+							// restoDia equals 1 only when the end date has no time part; then
 							// the cash-in-lieu range starts the next day, otherwise it starts on
 							// the end date itself.
-							double segundosDia = 1 - aux.TimeOfDay.TotalDays;
-							if (!(segundosDia == 1))
+							double restoDia = 1 - aux.TimeOfDay.TotalDays;
+							if (!(restoDia == 1))
 							{
 								calculoFerias.DataInicioAbonoPecuniario = aux;
 							}

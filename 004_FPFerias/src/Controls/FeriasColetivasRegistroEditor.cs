@@ -92,13 +92,13 @@ namespace FPFerias.Controls
 		public override DateTime LocalizaDiaTrabalhado(DateTime dataRef, bool anterior)
 		{
 			// MinValue is never returned; both branches overwrite it.
-			DateTime feriasBase = DateTime.MinValue;
+			DateTime diaTrabalhado = DateTime.MinValue;
 			// Se a empresa estiver selecionada e (então não foi cancelado)
 			if ( this.filialSelecionada != null )
-				feriasBase = BizFeriado.GetDiaUtil( filialSelecionada.Id, dataRef.AddDays(anterior?-1:1), false, anterior ); //Padrão:Empresa -> Não usa dia mais próx. trabalhado/Usa dia anterior
+				diaTrabalhado = BizFeriado.GetDiaUtil( filialSelecionada.Id, dataRef.AddDays(anterior?-1:1), false, anterior ); //Padrão:Empresa -> Não usa dia mais próx. trabalhado/Usa dia anterior
 			else
-				feriasBase = dataRef.AddDays( anterior?-1:1 );
-			return feriasBase;
+				diaTrabalhado = dataRef.AddDays( anterior?-1:1 );
+			return diaTrabalhado;
 		}
 
 		//---------------------------------------------------------------------
@@ -129,10 +129,10 @@ namespace FPFerias.Controls
 				WK.Remoting.RemoteEventListener rel = new WK.Remoting.RemoteEventListener();
 				// The caller must set e.Tag to a FeriasRegistroEditor.Tag; the cast throws
 				// otherwise.
-				Tag manager = (FeriasRegistroEditor.Tag) e.Tag;
+				Tag tag = (FeriasRegistroEditor.Tag) e.Tag;
 				// Progress events from the remote calculation are forwarded to the caller's
 				// handler.
-				rel.RemoteEvent += manager.RemoteEventHandler;
+				rel.RemoteEvent += tag.RemoteEventHandler;
 
 				ResultadoCalculo resultado;
 				this.BizFerias.Grava(ref grav, out resultado, 
@@ -143,8 +143,8 @@ namespace FPFerias.Controls
 					!resultado.OcorreuErro && resultado.FolhasFuncionario != null && 
 					resultado.FolhasFuncionario.Count > 0)
 				{
-					if ( manager != null )
-						manager.Resultado = resultado;
+					if ( tag != null )
+						tag.Resultado = resultado;
 
 					// Only records whose calculation produced payroll sheets are passed on as
 					// saved; others are left out of e.Registros.
@@ -160,8 +160,8 @@ namespace FPFerias.Controls
 				}
 				else if ( resultado != null && resultado.Ocorrencias != null && resultado.Ocorrencias.Count > 0 )
 				{
-					if ( manager != null )
-						manager.Resultado = resultado;
+					if ( tag != null )
+						tag.Resultado = resultado;
 				}
 
 				// Atualiza contadores

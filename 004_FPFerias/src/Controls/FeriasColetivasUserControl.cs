@@ -130,7 +130,7 @@ namespace FPFerias.Controls
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.Load += new System.EventHandler(this.FeriasIndividualUserControl_Load);
+			this.Load += new System.EventHandler(this.FeriasColetivasUserControl_Load);
 			
 			 
 			this.components = new System.ComponentModel.Container();
@@ -489,7 +489,7 @@ namespace FPFerias.Controls
 		/// user. The user is set only when a company is open. Dispose records the exit time and
 		/// writes the entry.
 		/// </summary>
-		private void FeriasIndividualUserControl_Load(object sender, System.EventArgs e)
+		private void FeriasColetivasUserControl_Load(object sender, System.EventArgs e)
 		{
 			(Editor as FeriasColetivasRegistroEditor).RadarDataFormRegistroEditor.SetNuloContadores();
 			(Editor as FeriasColetivasRegistroEditor).RadarDataFormRegistroEditor.SetProcessoData(DateTime.Today);

@@ -114,8 +114,6 @@ namespace FPFerias.Controls
 		#region GravaRegistros
 		protected override void OnGravaRegistros(object sender, WK.Windows.Forms.RegistroEventArgs e)
 		{
-			RegistroCollection re = new RegistroCollection();
-
 			object[] registros = e.Registros.GetEditados();
 
 			for( int i = 0 ; i < registros.Length ; i++ )

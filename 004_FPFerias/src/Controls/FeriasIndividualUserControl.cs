@@ -1196,10 +1196,10 @@ namespace FPFerias.Controls
 		/// </summary>
 		public void AtualizaGridPeriodos()
 		{
-			Ferias[] feriasDestinatario = Editor.BizFerias.Busca(funcionarioAtual.Id);
-			Array.Sort(feriasDestinatario, new FeriasIndividualComparer(WK.TipoOrdenacao.Crescente));
+			Ferias[] periodos = Editor.BizFerias.Busca(funcionarioAtual.Id);
+			Array.Sort(periodos, new FeriasIndividualComparer(WK.TipoOrdenacao.Crescente));
 			periodoGrid.Selections.Clear();
-			periodoGrid.DataSource = feriasDestinatario;
+			periodoGrid.DataSource = periodos;
 			periodoGrid.Reload();
 
       AtualizaCamposSituacao(null, null);
@@ -1485,10 +1485,10 @@ namespace FPFerias.Controls
                 foreach (DiversosLicencaRemuneradaFerias licencaRemuneradaFerias in clausulasLicencasRemuneradas)
                   datasLicencas.Add(licencaRemuneradaFerias.DataLicencaRemuneradaFerias);                
 
-                string id= string.Format("{0} - {1}", funcionarioTextBox.FuncionarioSelecionado.Codigo, funcionarioTextBox.FuncionarioSelecionado.Nome);
-                uint[] idFuncionario = new uint[1]{ funcionarioTextBox.FuncionarioSelecionado.Codigo };
+                string descricaoFuncionario= string.Format("{0} - {1}", funcionarioTextBox.FuncionarioSelecionado.Codigo, funcionarioTextBox.FuncionarioSelecionado.Nome);
+                uint[] matriculas = new uint[1]{ funcionarioTextBox.FuncionarioSelecionado.Codigo };
 
-                LicencaRemuneradaFeriasForm form = new LicencaRemuneradaFeriasForm(id, idFuncionario, 
+                LicencaRemuneradaFeriasForm form = new LicencaRemuneradaFeriasForm(descricaoFuncionario, matriculas, 
                   (DateTime[])datasLicencas.ToArray(typeof(DateTime)));
 
                 // Answering No in the paid-leave dialog abandons the whole add or save, before the
@@ -1526,7 +1526,7 @@ namespace FPFerias.Controls
             break;
           case TipoAcaoItensEditor.Delete:
 
-            PeriodoMovimentacaoBloqueio pmb = ((FolhaBaseBiz)Editor.BizFerias).LePeriodoMovimentacaoBloqueio();
+            PeriodoMovimentacaoBloqueio pmb = Editor.BizFerias.LePeriodoMovimentacaoBloqueio();
 
             CalculoFerias cf = e.ObjetoEmEdicao as CalculoFerias;
             // A removal is refused when either the gozo or the abono start date falls on or before

@@ -1111,8 +1111,8 @@ namespace FPFerias.Controls
 			// O 13º não pode ser adiantado com férias iniciando em janeiro ou dezembro
 			if ( EhDataValida(dataInicioPeriodoTextBox) )
 			{
-				int diaInicio = dataInicioPeriodoTextBox.Data.Month;
-				if ( ! ( diaInicio == 1 || diaInicio == 12 ) )
+				int mesInicio = dataInicioPeriodoTextBox.Data.Month;
+				if ( ! ( mesInicio == 1 || mesInicio == 12 ) )
 				{
 					checkboxState = true;
 				}
