@@ -25,9 +25,9 @@ namespace DFFunc
 				case 98://[ResidenciaPropria]
 					// TipoResidencia is treated as bit flags: bit value 1 marks a home as owned,
 					// and bit 16 marks it as financed. The two can both be true.
-					return (((int)((Funcionario)objeto).Endereco.TipoResidencia & 1) != 0);
+					return ((((Funcionario)objeto).Endereco.TipoResidencia & TipoResidencia.Propria) != 0);
 				case 99://[ResidenciaFinanciada]
-					return (((int)((Funcionario)objeto).Endereco.TipoResidencia & 16) != 0);
+					return ((((Funcionario)objeto).Endereco.TipoResidencia & TipoResidencia.RecursoFGTS) != 0);
 				default:
 					return base.GetValorReflection( objeto, campo );
 			}

@@ -39,7 +39,7 @@ namespace DFFunc
                     return typeof(string);
                 case 98: // Residencia
                     return typeof(bool);
-                case 99: // Permite entrada opcional sem osso
+                case 99: // Residencia financiada
                     return typeof(bool);
                 default:
                     return base.GetCampoType(objeto, campo);
@@ -186,14 +186,14 @@ namespace DFFunc
                         funcionario.Endereco.TipoResidencia |= TipoResidencia.Residencia;
                     }
                 }
-                else if (((CampoDisponivel)campo).Codigo == 99) // Permite entrada opcional sem osso
+                else if (((CampoDisponivel)campo).Codigo == 99) // Residencia financiada
                 {
-                    bool residencia = (bool)valor;
+                    bool residenciaFinanciada = (bool)valor;
                     // This flag is only set on top of the Residencia flag, so column 98 must be
                     // applied before column 99 for it to take effect.
-                    if (residencia && funcionario.Endereco.TipoEndereco == TipoEndereco.Funcionario && (funcionario.Endereco.TipoResidencia & TipoResidencia.Residencia) == TipoResidencia.Residencia)
+                    if (residenciaFinanciada && funcionario.Endereco.TipoEndereco == TipoEndereco.Funcionario && (funcionario.Endereco.TipoResidencia & TipoResidencia.Residencia) == TipoResidencia.Residencia)
                     {
-                        funcionario.Endereco.TipoResidencia |= TipoResidencia.PermiteEntradaOpcionalSemOsso;
+                        funcionario.Endereco.TipoResidencia |= TipoResidencia.RecursoFGTS;
                     }
                 }
                 else

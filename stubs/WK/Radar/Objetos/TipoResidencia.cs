@@ -10,7 +10,6 @@ namespace WK.Radar.Objetos
 		Propria = 1,
 		Residencia = 1,
 		RecursoFGTS = 16,
-		RecursosFGTS = 16,
-		PermiteEntradaOpcionalSemOsso = 16
+		RecursosFGTS = 16
 	}
 }
