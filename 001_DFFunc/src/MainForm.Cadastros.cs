@@ -276,7 +276,7 @@ namespace DFFunc
 		public static string GetConsistenciaHistorico( LimitesCalculosFuncionario limites, DateTime data, TipoAcaoItensEditor acao, List<HistoricoFuncionario> historicos, int itemIndex )
 		{
 			string strOperacao = String.Empty;
-			bool data_existente = limites.Bloqueado( data );
+			bool bloqueado = limites.Bloqueado( data );
 
 			switch( acao )
 			{
@@ -292,14 +292,14 @@ namespace DFFunc
 						// The overload without a list passes an empty list and index -1, so the
 						// extra check is skipped.
 						if( historicos.Any() )
-							data_existente |= limites.Bloqueado( historicos[ itemIndex ].Inicio );
+							bloqueado |= limites.Bloqueado( historicos[ itemIndex ].Inicio );
 					}
 					break;
 			}
 
 			// Mensagem is built from the new date only, even when the lock came from the original
 			// start date.
-			if( data_existente )
+			if( bloqueado )
 				return String.Format( "Histórico não pode ser {0}, devido a cálculos e/ou apurações efetuadas no período: \n\n{1}", strOperacao, limites.Mensagem( data ) );
 			else
 				return String.Empty;
@@ -345,9 +345,9 @@ namespace DFFunc
 		}
 
 		/// <summary>
-		/// The contract and salary controls are reached by reflection through their type names. If
-		/// a type or method is not found, the remaining steps are skipped silently, so the order of
-		/// steps decides what still gets filled.
+		/// The contract and salary controls are reached by reflection through their type names. A
+		/// missing type throws; if a method is not found, the remaining steps are skipped silently,
+		/// so the order of steps decides what still gets filled.
 		/// </summary>
 		private void PreecheDadosAdmissaoPreliminar( AdmissaoPreliminar admissaoPreliminar )
 		{
@@ -633,10 +633,10 @@ namespace DFFunc
 			if( control == null )
 				return;
 
-			ushort[] codigosCategoriasValidas = new ushort[] { 17, 18, 24, 25 };
+			ushort[] codigosCategoriasSemPreencheCota = new ushort[] { 17, 18, 24, 25 };
 			// Valid unless both hold: "Preenche Cota" is selected and the category code is one of
 			// the listed codes. Employees skip this check entirely.
-			e.IsValid = !control.Selecionados.Contains( TipoDeficienteFisico.PreencheCota ) || !codigosCategoriasValidas.Contains( categoriaTextBox.CodigoCategoria );
+			e.IsValid = !control.Selecionados.Contains( TipoDeficienteFisico.PreencheCota ) || !codigosCategoriasSemPreencheCota.Contains( categoriaTextBox.CodigoCategoria );
 			e.ErrorMessage = "A opção Preenche Cota do campo Deficiente não deve ser utilizado para a categoria informada";
 		}
 

@@ -355,7 +355,7 @@ namespace DFFunc
             wkGrid.GridControl.BeginUpdate();
             wkGrid.Exibicao = FuncionarioSimplificadoGrid.TipoExibicao.Normal;
 
-            var existentes = (ArrayList)new ArrayList(args.ListaFiltrada.ToArray());
+            var existentes = new ArrayList(args.ListaFiltrada.ToArray());
 
             Editor.SetDataSource(existentes);
             // The status bar shows the filter indicator only when at least one field is filtered.
@@ -562,8 +562,8 @@ namespace DFFunc
 		private void HabilitaCamposCodigo()
 		{
 			// In inclusion the code box is editable (in Manual the user types the code), and
-			// only its validator runs. In editing the code is fixed and the new-code box takes
-			// that role under the same rule.
+			// only its validator runs. In editing the code is fixed, only the new-code box's
+			// validator runs, and that box is editable unless the access is Manual.
 			var tipoFormaAcesso = Editor.Biz.LePropriedadesCadastro().FormaAcesso;
 
 			if (Editor.EmInclusao)

@@ -434,7 +434,7 @@ namespace DFFunc
             if (filialTextBox.FilialSelecionada != null)
             {
                 // The former-employer fields are unlocked for initial-history branches classified
-                // as CEI or CAEPF. Line 430 also unlocks them for transfer admissions.
+                // as CEI or CAEPF. The check below also unlocks them for transfer admissions.
                 enabled = HistoricoInicial() && (filialTextBox.FilialSelecionada.ClassificacaoTributaria == ClassificacaoTributaria.Cei ||
                     filialTextBox.FilialSelecionada.ClassificacaoTributaria == ClassificacaoTributaria.Caepf);
 

@@ -154,32 +154,32 @@ namespace DFFunc
             // possuiPermissao directly and throw if it is null.
             if (complementosTabPage != null && !complementosTabPage.Enabled)
             {
-                complementosTabPage.Enabled = possuiPermissao[6];
+                complementosTabPage.Enabled = possuiPermissao[PermissoesFuncionario.NovoComplementos];
             }
 
             if (dependentesTabPage != null && !dependentesTabPage.Enabled)
             {
-                dependentesTabPage.Enabled = possuiPermissao[10];
+                dependentesTabPage.Enabled = possuiPermissao[PermissoesFuncionario.NovoDependentes];
             }
 
             if (dadosBancariosTabPage != null && !dadosBancariosTabPage.Enabled)
             {
-                dadosBancariosTabPage.Enabled = possuiPermissao[12];
+                dadosBancariosTabPage.Enabled = possuiPermissao[PermissoesFuncionario.NovoBancos];
             }
 
             if (salarioTabPage != null && !salarioTabPage.Enabled)
             {
-                salarioTabPage.Enabled = possuiPermissao[15];
+                salarioTabPage.Enabled = possuiPermissao[PermissoesFuncionario.NovoSalario];
             }
 
             if (contratoTabPage != null && !contratoTabPage.Enabled)
             {
-                contratoTabPage.Enabled = possuiPermissao[18];
+                contratoTabPage.Enabled = possuiPermissao[PermissoesFuncionario.NovoContrato];
             }
 
             if (temporarioTabPage != null && !temporarioTabPage.Enabled)
             {
-                temporarioTabPage.Enabled = possuiPermissao[20];
+                temporarioTabPage.Enabled = possuiPermissao[PermissoesFuncionario.NovoTemporario];
             }
         }
 
@@ -522,14 +522,14 @@ namespace DFFunc
                 SetFuncionario();
             }
 
-            var idFuncionario = ParametroSelecionarRegistro;
+            var parametroSelecao = ParametroSelecionarRegistro;
 
-            if (!string.IsNullOrEmpty(idFuncionario))
+            if (!string.IsNullOrEmpty(parametroSelecao))
             {
                 // Expected layout is "x|id[|type]": the id is always at index 1, so a value
                 // without '|' throws, and the optional third part changes the record type before
                 // the record is read.
-                var args = idFuncionario.Split('|');
+                var args = parametroSelecao.Split('|');
                 var id = args[1].ParaUint();
 
                 if (args.Length > 2)

@@ -71,9 +71,9 @@ namespace DFFunc
             if (WK.Radar.RadarInstance.TemEmpresaAberta &&
                 this.Editor.Selecionados.Count > 0)
             {
-                // Without permission slot 6 the handler returns before setting e.Enabled, so the
-                // command keeps whatever state it already had.
-                if (!this.possuiPermissao[6])
+                // Without the Complementos permission the handler returns before setting e.Enabled,
+                // so the command keeps whatever state it already had.
+                if (!this.possuiPermissao[PermissoesFuncionario.NovoComplementos])
                     return;
 
                 Funcionario func = this.Editor.Selecionados[0].Editado as Funcionario;

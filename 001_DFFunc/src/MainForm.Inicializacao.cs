@@ -116,12 +116,12 @@ namespace DFFunc
         {
             // Runs on GravaRegistros, which is raised during the save. Both cached copies are
             // dropped even if the save then fails with ErroNaGravacao.
-            FuncionarioSerialization x = GetFuncSerialization();
+            FuncionarioSerialization funcSerialization = GetFuncSerialization();
             // Both the serialized employee record and the serialized photo are removed for the
             // current company before saving, so a later load does not pick up data older than what
             // is being written.
-            x.ExcluiFuncionarioSerializado(RadarInstance.EmpresaAtual);
-            x.ExcluiFotoFuncionarioSerializado(RadarInstance.EmpresaAtual);
+            funcSerialization.ExcluiFuncionarioSerializado(RadarInstance.EmpresaAtual);
+            funcSerialization.ExcluiFotoFuncionarioSerializado(RadarInstance.EmpresaAtual);
         }
 
         #endregion

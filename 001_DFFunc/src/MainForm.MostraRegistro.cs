@@ -100,15 +100,15 @@ namespace DFFunc
 
                     // A nonzero transfer type means the previous-employer data comes from the link
                     // succession, not the employee record. The transfer controls are then locked.
-                    if (sucessaoVinculo.TipoTransferencia != 0)
+                    if (sucessaoVinculo.TipoTransferencia != (byte)TipoTransferencia.NaoTransferencia)
                     {
                         if (sucessaoVinculo.TipoTransferencia == 8)
                         {
-                            admissaoComboBox.SelectedIndex = 13;
+                            admissaoComboBox.SelectedIndex = (int)TipoAdmissao.SucessaoVinculo;
                         }
                         else
                         {
-                            admissaoComboBox.SelectedIndex = 4;
+                            admissaoComboBox.SelectedIndex = (int)TipoAdmissao.TransferenciaComOnus;
                         }
 
                         tipoInscricaoComboBox.TipoInscricaoSelecionada = sucessaoVinculo.TipoInscricaoAnterior;
@@ -127,10 +127,9 @@ namespace DFFunc
                         categoriaeSocialOrigemTextBox.CategoriaeSocial = funcionario.CategoriaeSocialOrigem;
                         dataAdmissaoOrigemTextBox.Data = funcionario.DataAdmissaoOrigem;
                         // Transfer type and date stay editable only on the initial history and
-                        // only when the admission combo index is 3 or 4. Both conditions match the
-                        // line below.
-                        tipoTransferenciaeSocialComboBox.Enabled = HistoricoInicial() && (admissaoComboBox.SelectedIndex == 3 || admissaoComboBox.SelectedIndex == 4);
-                        dataTransferenciaTextBox.Enabled = HistoricoInicial() && (admissaoComboBox.SelectedIndex == 3 || admissaoComboBox.SelectedIndex == 4);
+                        // only for a transfer admission. Both conditions match the line below.
+                        tipoTransferenciaeSocialComboBox.Enabled = HistoricoInicial() && (admissaoComboBox.SelectedIndex == (int)TipoAdmissao.Transferencia || admissaoComboBox.SelectedIndex == (int)TipoAdmissao.TransferenciaComOnus);
+                        dataTransferenciaTextBox.Enabled = HistoricoInicial() && (admissaoComboBox.SelectedIndex == (int)TipoAdmissao.Transferencia || admissaoComboBox.SelectedIndex == (int)TipoAdmissao.TransferenciaComOnus);
 
                         // On the initial history, a disabled transfer field is reset (index 0,
                         // DateTime.MinValue), so stale values are not kept.
@@ -173,7 +172,7 @@ namespace DFFunc
                     bool abaCedidoHabilitada = HabilitarCedido(historico.CategoriaeSocial);
                     // The seconded tab is enabled by permission, while its contents and validators
                     // follow the eSocial category check.
-                    wkTabControl.EnableTab(cedidoTabPage, possuiPermissao[37]);
+                    wkTabControl.EnableTab(cedidoTabPage, possuiPermissao[PermissoesFuncionario.NovoCedido]);
                     HabilitarAbasSemUserControl(cedidoTabPage, abaCedidoHabilitada, new Control[] { regimeTrabalhistaComboBox, regimePrevidenciarioComboBox });
                     admissaoCedenteCustomValidator.Enabled = abaCedidoHabilitada;
                     tipoOnusCessaoCustomValidator.Enabled = abaCedidoHabilitada;
@@ -337,7 +336,7 @@ namespace DFFunc
                 if (PossuiPonto)
                 {
                     // The time-tracking control is reached only by reflection, and the last
-                    // calculation date from Limites is passed into it.
+                    // apuração date from Limites is passed into it.
                     var pontoUserControlType = AssemblyPontoWindows.GetType("WK.Radar.Ponto.Windows.FuncionarioUserControl.PontoUserControl", true);
                     var setDataUltimaApuracao = pontoUserControlType.GetMethod("SetDataUltimaApuracao", new Type[] { typeof(System.DateTime) });
                     setDataUltimaApuracao.Invoke(pontoUserControl, new object[] { Limites.DataUltimaApuracao });

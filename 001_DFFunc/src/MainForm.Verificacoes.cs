@@ -80,7 +80,7 @@ namespace DFFunc
             // applies.
             if (funcionariosExistentes != null)
             {
-                Funcionario funcEmEdicao = (Funcionario)((Funcionario)this.Editor.Selecionados[0].Inicial);
+                Funcionario funcEmEdicao = (Funcionario)this.Editor.Selecionados[0].Inicial;
                 List<Funcionario> funcionariosCPFJaCadastrados = new List<Funcionario>();
 
                 foreach (var funcionario in funcionariosExistentes)
@@ -432,10 +432,10 @@ namespace DFFunc
             filialTextBox_RegistroChanged(sender, e);
 
             // Transfer date and eSocial transfer type are only editable on the initial history and
-            // for admission options at index 3 or 4; when disabled they are reset so stale values
-            // are not saved.
-            dataTransferenciaTextBox.Enabled = this.HistoricoInicial() && (admissaoComboBox.SelectedIndex == 3 || admissaoComboBox.SelectedIndex == 4);
-            tipoTransferenciaeSocialComboBox.Enabled = this.HistoricoInicial() && (admissaoComboBox.SelectedIndex == 3 || admissaoComboBox.SelectedIndex == 4);
+            // for a transfer admission; when disabled they are reset so stale values are not
+            // saved.
+            dataTransferenciaTextBox.Enabled = this.HistoricoInicial() && (admissaoComboBox.SelectedIndex == (int)TipoAdmissao.Transferencia || admissaoComboBox.SelectedIndex == (int)TipoAdmissao.TransferenciaComOnus);
+            tipoTransferenciaeSocialComboBox.Enabled = this.HistoricoInicial() && (admissaoComboBox.SelectedIndex == (int)TipoAdmissao.Transferencia || admissaoComboBox.SelectedIndex == (int)TipoAdmissao.TransferenciaComOnus);
             if (this.HistoricoInicial())
             {
                 if (!dataTransferenciaTextBox.Enabled)

@@ -1117,7 +1117,7 @@ namespace DFFunc
 
             PosicaoAtualFuncionario(true);
         }
-        //Foi criado com intuito de resolver bug 727501 onde quando resolicta  campo exportar ferias como No e tenta navegar entre os empregados, 
+        //Foi criado com intuito de resolver o caso onde quando resolicta  campo exportar ferias como No e tenta navegar entre os empregados, 
         //somente o visual do grid permanece inalterado, porem o atual já foi alterado, porem o anterior não é gravado.
         private void funcionarioFormDataBinder_Carregar(object sender, DataEventArgs e)
         {

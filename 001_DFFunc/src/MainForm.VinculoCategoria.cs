@@ -163,9 +163,9 @@ namespace DFFunc
             {
                 // The only change allowed is from 1, 7 or 4 to 1. For example 7 to 1 passes, while
                 // 1 to 7 or 4 to 7 warns and returns false.
-                ushort[] categorias1 = new ushort[] { 1, 7, 4 };
-                ushort[] apenasCategoria3 = new ushort[] { 1 };
-                if (categorias1.Contains(categoriaInicial) && apenasCategoria3.Contains(categoriaEditada))
+                ushort[] categoriasOrigem = new ushort[] { 1, 7, 4 };
+                ushort[] categoriasDestino = new ushort[] { 1 };
+                if (categoriasOrigem.Contains(categoriaInicial) && categoriasDestino.Contains(categoriaEditada))
                     return true;
 
 
@@ -257,14 +257,14 @@ namespace DFFunc
                 // There are two allowed groups of changes. From 102, 103, 105, 106, 722 or 723 the
                 // category may go to 101, 722 or 723. From 107, 108 or 111 it may only go to 101.
                 // For example 722 to 723 passes, but 108 to 722 warns.
-                ushort[] categorias11 = new ushort[]{102, 103, 105, 106, 722, 723};
-                ushort[] apenasCategoria9 = new ushort[] { 101, 722, 723 };
-                if (categorias11.Contains((ushort)categoriaInicial) && apenasCategoria9.Contains((ushort)categoriaEditada))
+                ushort[] categoriasOrigem = new ushort[]{102, 103, 105, 106, 722, 723};
+                ushort[] categoriasDestino = new ushort[] { 101, 722, 723 };
+                if (categoriasOrigem.Contains((ushort)categoriaInicial) && categoriasDestino.Contains((ushort)categoriaEditada))
                     return true;
 
-                categorias11 = new ushort[] { 107, 108, 111 };
-                apenasCategoria9 = new ushort[] { 101 };
-                if (categorias11.Contains((ushort)categoriaInicial) && apenasCategoria9.Contains((ushort)categoriaEditada))
+                categoriasOrigem = new ushort[] { 107, 108, 111 };
+                categoriasDestino = new ushort[] { 101 };
+                if (categoriasOrigem.Contains((ushort)categoriaInicial) && categoriasDestino.Contains((ushort)categoriaEditada))
                     return true;
 
                 this.categoriaeSocialTextBox.Focus();
