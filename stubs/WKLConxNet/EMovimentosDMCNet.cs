@@ -1,4 +1,4 @@
-// Stand-in do framework WK: movimentos do cadastro que a integração de documentos digitais (GED) identifica.
+// Stand-in do WKLConxNet: movimentos do cadastro que a integração de documentos digitais (GED) identifica.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -182,22 +182,22 @@ namespace WK.Radar.Objetos
 
 		public bool TemVinculoDiretor()
 		{
-			return (int)CategoriaeSocial == 721 || (int)CategoriaeSocial == 722;
+			return CategoriaeSocial == TipoCategoriaeSocial.DiretorComFGTS || CategoriaeSocial == TipoCategoriaeSocial.DiretorSemFGTS;
 		}
 
 		public bool EhAprendiz()
 		{
-			return (int)CategoriaeSocial == 103;
+			return CategoriaeSocial == TipoCategoriaeSocial.Codigo103_Aprendiz;
 		}
 
 		public bool EhIntermitente()
 		{
-			return (int)CategoriaeSocial == 111;
+			return CategoriaeSocial == TipoCategoriaeSocial.Intermitente;
 		}
 
 		public bool EhAvulso()
 		{
-			return (int)CategoriaeSocial == 201 || (int)CategoriaeSocial == 202;
+			return CategoriaeSocial == TipoCategoriaeSocial.AvulsoSindicalizado || CategoriaeSocial == TipoCategoriaeSocial.AvulsoNaoSindicalizado;
 		}
 
 		/// <summary>Início do período aquisitivo de férias: o da folha, se há; senão a admissão.</summary>

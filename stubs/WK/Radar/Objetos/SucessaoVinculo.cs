@@ -6,9 +6,9 @@ namespace WK.Radar.Objetos
 	[Serializable]
 	public class SucessaoVinculo
 	{
-		/// <summary>Tipo da transferência (TipoTransferencia).</summary>
 		public uint IdFuncionario { get; set; }
 
+		/// <summary>Tipo da transferência (TipoTransferencia).</summary>
 		public byte TipoTransferencia { get; set; }
 		public TipoInscricao TipoInscricaoAnterior { get; set; }
 		public string InscricaoAnterior { get; set; }

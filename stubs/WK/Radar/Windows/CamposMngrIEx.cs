@@ -10,14 +10,14 @@ namespace WK.Radar.Windows
 {
 	public class CamposMngrIEx : IDisposable
 	{
-		public CamposMngrIEx(WK.Windows.Forms.WKTabControl p0, object p1) { }
+		public CamposMngrIEx(WK.Windows.Forms.WKTabControl tabControl, object processo) { }
 		public CamposMngrIEx() { }
-		public void GravaDadosExtra(VinculoIEx p0, uint p1) { }
-		public void NotificaExclusaoOrigem(uint p0) { }
+		public void GravaDadosExtra(VinculoIEx vinculo, uint idRegistro) { }
+		public void NotificaExclusaoOrigem(uint idRegistro) { }
 		public bool AutoCreateTab { get; set; }
 		public bool TemDefProcesso() { return default(bool); }
 		public TabPage CreateTabPage() { return default(TabPage); }
-		public void LeDadosExtra(object p0) { }
+		public void LeDadosExtra(object idRegistro) { }
 		public void Dispose() { }
 		public VinculoIEx RecuperaDadosExtra() { return default(VinculoIEx); }
 	}

@@ -12,8 +12,8 @@ namespace WK.Radar.Windows
 	{
 		public uint IdCentro
 		{
-			get { return (uint)Codigo; }
-			set { Codigo = (uint)value; }
+			get { return Codigo; }
+			set { Codigo = value; }
 		}
 
 		private CentroCusto Le(uint codigo)

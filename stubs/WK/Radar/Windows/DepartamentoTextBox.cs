@@ -12,8 +12,8 @@ namespace WK.Radar.Windows
 	{
 		public uint IdDepartamento
 		{
-			get { return (uint)Codigo; }
-			set { Codigo = (uint)value; }
+			get { return Codigo; }
+			set { Codigo = value; }
 		}
 
 		private Departamento Le(uint codigo)

@@ -12,8 +12,8 @@ namespace WK.Radar.Windows
 	{
 		public uint IdEscala
 		{
-			get { return (uint)Codigo; }
-			set { Codigo = (uint)value; }
+			get { return Codigo; }
+			set { Codigo = value; }
 		}
 
 		/// <summary>O registro do código digitado; null se não há.</summary>

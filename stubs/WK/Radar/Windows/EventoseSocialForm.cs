@@ -41,8 +41,7 @@ namespace WK.Radar.Windows
 			foreach (KeyValuePair<TipoRegistroeSocial, EventHandler> verificacao in verificador.GetRegistrosValidacao())
 			{
 				Button botao = new Button { Text = "Verificar S-" + verificacao.Key.ToString().Substring(1), AutoSize = true, Name = "verificar" + verificacao.Key };
-				EventHandler verifica = verificacao.Value;
-				botao.Click += delegate { verifica(this, EventArgs.Empty); };
+				botao.Click += delegate { verificacao.Value(this, EventArgs.Empty); };
 				botoes.Controls.Add(botao);
 			}
 			Controls.Add(botoes);

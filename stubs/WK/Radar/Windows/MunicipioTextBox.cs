@@ -12,8 +12,8 @@ namespace WK.Radar.Windows
 	{
 		public uint IdMunicipio
 		{
-			get { return (uint)Codigo; }
-			set { Codigo = (uint)value; }
+			get { return Codigo; }
+			set { Codigo = value; }
 		}
 
 		/// <summary>Caixa dos estados (UF) que acompanha a do município.</summary>

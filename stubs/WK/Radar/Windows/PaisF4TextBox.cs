@@ -12,8 +12,8 @@ namespace WK.Radar.Windows
 	{
 		public uint IdRegistroSelecionado
 		{
-			get { return (uint)Codigo; }
-			set { Codigo = (uint)value; }
+			get { return Codigo; }
+			set { Codigo = value; }
 		}
 
 		private Pais Le(uint codigo)

@@ -12,8 +12,8 @@ namespace WK.Radar.Windows
 	{
 		public uint IdSindicato
 		{
-			get { return (uint)Codigo; }
-			set { Codigo = (uint)value; }
+			get { return Codigo; }
+			set { Codigo = value; }
 		}
 
 		private WK.Radar.Folha.Objetos.SindicatoEmpregados Le(uint codigo)

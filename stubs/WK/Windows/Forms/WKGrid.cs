@@ -163,9 +163,8 @@ namespace WK.Windows.Forms
 		{
 			foreach (WKGridColumn coluna in columns)
 			{
-				WKGridColumn c = coluna;
-				MenuItem item = new MenuItem(c.Text, (s, e) => { c.Visible = !c.Visible; Reload(); });
-				item.Checked = c.Visible;
+				MenuItem item = new MenuItem(coluna.Text, (s, e) => { coluna.Visible = !coluna.Visible; Reload(); });
+				item.Checked = coluna.Visible;
 				menu.MenuItems.Add(item);
 			}
 		}

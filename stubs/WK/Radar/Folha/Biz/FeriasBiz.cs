@@ -62,8 +62,7 @@ namespace WK.Radar.Folha.Biz
 			if (funcionario == null)
 				return new Ferias[0];
 
-			List<Ferias> gravados = RadarDados.Le<Ferias>(Codigo, ArquivoFerias).Where(f => f.IdFuncionario == idFuncionario).ToList();
-			List<Ferias> periodos = new List<Ferias>(gravados);
+			List<Ferias> periodos = RadarDados.Le<Ferias>(Codigo, ArquivoFerias).Where(f => f.IdFuncionario == idFuncionario).ToList();
 
 			DateTime inicio = InicioPeriodoAquisitivo(funcionario);
 			DateTime limite = funcionario.EstaDemitido() ? funcionario.DataDemissao : DateTime.Today;

@@ -38,7 +38,7 @@ namespace WK.Radar.Folha.Windows.FuncionarioExportacao
 
 		protected override object GetValorReflection(object objeto, CampoDisponivelReflection campo)
 		{
-			if (campo.Codigo == 1)
+			if (campo.Codigo == FuncionarioImportacao.ImportacaoDependente.CodigoFuncionario)
 				return donos[(Dependente)objeto].Codigo;
 			return base.GetValorReflection(objeto, campo);
 		}

@@ -1,4 +1,4 @@
-// Stand-in do framework WK: registro do log de processos do Radar (inclusões e exclusões feitas pelos editores).
+// Stand-in do framework WK: registro do log de processos do Radar (inclusões, alterações e exclusões feitas pelos editores).
 using System;
 
 namespace WK.Radar.Integracao.Radar.RadarLog
@@ -9,7 +9,7 @@ namespace WK.Radar.Integracao.Radar.RadarLog
 
 		public TipoProcessoLog Tipo { get; set; }
 
-		/// <summary>"Inclusão" ou "Exclusão".</summary>
+		/// <summary>"Inclusão", "Exclusão", "Alteração (de)" ou "Alteração (para)".</summary>
 		public string Operacao { get; set; }
 
 		public int Registro { get; set; }
