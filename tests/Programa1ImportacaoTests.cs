@@ -346,10 +346,10 @@ namespace Radar.Tests
 		{
 			Abre();
 			EscolheLinha("Ana Souza");
-			WK.Radar.Folha.Windows.FuncionarioUserControl.CaracteristicasFisicasUserControl pasta =
+			WK.Radar.Folha.Windows.FuncionarioUserControl.CaracteristicasFisicasUserControl caracteristicas =
 				Campo<WK.Radar.Folha.Windows.FuncionarioUserControl.CaracteristicasFisicasUserControl>(form, "caracteristicasUserControl");
 
-			Atende<CaracteristicasFisicasForm>(() => ((Button)pasta.Controls.Find("editarButton", false)[0]).PerformClick(), f =>
+			Atende<CaracteristicasFisicasForm>(() => ((Button)caracteristicas.Controls.Find("editarButton", false)[0]).PerformClick(), f =>
 			{
 				Campo<ComboBox>(f, "corCabelosComboBox").SelectedItem = "Pretos";
 				Campo<WK.Windows.Forms.WKValorTextBox>(f, "alturaTextBox").Valor = 1.68m;
@@ -357,9 +357,9 @@ namespace Radar.Tests
 				Campo<Button>(f, "okButton").PerformClick();
 			});
 
-			Assert.Equal("cabelos pretos, 1,68 m, sinais no corpo", pasta.Controls.Find("resumoLabel", false)[0].Text);
+			Assert.Equal("cabelos pretos, 1,68 m, sinais no corpo", caracteristicas.Controls.Find("resumoLabel", false)[0].Text);
 			Funcionario ana = new FuncionarioBiz(empresa).Le(1);
-			pasta.OnRecuperaRegistros(ana);
+			caracteristicas.OnRecuperaRegistros(ana);
 			Assert.Equal("Pretos", ((FuncionarioFolhaInformacaoAdicional)ana.GetInformacaoAdicional(Modulo.Folha)).CorCabelos);
 		}
 

@@ -1,5 +1,5 @@
 // Programa 3 (Cálculo de Provisões): os trabalhos pelo MainForm e pelo ProvisoesRegistroEditor, sobre uma cópia
-// do armazém de exemplo com cálculos da folha; depois as regras do cálculo das provisões e os deslizes corrigidos.
+// do armazém de exemplo com cálculos da folha; depois as regras do cálculo das provisões e os casos de borda.
 using System;
 using System.IO;
 using System.Linq;
@@ -23,7 +23,7 @@ namespace Radar.Tests
 	public class Programa3Tests : IDisposable
 	{
 		private readonly string pasta;
-		private readonly AbreEmpresaResult dados = new AbreEmpresaResult("0001", 1, 1, false);
+		private readonly AbreEmpresaResult empresa = new AbreEmpresaResult("0001", 1, 1, false);
 		private MainForm form;
 
 		public Programa3Tests()
@@ -52,7 +52,7 @@ namespace Radar.Tests
 		{
 			Calculo calculo = new Calculo { TipoFolha = tipo, Competencia = new Competencia(mes, ano) };
 			calculo.AdicionaFuncionario(funcionarios);
-			new CalculoDataService().Grava(dados, ref calculo);
+			new CalculoDataService().Grava(empresa, ref calculo);
 			return calculo;
 		}
 
@@ -114,7 +114,7 @@ namespace Radar.Tests
 
 		private ProvisaoBiz Biz
 		{
-			get { return new ProvisaoBiz(RadarInstance.EmpresaAtual ?? dados); }
+			get { return new ProvisaoBiz(RadarInstance.EmpresaAtual ?? empresa); }
 		}
 
 		// ---- Trabalhos ----
@@ -282,7 +282,7 @@ namespace Radar.Tests
 			cp.AdicionaFuncionario(new uint[] { 2 });
 			ProvisaoCollection provisoes, centros;
 
-			new ProvisaoBiz(dados).FazCalculo(new ParametrosCalculoProvisao(cp, null), out provisoes, out centros);
+			new ProvisaoBiz(empresa).FazCalculo(new ParametrosCalculoProvisao(cp, null), out provisoes, out centros);
 
 			ValoresProvisao ferias = provisoes[0][TipoProvisao.Ferias].ValoresMesAtual;
 			Assert.Equal(183.33m, ferias.ValorProvisao.Vlr);                   // 2200 / 12
@@ -298,10 +298,10 @@ namespace Radar.Tests
 		{
 			Calculo fevereiro = Folha(TipoFolha.Integrada, 2, 2026, 2);
 			Calculo marco = Folha(TipoFolha.Integrada, 3, 2026, 2);
-			ProvisaoBiz biz = new ProvisaoBiz(dados);
+			ProvisaoBiz biz = new ProvisaoBiz(empresa);
 			foreach (Calculo c in new[] { fevereiro, marco })
 			{
-				new CalculoBiz(dados).GravaCalculoProvisao(c);
+				new CalculoBiz(empresa).GravaCalculoProvisao(c);
 				CalculoProvisao cp = biz.LeCalculo(c.Id);
 				cp.AdicionaFuncionario(new uint[] { 2 });
 				ProvisaoCollection provisoes, centros;
@@ -318,7 +318,7 @@ namespace Radar.Tests
 		public void FazCalculo_ManterValoresAlteradosGuardaOsAjustes()
 		{
 			Calculo calculo = Folha(TipoFolha.Integrada, 3, 2026, 2);
-			ProvisaoBiz biz = new ProvisaoBiz(dados);
+			ProvisaoBiz biz = new ProvisaoBiz(empresa);
 			ProvisaoFuncionario alterada = new ProvisaoFuncionario { IdCalculo = calculo.Id, IdFuncionario = 2, Competencia = calculo.Competencia };
 			alterada[TipoProvisao.Ferias].ValoresAjuste.ValorProvisao.Vlr = 50m;
 			ProvisaoCollection gravadas = new ProvisaoCollection(new[] { alterada });
@@ -341,12 +341,12 @@ namespace Radar.Tests
 			Calculo calculo = Folha(TipoFolha.Integrada, 3, 2026, 1, 9);
 			var funcionarios = new WK.Radar.Data.FuncionarioDataService();
 			WK.Radar.Objetos.Funcionario demitido = new WK.Radar.Objetos.Funcionario { Id = 9, Codigo = 9, Nome = "Demitido", DataAdmissao = new DateTime(2020, 1, 1), DataDemissao = new DateTime(2026, 2, 10), Salario = 1200m, IdFilial = 1 };
-			funcionarios.Grava(dados, ref demitido);
+			funcionarios.Grava(empresa, ref demitido);
 			CalculoProvisao cp = new CalculoProvisao { IdCalculo = calculo.Id, Competencia = calculo.Competencia };
 			cp.AdicionaFuncionario(new uint[] { 1, 9 });
 			ProvisaoCollection provisoes, centros;
 
-			new ProvisaoBiz(dados).FazCalculo(new ParametrosCalculoProvisao(cp, null), out provisoes, out centros);
+			new ProvisaoBiz(empresa).FazCalculo(new ParametrosCalculoProvisao(cp, null), out provisoes, out centros);
 
 			Assert.Equal(new uint[] { 1 }, provisoes.GetProvisoes().Select(p => p.IdFuncionario));
 			Assert.Equal(new decimal[] { 150m, 100m }, centros.GetProvisoes().Select(p => p[TipoProvisao.Suplementar].ValoresMesAtual.ValorProvisao.Vlr));
@@ -361,7 +361,7 @@ namespace Radar.Tests
 			var eventos = new System.Collections.Generic.List<WK.Remoting.RemoteEventArgs>();
 			ProvisaoCollection provisoes, centros;
 
-			new ProvisaoBiz(dados).FazCalculo(new ParametrosCalculoProvisao(cp, (s, e) => eventos.Add(e)), out provisoes, out centros);
+			new ProvisaoBiz(empresa).FazCalculo(new ParametrosCalculoProvisao(cp, (s, e) => eventos.Add(e)), out provisoes, out centros);
 
 			Assert.Equal(3, eventos.Count);
 			Assert.Contains("Bruno Lima", eventos[1].Mensagem);
@@ -385,7 +385,7 @@ namespace Radar.Tests
 			Assert.Equal(SituacaoCalculoProvisao.Calculado, cp.Situacao);
 		}
 
-		// ---- Deslizes corrigidos ----
+		// ---- Casos de borda: cálculo da folha excluído, terço de férias, troca de empresa ----
 
 		[Fact]
 		public void Calcular_CalculoDaFolhaExcluido_OErroChegaAoUsuario()
@@ -393,7 +393,7 @@ namespace Radar.Tests
 			Calculo calculo = Folha(TipoFolha.Integrada, 3, 2026, 1);
 			Abre();
 			Seleciona(3, 2026);
-			new CalculoDataService().Exclui(dados, calculo.Id);
+			new CalculoDataService().Exclui(empresa, calculo.Id);
 
 			Exception erro = Assert.ThrowsAny<Exception>(() => Calcula(1));
 

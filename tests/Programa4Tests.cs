@@ -414,7 +414,7 @@ namespace Radar.Tests
 		[Fact]
 		public void Licenca_remunerada_mostra_a_data_e_o_dia_da_semana()
 		{
-			LicencaRemuneradaFeriasForm licenca = new LicencaRemuneradaFeriasForm(new uint[] { 1 }, new[] { new DateTime(2025, 6, 9) });
+			LicencaRemuneradaFeriasForm licenca = new LicencaRemuneradaFeriasForm(new[] { Ana }, new[] { new DateTime(2025, 6, 9) });
 			licenca.Show();
 			Application.DoEvents();
 			DataGridView grade = Campo<WKGrid>(licenca, "datasWkGrid").GridControl;
