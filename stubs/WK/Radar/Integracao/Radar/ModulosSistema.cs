@@ -3,9 +3,6 @@ namespace WK.Radar.Integracao.Radar
 {
 	public enum ModulosSistema : uint
 	{
-		Folha = 1001,
-		Calculo = 1002,
-		CalculoProvisoes = 1003,
 		Ferias = 1004
 	}
 }
