@@ -170,6 +170,13 @@ namespace Radar.Tests
 			// O período calculado em parte recebe os 10 dias que restam.
 			LancaNoPrimeiroPeriodoDaAna(tela, new DateTime(2025, 7, 1), 10);
 			Assert.Equal(2, Periodos(Ana).Single().CalculosFerias.Count);
+
+			// Visto um cálculo do período já gozado, o período seguinte libera os campos do cálculo.
+			Campo<FuncionarioTextBox>(tela, "funcionarioTextBox").IdFuncionario = Ana;
+			Seleciona(Campo<WKGrid>(tela, "periodoGrid"), 1);
+			Seleciona(Campo<CalculoGrid>(tela, "calculoGrid"), 1);
+			Seleciona(Campo<WKGrid>(tela, "periodoGrid"), 2);
+			Assert.True(Campo<PeriodoCalculoUserControl>(tela, "periodoCalculoUserControl").Enabled);
 		}
 
 		[Fact]
