@@ -93,6 +93,12 @@ namespace WK.Radar.Windows
 		{
 		}
 
+		/// <summary>As informações do módulo no histórico do funcionário na data; null sem funcionário ou sem elas.</summary>
+		protected static T InformacaoNaData<T>(Funcionario funcionario, DateTime data, Modulo modulo) where T : class
+		{
+			return funcionario == null ? null : funcionario.GetHistorico(data).GetInformacaoAdicional(modulo) as T;
+		}
+
 		/// <summary>Texto que a pasta mostra do funcionário.</summary>
 		protected virtual string Resumo(Funcionario funcionario)
 		{

@@ -36,7 +36,7 @@ namespace WK.Radar.Folha.Windows.FuncionarioUserControl
 
 		public override void OnMostraRegistros(Funcionario funcionario, DateTime data)
 		{
-			FuncionarioFolhaInformacaoAdicional informacao = funcionario == null ? null : funcionario.GetHistorico(data).GetInformacaoAdicional(Modulo.Folha) as FuncionarioFolhaInformacaoAdicional;
+			FuncionarioFolhaInformacaoAdicional informacao = InformacaoNaData<FuncionarioFolhaInformacaoAdicional>(funcionario, data, Modulo.Folha);
 			Mostra(informacao == null ? null : informacao.Contrato);
 			base.OnMostraRegistros(funcionario, data);
 		}

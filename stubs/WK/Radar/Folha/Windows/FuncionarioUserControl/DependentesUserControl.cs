@@ -55,7 +55,7 @@ namespace WK.Radar.Folha.Windows.FuncionarioUserControl
 		public override void OnMostraRegistros(Funcionario funcionario, DateTime data)
 		{
 			dependentesGrid.Rows.Clear();
-			FuncionarioFolhaInformacaoAdicional informacao = funcionario == null ? null : funcionario.GetHistorico(data).GetInformacaoAdicional(Modulo.Folha) as FuncionarioFolhaInformacaoAdicional;
+			FuncionarioFolhaInformacaoAdicional informacao = InformacaoNaData<FuncionarioFolhaInformacaoAdicional>(funcionario, data, Modulo.Folha);
 			if (informacao != null)
 				foreach (Dependente dependente in informacao.Dependentes)
 					Adiciona(dependente.Clone());

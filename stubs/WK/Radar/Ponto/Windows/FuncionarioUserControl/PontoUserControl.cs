@@ -28,7 +28,7 @@ namespace WK.Radar.Ponto.Windows.FuncionarioUserControl
 
 		public override void OnMostraRegistros(Funcionario funcionario, DateTime data)
 		{
-			FuncionarioPontoInformacaoAdicional informacao = funcionario == null ? null : funcionario.GetHistorico(data).GetInformacaoAdicional(Modulo.Ponto) as FuncionarioPontoInformacaoAdicional;
+			FuncionarioPontoInformacaoAdicional informacao = InformacaoNaData<FuncionarioPontoInformacaoAdicional>(funcionario, data, Modulo.Ponto);
 			marcaPontoCheckBox.Checked = informacao != null && informacao.MarcaPonto;
 			base.OnMostraRegistros(funcionario, data);
 		}
