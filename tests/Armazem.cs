@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using WK.Windows.Forms.Validators;
 
 namespace Radar.Tests
 {
@@ -35,6 +36,16 @@ namespace Radar.Tests
 					return (T)campo.GetValue(alvo);
 			}
 			throw new MissingFieldException(alvo.GetType().Name, nome);
+		}
+
+		/// <summary>Como o usuário: a pasta da caixa à frente, o foco nela, o valor, e o foco sai (Tab), o que a valida.</summary>
+		public static void Digita(Control caixa, Action poeValor)
+		{
+			FormValidator.MostraCampo(caixa);
+			caixa.Focus();
+			poeValor();
+			caixa.FindForm().SelectNextControl(caixa, true, true, true, true);
+			Application.DoEvents();
 		}
 
 		/// <summary>O usuário alcança o controle: cada um cabe no pai, na área que ele mostra ou, se rola, na que deixa rolar.</summary>

@@ -317,26 +317,16 @@ namespace Radar.Tests
 			Assert.True(form.IsDisposed || !form.Visible);
 		}
 
-		/// <summary>Como o usuário: a pasta da caixa à frente, o foco nela, o valor, e o foco sai (Tab), o que a valida.</summary>
-		private void Digita(Control caixa, Action poeValor)
-		{
-			FormValidator.MostraCampo(caixa);
-			caixa.Focus();
-			poeValor();
-			form.SelectNextControl(caixa, true, true, true, true);
-			Application.DoEvents();
-		}
-
 		private void Digita(string caixa, string texto)
 		{
 			Control controle = Campo<Control>(form, caixa);
-			Digita(controle, () => controle.Text = texto);
+			Armazem.Digita(controle, () => controle.Text = texto);
 		}
 
 		private void Escolhe(string caixa, int indice)
 		{
 			ComboBox combo = Campo<ComboBox>(form, caixa);
-			Digita(combo, () => combo.SelectedIndex = indice);
+			Armazem.Digita(combo, () => combo.SelectedIndex = indice);
 		}
 
 		/// <summary>Preenche os campos obrigatórios da inclusão.</summary>
@@ -349,7 +339,7 @@ namespace Radar.Tests
 			Escolhe("tipoLogradouroComboBox", 1);
 			Escolhe("tipoRegimeJornadaComboBox", 1);
 			Control cpfTextBox = Campo<DocumentosUserControl>(form, "documentosUserControl").Controls.Find("cpfTextBox", true)[0];
-			Digita(cpfTextBox, () => cpfTextBox.Text = cpf);
+			Armazem.Digita(cpfTextBox, () => cpfTextBox.Text = cpf);
 		}
 
 		private void Ok()
@@ -691,7 +681,7 @@ namespace Radar.Tests
 			EscolheLinha("Bruno Lima");
 			Preenche("Bruno Lima", "111.444.777-35");
 			TipoSexoComboBox sexo = Campo<TipoSexoComboBox>(form, "sexoComboBox");
-			Digita(sexo, () => sexo.TipoSexoSelecionado = TipoSexo.Masculino);
+			Armazem.Digita(sexo, () => sexo.TipoSexoSelecionado = TipoSexo.Masculino);
 			Ok();
 
 			Funcionario bruno = Gravado("Bruno Lima");
@@ -910,7 +900,7 @@ namespace Radar.Tests
 			Preenche("Carlos Pereira", "111.444.777-35");
 			Campo<RadioButton>(form, "endComercialRadioButton").Checked = true;
 			BaseEnumComboBox tipo = Campo<BaseEnumComboBox>(form, "tipoLogradouroComboBox");
-			Digita(tipo, () => tipo.SelectedEnumValue = TipoLogradouro.Avenida);
+			Armazem.Digita(tipo, () => tipo.SelectedEnumValue = TipoLogradouro.Avenida);
 			Digita("enderecoTextBox", "Brasil");
 			Digita("nroTextBox", "1500");
 			Ok();

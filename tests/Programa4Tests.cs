@@ -111,20 +111,19 @@ namespace Radar.Tests
 			return tela;
 		}
 
-		/// <summary>Escolhe a Ana e o seu primeiro período, lança os dias de gozo a partir do início pelo botão Adicionar e dá OK.</summary>
+		/// <summary>Escolhe a Ana e o seu primeiro período, digita os dias de gozo e o início (saindo de cada caixa), clica em Adicionar e em OK.</summary>
 		private static void LancaNoPrimeiroPeriodoDaAna(FeriasIndividualUserControl tela, DateTime inicio, decimal dias)
 		{
 			Campo<FuncionarioTextBox>(tela, "funcionarioTextBox").IdFuncionario = Ana;
 			Seleciona(Campo<WKGrid>(tela, "periodoGrid"), 1);
 
 			PeriodoCalculoUserControl periodo = Campo<PeriodoCalculoUserControl>(tela, "periodoCalculoUserControl");
-			Campo<DataTextBox>(periodo, "dataInicioPeriodoTextBox").Data = inicio;
-			Campo<WKValorTextBox>(periodo, "diasGozoTextBox").Valor = dias;
-			Chama(periodo, "diasGozoTextBox_Validating", null, new CancelEventArgs());
-			Button adicionar = Campo<Button>(tela, "adicionarButton");
-			FormValidator.MostraCampo(adicionar);
-			adicionar.PerformClick();
-			Chama(tela, "okButton_Click", null, EventArgs.Empty);
+			WKValorTextBox diasGozo = Campo<WKValorTextBox>(periodo, "diasGozoTextBox");
+			Digita(diasGozo, () => diasGozo.Valor = dias);
+			DataTextBox inicioGozo = Campo<DataTextBox>(periodo, "dataInicioPeriodoTextBox");
+			Digita(inicioGozo, () => inicioGozo.Data = inicio);
+			Campo<Button>(tela, "adicionarButton").PerformClick();
+			Campo<Button>(tela, "okButton").PerformClick();
 			Application.DoEvents();
 		}
 
