@@ -41,6 +41,8 @@ namespace Radar.Tests
 				Evento(1, 1, TipoEvento.Provento, "RegraSalario", TipoAcumulador.INSS, TipoOperacao.Soma, TipoAcumulador.FGTS, TipoOperacao.Soma),
 				Evento(1, 2, TipoEvento.Desconto, "RegraFaltas", TipoAcumulador.INSS, TipoOperacao.Subtrai, TipoAcumulador.FGTS, TipoOperacao.Subtrai),
 				Evento(2, 1, TipoEvento.Desconto, "RegraINSS"),
+				Evento(1, 3, TipoEvento.Provento, "RegraDecimoTerceiro", TipoAcumulador.IRRF13Salario, TipoOperacao.Soma),
+				Evento(1, 4, TipoEvento.Desconto, "RegraIRRF13SalarioDiferencas"),
 			});
 			RadarDados.Grava(empresa.Empresa, "funcionarios", new[]
 			{
@@ -181,6 +183,20 @@ namespace Radar.Tests
 
 			Assert.Equal(5000m, Total(calculo, 2, TipoAcumulador.INSS).ValorAcumulado);
 			Assert.Equal(0m, Total(calculo, 2, TipoAcumulador.FGTS).ValorAcumulado);
+		}
+
+		[Fact]
+		public void Acumulador_DiferencasDo13NaoSomamDeNovoACadaRecalculo()
+		{
+			// O IRRF do 13º calculado (70) já traz a diferença de 20.
+			FolhaFuncionario folha = Folha(1, Ev(1, 3, 1000m), Ev(1, 4, 20m));
+			folha.AdicionaTotalizador(new Totalizador(TipoAcumulador.IRRF13Salario) { Competencia = marco, IdFuncionario = 1, ValorBase = 1000m, ValorAcumulado = 1000m, ValorCalculado = 70m });
+			Calculo calculo = GravaCalculo(TipoFolhaGerada.ArquivoXml, folha);
+
+			service.RecalculaAcumuladores(empresa, marco, marco, new[] { TipoAcumulador.IRRF13Salario }, waitForm);
+			service.RecalculaAcumuladores(empresa, marco, marco, new[] { TipoAcumulador.IRRF13Salario }, waitForm);
+
+			Assert.Equal(70m, Total(calculo, 1, TipoAcumulador.IRRF13Salario).ValorCalculado);
 		}
 
 		[Fact]

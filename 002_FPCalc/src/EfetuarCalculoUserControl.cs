@@ -402,8 +402,8 @@ namespace FPCalc
         private void OnRegistrosGravados(object sender, RegistroEventArgs e)
         {
             // RegistrosGravados can be raised from the worker thread that runs the calculation;
-            // result windows are opened only when already on the UI thread, but the grid refresh
-            // below runs in either case.
+            // it is then handed to the UI thread, where the result windows open and the grid is
+            // reloaded.
             if (!base.InvokeRequired)
             {
                 if (e.Tag is CalculoEmpresaUnicaTag)
@@ -424,8 +424,11 @@ namespace FPCalc
                         VisualizaResultadoCalculo.ExibeFolhaMultiEmpresas(this.FindForm(), GetEmpresasComFiliaisAtivas(tag.Empresas, tag.Resultados), tag.Resultados);
                 }
             }
-            // Runs even when the event arrives off the UI thread, so the grid is always reloaded
-            // after a save.
+            else
+            {
+                base.Invoke(new RegistroEventHandler(OnRegistrosGravados), sender, e);
+                return;
+            }
             AtualizaRegistros();
         }
 

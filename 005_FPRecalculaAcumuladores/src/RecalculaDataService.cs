@@ -657,8 +657,8 @@ namespace FPRecalculaAcumuladores
 			if (calc1.ValorAcumulado != 0)
 			{
 				calc1.ValorBase = existente.ValorBase;
-				// Example: previous calculated 50 plus difference events of 20 gives 70.
-				calc1.ValorCalculado = calc1.ValorCalculado + existente.ValorCalculado;
+				// The previous calculated value already holds the difference events.
+				calc1.ValorCalculado = existente.ValorCalculado;
 			    calc1.Referencia = existente.Referencia;
 			}
 
