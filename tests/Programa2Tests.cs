@@ -74,12 +74,12 @@ namespace Radar.Tests
 			return (DefinirCalculoUserControl)Tela;
 		}
 
-		private Calculo Define(TipoFolha tipo, int mes, DateTime pagamento)
+		private Calculo Define(TipoFolha tipo, int mes, DateTime pagamento, AbreEmpresaResult naEmpresa = null)
 		{
 			Calculo calculo = new Calculo { TipoFolha = tipo, Competencia = new Competencia(mes, 2026), Pagamento = pagamento };
 			calculo.InicioFolha = calculo.InicioPonto = calculo.Competencia.DataInicial;
 			calculo.FinalFolha = calculo.FinalPonto = calculo.Competencia.DataFinal;
-			CalculoBiz biz = new CalculoBiz(empresa);
+			CalculoBiz biz = new CalculoBiz(naEmpresa ?? empresa);
 			calculo.Sequencia = biz.BuscaSequenciaCalculo(calculo.Competencia.ParaMesAno());
 			biz.Grava(ref calculo);
 			return calculo;
@@ -311,6 +311,20 @@ namespace Radar.Tests
 			Assert.Null(new FolhaFuncionarioDataService().Le(empresa, new CalculoBiz(empresa).Le(mensal.Id)));
 			OcorrenciaForm ocorrencias = Application.OpenForms.OfType<OcorrenciaForm>().Single();
 			Assert.Equal("0002", ocorrencias.OcorrenciasGrid.Rows[0].Cells[0].Value);
+		}
+
+		[Fact]
+		public void Efetuar_NaEmpresaAbertaDepoisValidaOPagamentoPelasPropriedadesDela()
+		{
+			AbreEmpresaResult filha = SegundaEmpresa();
+			RadarDados.Grava(filha.Empresa, "propriedadesfolha", new[] { new PropriedadesFolha { TipoPagamento = TipoPagamentoCalculo.MesCompetencia } });
+			Efetua(Define(TipoFolha.Mensal, 3, new DateTime(2026, 4, 5)), 1);
+			Calculo daFilha = Define(TipoFolha.Mensal, 3, new DateTime(2026, 4, 5), filha);
+
+			RadarInstance.AbreEmpresa(filha.Empresa);
+
+			Assert.NotNull(Atende<Form>(form, () => Efetua(daFilha, 1), caixa => { }));
+			Assert.Null(new FolhaFuncionarioDataService().Le(filha, new CalculoBiz(filha).Le(daFilha.Id)));
 		}
 
 		// ---- Regras ----
