@@ -318,6 +318,7 @@ namespace Radar.Tests
 		{
 			AbreEmpresaResult filha = SegundaEmpresa();
 			RadarDados.Grava(filha.Empresa, "propriedadesfolha", new[] { new PropriedadesFolha { TipoPagamento = TipoPagamentoCalculo.MesCompetencia } });
+			// Efetuar na 0001 primeiro: a tela passa a usar os serviços da empresa aberta.
 			Efetua(Define(TipoFolha.Mensal, 3, new DateTime(2026, 4, 5)), 1);
 			Calculo daFilha = Define(TipoFolha.Mensal, 3, new DateTime(2026, 4, 5), filha);
 
